@@ -1,0 +1,597 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using App.Imaging;
+
+namespace App.Dialogs
+{
+    internal class RateDialog : Form
+    {
+        double rate = 0.0f;
+        System.ComponentModel.IContainer components = null;
+        System.Windows.Forms.NumericUpDown rateUpDown;
+        System.Windows.Forms.Label rateLabel;
+        System.Windows.Forms.Button okButton;
+        System.Windows.Forms.Button cancelButton;
+        System.Windows.Forms.Label unitLabel;
+
+        public double Rate
+        {
+            get { return rate; }
+        }
+
+        public RateDialog()
+        {
+            InitializeComponent();
+        }
+
+        void OnClick(object sender, EventArgs e)
+        {
+            this.rate = (double)this.rateUpDown.Value;
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        void cancelButton_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        void InitializeComponent()
+        {
+            this.rateUpDown = new System.Windows.Forms.NumericUpDown();
+            this.rateLabel = new System.Windows.Forms.Label();
+            this.okButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.unitLabel = new System.Windows.Forms.Label();
+            this.rateUpDown.BeginInit();
+            this.SuspendLayout();
+            //
+            // rateUpDown
+            //
+            this.rateUpDown.DecimalPlaces = 2;
+            this.rateUpDown.Location = new System.Drawing.Point(118, 13);
+            this.rateUpDown.Maximum = new decimal(new int[] {
+            500,
+            0,
+            0,
+            0});
+            this.rateUpDown.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.rateUpDown.Name = StringDecoder.Decode("");
+            this.rateUpDown.Size = new System.Drawing.Size(61, 20);
+            this.rateUpDown.TabIndex = 0;
+            this.rateUpDown.Value = new decimal(new int[] {
+            25,
+            0,
+            0,
+            0});
+            //
+            // rateLabel
+            //
+            this.rateLabel.AutoSize = true;
+            this.rateLabel.Location = new System.Drawing.Point(22, 15);
+            this.rateLabel.Name = StringDecoder.Decode("");
+            this.rateLabel.Size = new System.Drawing.Size(79, 13);
+            this.rateLabel.TabIndex = 2;
+            this.rateLabel.Text = StringDecoder.Decode("");
+            //
+            // okButton
+            //
+            this.okButton.Location = new System.Drawing.Point(113, 53);
+            this.okButton.Name = StringDecoder.Decode("gŰɭ͍ъ");
+            this.okButton.Size = new System.Drawing.Size(75, 23);
+            this.okButton.TabIndex = 4;
+            this.okButton.Text = StringDecoder.Decode("MŊ");
+            this.okButton.Click += new System.EventHandler(this.OnClick);
+            //
+            // cancelButton
+            //
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Location = new System.Drawing.Point(204, 53);
+            this.cancelButton.Name = StringDecoder.Decode("");
+            this.cancelButton.Size = new System.Drawing.Size(75, 23);
+            this.cancelButton.TabIndex = 5;
+            this.cancelButton.Text = StringDecoder.Decode("");
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
+            //
+            // unitLabel
+            //
+            this.unitLabel.AutoSize = true;
+            this.unitLabel.Location = new System.Drawing.Point(185, 15);
+            this.unitLabel.Name = StringDecoder.Decode("");
+            this.unitLabel.Size = new System.Drawing.Size(94, 13);
+            this.unitLabel.TabIndex = 2;
+            this.unitLabel.Text = StringDecoder.Decode("");
+            //
+            // RateDialog
+            //
+            this.AcceptButton = this.okButton;
+            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new System.Drawing.Size(294, 94);
+            this.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.unitLabel);
+            this.Controls.Add(this.rateLabel);
+            this.Controls.Add(this.rateUpDown);
+            this.Name = StringDecoder.Decode("");
+            this.Text = StringDecoder.Decode("");
+            this.rateUpDown.EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+
+    internal class MainForm : Form
+    {
+        System.ComponentModel.IContainer components = null;
+        System.Windows.Forms.TabControl settingsTabControl;
+        System.Windows.Forms.TabPage displaySettingsTabPage;
+        System.Windows.Forms.TabPage settingsTabPage;
+        at settingsControl;
+        av displaySettingsControl;
+
+        [STAThread]
+        public static void Main()
+        {
+            Application.Run(new MainForm());
+        }
+
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        private void OnLoad(object sender, EventArgs e)
+        {
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        void InitializeComponent()
+        {
+            this.settingsTabControl = new System.Windows.Forms.TabControl();
+            this.displaySettingsTabPage = new System.Windows.Forms.TabPage();
+            this.settingsTabPage = new System.Windows.Forms.TabPage();
+            this.displaySettingsControl = new av();
+            this.settingsControl = new at();
+            this.settingsTabControl.SuspendLayout();
+            this.displaySettingsTabPage.SuspendLayout();
+            this.settingsTabPage.SuspendLayout();
+            this.SuspendLayout();
+            //
+            // settingsTabControl
+            //
+            this.settingsTabControl.Controls.Add(this.displaySettingsTabPage);
+            this.settingsTabControl.Controls.Add(this.settingsTabPage);
+            this.settingsTabControl.Location = new System.Drawing.Point(0, 13);
+            this.settingsTabControl.Name = StringDecoder.Decode("");
+            this.settingsTabControl.SelectedIndex = 0;
+            this.settingsTabControl.Size = new System.Drawing.Size(770, 484);
+            this.settingsTabControl.TabIndex = 0;
+            //
+            // displaySettingsTabPage
+            //
+            this.displaySettingsTabPage.Controls.Add(this.displaySettingsControl);
+            this.displaySettingsTabPage.Location = new System.Drawing.Point(4, 22);
+            this.displaySettingsTabPage.Name = StringDecoder.Decode("");
+            this.displaySettingsTabPage.Size = new System.Drawing.Size(762, 458);
+            this.displaySettingsTabPage.TabIndex = 0;
+            this.displaySettingsTabPage.Text = StringDecoder.Decode("");
+            //
+            // settingsTabPage
+            //
+            this.settingsTabPage.Controls.Add(this.settingsControl);
+            this.settingsTabPage.Location = new System.Drawing.Point(4, 22);
+            this.settingsTabPage.Name = StringDecoder.Decode("");
+            this.settingsTabPage.Size = new System.Drawing.Size(762, 458);
+            this.settingsTabPage.TabIndex = 1;
+            this.settingsTabPage.Text = StringDecoder.Decode("Aŧɫ͵");
+            //
+            // DisplaySettingsControl
+            //
+            this.displaySettingsControl.Location = new System.Drawing.Point(4, 4);
+            this.displaySettingsControl.Name = StringDecoder.Decode("");
+            this.displaySettingsControl.Size = new System.Drawing.Size(756, 423);
+            this.displaySettingsControl.TabIndex = 0;
+            this.displaySettingsControl.Load += new System.EventHandler(this.OnLoad);
+            //
+            // SettingsControl
+            //
+            this.settingsControl.Location = new System.Drawing.Point(9, 17);
+            this.settingsControl.Name = StringDecoder.Decode("");
+            this.settingsControl.Size = new System.Drawing.Size(752, 438);
+            this.settingsControl.TabIndex = 0;
+            //
+            // MainForm
+            //
+            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+            this.ClientSize = new System.Drawing.Size(770, 498);
+            this.Controls.Add(this.settingsTabControl);
+            this.Name = StringDecoder.Decode("");
+            this.Text = StringDecoder.Decode("");
+            this.settingsTabControl.ResumeLayout(false);
+            this.displaySettingsTabPage.ResumeLayout(false);
+            this.settingsTabPage.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
+
+namespace App.Imaging
+{
+    internal class PathFormatter
+    {
+        public string SanitizeFileName(string name)
+        {
+            name = name.Replace(StringDecoder.Decode("*"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("."), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("]"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode(">"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("$"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("+"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode(";"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("}"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("#"), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("="), StringDecoder.Decode(""));
+            name = name.Replace(StringDecoder.Decode("?"), StringDecoder.Decode(""));
+            return name;
+        }
+
+        public string BuildDefaultText()
+        {
+            string text = StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            return text;
+        }
+
+        public string BuildFallbackText()
+        {
+            string text = StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            text += StringDecoder.Decode("");
+            return text;
+        }
+
+        public string GetTextAfterLastBracket(string text)
+        {
+            int index = text.LastIndexOf(StringDecoder.Decode("]"));
+            return text.Substring(index + 1, text.Length - index - 1);
+        }
+    }
+
+    public class PlaceholderControl : UserControl
+    {
+        System.ComponentModel.IContainer components = null;
+
+        public PlaceholderControl()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+    }
+
+    public class IdCodec
+    {
+        public static uint ToFourCc(char first, char second, char third, char fourth)
+        {
+            return Convert.ToUInt32(first | second << 8 | third << 16 | fourth << 24);
+        }
+
+        public static uint ToFourCc(string code)
+        {
+            if (code.Length != 4)
+            {
+                throw new Exception(StringDecoder.Decode(""));
+            }
+            char[] chars = code.ToLower().ToCharArray();
+            return ToFourCc(chars[0], chars[1], chars[2], chars[3]);
+        }
+
+        public static uint CinepakCodec
+        {
+            get { return ToFourCc(StringDecoder.Decode("gŵɫͥ")); }
+        }
+
+        public static uint DivX
+        {
+            get { return ToFourCc(StringDecoder.Decode("")); }
+        }
+
+        public static uint XviD
+        {
+            get { return ToFourCc(StringDecoder.Decode("|ŵɫͥ")); }
+        }
+
+        public static uint MicrosoftVideo1
+        {
+            get { return ToFourCc(StringDecoder.Decode("IŐɔ͂")); }
+        }
+
+        public static uint WindowsMediaVideo9
+        {
+            get { return ToFourCc(StringDecoder.Decode("SŎɔ̲")); }
+        }
+
+        public static uint WindowsMediaVideo8
+        {
+            get { return ToFourCc(StringDecoder.Decode("SŎɔ̳")); }
+        }
+
+        public static uint WindowsMediaVideo7
+        {
+            get { return ToFourCc(StringDecoder.Decode("SŎɔ̰")); }
+        }
+
+        public static uint MicrosoftRLE
+        {
+            get { return ToFourCc(StringDecoder.Decode("IőɎ̈́")); }
+        }
+
+        public static uint IntelIYUVcodec
+        {
+            get { return ToFourCc(StringDecoder.Decode("MŚɗ͗")); }
+        }
+
+        public static uint Indeo3
+        {
+            get { return ToFourCc(StringDecoder.Decode("Mŕȱ̱")); }
+        }
+
+        public static uint MicrosoftMPG4
+        {
+            get { return ToFourCc(StringDecoder.Decode("Iķɑ̳")); }
+        }
+
+        public static uint None
+        {
+            get { return 0u; }
+        }
+
+        public static uint Custom
+        {
+            get { return 1u; }
+        }
+
+        public static uint JustImages
+        {
+            get { return 2u; }
+        }
+    }
+
+    internal class AviFileNative
+    {
+        [DllImport("avifil32.dll")]
+        public static extern void AVIFileInit();
+        [DllImport("avifil32.dll")]
+        public static extern int AVIFileOpenW(ref int file, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string fileName, int mode, int handler);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIFileCreateStream(int file, out IntPtr stream, ref GlyphWidthTable streamInfo);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIMakeCompressedStream(out IntPtr compressedStream, IntPtr stream, ref NativeMemoryInfo options, int handler);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIStreamSetFormat(IntPtr stream, int position, ref DibHeader format, int formatSize);
+        [DllImport("avifil32.dll")]
+        public static unsafe extern int AVISaveOptions(int window, uint flags, int streamCount, IntPtr* streams, NativeMemoryInfo** options);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIStreamWrite(IntPtr stream, int start, int samples, IntPtr buffer, int bufferSize, int flags, int samplesWritten, int bytesWritten);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIStreamRelease(IntPtr stream);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIFileRelease(int file);
+        [DllImport("avifil32.dll")]
+        public static extern void AVIFileExit();
+    }
+
+    public class AnimationWriter
+    {
+        public bool Succeeded = true;
+        public String ErrorMessage = StringDecoder.Decode("");
+        int file;
+        IntPtr stream;
+        IntPtr compressedStream;
+        uint frameRate;
+        int frameCount = 0;
+        uint width, height, stride, streamType, codecHandler;
+        int result = 0;
+
+        public AnimationWriter(String fileName, uint codec, uint rate, int width, int height)
+        {
+            if (Succeeded)
+            {
+                streamType = IdCodec.ToFourCc(StringDecoder.Decode("rŪɦͲ"));
+
+                codecHandler = codec;
+                frameRate = rate;
+                this.width = (uint)width;
+                this.height = (uint)height;
+                Bitmap b = new System.Drawing.Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                System.Drawing.Imaging.BitmapData d = b.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                stride = (uint)d.Stride;
+                b.UnlockBits(d);
+
+                AviFileNative.AVIFileInit();
+                result = AviFileNative.AVIFileOpenW(ref file, fileName, 4097, 0);
+                if (result != 0)
+                {
+                    System.Console.WriteLine(StringDecoder.Decode("Ǽ̣ȏͿ̜˶ͩˊȷ͇Ⱥfɟ̬ͨŞŕˉșψq̗̦ȑͩ¿ǣɨ͕ϯȨ̮ǂ̌Ż͟Ƨɻ̢ͯ ŝͤ¸Ζǋ̩Ϟˈ͎̊ʝŜ̢̡ɲˏ̪ҳǼ̧͎̜Ұ̡ĢųɪˊϿrכ͢ȚϡŤǱ͇ūȮϹ̼Ƅ̣ɺ͔͆̉Ҵǽ̧̙͌ҭ̠ķɮͿ͍Ǻ́Ϙ̾ʔɔ͙Ʋͷ͜„ǭ̓σ̓Ǜŗ͜ͱʡŝȵ̔ƨʹĨύȼʇ̣͙̓ȩʑ̤̣Ν̱͖̿̌α̝ʏ̈́̉ˠͩȮ̅Ȼ͔ǵ͗С̄̍ŜϲĮΗʨΗ͠ò͟ũ͛Κ˫͠… ¨έä͎δ̧χʧ̧𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌Ρʢ͊ͣ˘̞̙ʊ͆̑ȓ͆ˬґĢ̈́͢ͱ̱̚͏̛ΟąσʸË˞ˉ͘˳ǔ˵̇ĲϹ͗̀𜎌𜎌𜎌𜎌𜎌𜎌Όͳ̙̞ͥμ̮̓Ŝżں¨ˁͱƽ̙͌ŘψƮ́τ̳ɉ͒ǈ˨Ĉ͓˓̿Ʉˣüͯ̚åƴĜϜ̵̰͐ͫɓ̟ǯ̪İẋ̩̯̜ͣˎῑ̱͌ĪʊďǉϽς̱ͪ̒Ϛ͚ŨϧϺ͎Ϻ͑ŭϲ҈𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌ŀɽԀ́Ͽ˙ͣ˔ųŜͰšˡŲ͑̿Ŧʙ̞̍ҮȌڭԁϢ̿Ȕ̊ԅŜ̩Ƞ¦҉ϰ͉ĚɦģƂ̐ӔͶ́ͼ́ˮ̊¹ɼĬҕ̈́̏­ͥ̓ɮ͜Ü̳ͺȔҥ҉Ħ˺ͧϫ̖ƬãŇȳ̆𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌ː԰˧˘ŖɀӓԂɔĚȾ̽ΗĖԐϸƷ͵ɽ̊ŔѾʂĚўϽʈ̃̍Ȯ֊ʡ¼̬̩ԀӊҲΤӧɯðٷی͋Ǡʜʁ̨γ˾͉ʫ˾â̌Ύр˙ȓͳ̂Ν̓ȵ`ʫ̈ͮ̓Ñӑ̎â˝ٹʤ™ˈ̘ʙٜ̼ʎ̩̻أˠ̴˫̏ˌ̈ЩʺμЭ𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌˨ʹƀŒбʸȅ̊𜎌𜎌𜎌𜎌𜎌𜎌դłν͛°̧ƥŏֳӽıӰɝ˧ͣӍ՞ŝɱ̄̾͢ǲ𜎌𜎌𜎌𜎌𜎌𜎌ʵʭɰȢʹͽ̏̽ʢ̀̃ĿֶǷƁέÛĒÏˊɐԤĞˇÁȇÓ̢҉̋Ц˪ԀΟ̧͚ĆιƾҔƸڵ͕̂ȢǠց˒ͥͱ̨Ĝ˖ǄɌֶˊͱҢʟͅâ˜ӼŸ̋ίړδͯϦЌۮͶϲ̔ϸԒ̫̓ͼ՜ͣ˨Υђ̗̱ͱʒɨȁ๚𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖̳̀΍Ѡ̩̩Ĺ˜Ŕ˩νδ̺Խ˩̶͓҄Ȭͨ̒ɝʚ̐จ𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖̝ɥƆӰթӑɷщ˝ҶǤԤʇݭäӲӛӋʷϚ۸Ұ̓˚̢ҵúȯ۲̼ࠖࠬ䐎𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖ࡌ𜎌𜎌𜎌𜎌𜎌𜎌𜎌"));
+                    Succeeded = false;
+                }
+            }
+        }
+
+        public void WriteFrame(Bitmap frame, bool quiet)
+        {
+            if (Succeeded)
+            {
+                if (frameCount == 0)
+                {
+                    CreateStream();
+                    CreateCompressedStream();
+                }
+
+                frame.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
+
+                System.Drawing.Imaging.BitmapData d = frame.LockBits(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+
+                try
+                {
+
+                    result = AviFileNative.AVIStreamWrite(compressedStream, frameCount, 1, d.Scan0, (int)(stride * height), 0, 0, 0);
+
+                }
+                catch (Exception)
+                {
+
+                    ErrorMessage = StringDecoder.Decode("Ǽ̣ȏͿ̜˶ͩˊȷ͇̅Ƃ͓͒̽̀ᒜ͂𜎌𜎌𜎌𜎌ᒬ̡ŝ̀˪Ű̿Ι̌𜎌ᒼ̤̫̜ȵʎ˽̆ſͭᓌ࡬ᕔ⡔");
+                    Succeeded = false;
+
+                }
+                if (result != 0)
+                {
+                    ErrorMessage = StringDecoder.Decode("Ǽ̣ȏͿ̜˶ͩˊȷ͇̅Ƃ͓͒̽̀ᒜ͂𜎌𜎌𜎌𜎌ᒬ̡ŝ̀˪Ű̿Ι̌𜎌ᒼ̤̫̜ȵʎ˽̆ſͭᓌ࡬ᕔ⡔");
+                    Succeeded = false;
+                }
+
+                frame.UnlockBits(d);
+                frameCount++;
+                return;
+            }
+
+            if (!quiet)
+            {
+                System.Console.WriteLine(StringDecoder.Decode("Ǽ̣ȏͿ̜˶ͩˊȷ͇̅˯̩ͫ𜎌𜎌𜎌𜎌ᡖỆ̌ᡖȝ˫𜎌𜎌𜎌𜎌𜎌𜎌˳𜎌ᡔ𜎌ᡓ𜎌᡼˵𜎌ࡌ𜎌𜎌𜎌𜎌𜎌𜎌᠞⤌"));
+            }
+        }
+
+        public void Close()
+        {
+            if (stream.ToInt32() != 0)
+            {
+                AviFileNative.AVIStreamRelease(stream);
+            }
+
+            if (compressedStream.ToInt32() != 0)
+            {
+                AviFileNative.AVIStreamRelease(compressedStream);
+            }
+
+            if (file != 0)
+            {
+                AviFileNative.AVIFileRelease(file);
+            }
+
+            AviFileNative.AVIFileExit();
+        }
+
+        void CreateStream()
+        {
+            if (Succeeded)
+            {
+                GlyphWidthTable streamInfo = default(GlyphWidthTable);
+                streamInfo.Item01 = streamType;
+                streamInfo.Item02 = codecHandler;
+                streamInfo.Item07 = 1u;
+                streamInfo.Item08 = frameRate;
+                streamInfo.Item12 = height * stride;
+                streamInfo.Item13 = uint.MaxValue;
+                streamInfo.Item18 = height;
+                streamInfo.Item17 = width;
+
+                try
+                {
+
+                    result = AviFileNative.AVIFileCreateStream(file, out stream, ref streamInfo);
+
+                }
+                catch (Exception ex)
+                {
+
+                    Console.WriteLine(StringDecoder.Decode("Ǽ̞ȏͿ̜˶ͩˊȷ͇̅ҏ˨̗˶͌͠ī͕ͣ¼ɸǑǤϛ͸Ǧͻ̰̓ɯϤ̠̓˷͈Ɣ͕ϙŊà𜎌̃̒ș̬ŕı̜̚ͷή͗𜎌෌𜎌෠๸𜎌𜎌𜎌𜎌𜎌𜎌𜎌ȿො෤𜎌𜎌෴ƈ๸𜎌෠𜎌෌ຬ") + ex.ToString());
+
+                    Succeeded = false;
+                }
+            }
+        }
+
+        void CreateCompressedStream()
+        {
+            if (Succeeded)
+            {
+                try
+                {
+                    NativeMemoryInfo options = default(NativeMemoryInfo);
+                    options.Value01 = streamType;
+                    options.Value02 = codecHandler;
+                    options.Value07 = new System.IntPtr(0);
+                    options.Value09 = new System.IntPtr(0);
+                    result = AviFileNative.AVIMakeCompressedStream(out compressedStream, stream, ref options, 0);
+                    DibHeader header = default(DibHeader);
+                    header.Size = 40u;
+                    header.Width = (int)width;
+                    header.Height = (int)height;
+                    header.Planes = 1;
+                    header.BitCount = 24;
+                    header.ImageSize = stride * height;
+                    result = AviFileNative.AVIStreamSetFormat(compressedStream, 0, ref header, 40);
+
+                }
+                catch (Exception)
+                {
+
+                    Succeeded = false;
+
+                }
+            }
+        }
+    }
+}

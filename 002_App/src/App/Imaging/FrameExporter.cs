@@ -1,0 +1,697 @@
+namespace App.Imaging
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.IO;
+    using System.Reflection;
+    using d;
+    using d.e;
+    using System.Windows.Forms;
+
+    internal class FrameExporter
+    {
+        public static string AssemblyTitle
+        {
+            get
+            {
+                object[] customAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
+                if (customAttributes.Length > 0)
+                {
+                    AssemblyTitleAttribute attribute = (AssemblyTitleAttribute) customAttributes[0];
+                    if (attribute.Title != "")
+                    {
+                        return attribute.Title;
+                    }
+                }
+                return Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().CodeBase);
+            }
+        }
+
+        public static string AssemblyVersion
+        {
+            get
+            {
+                return Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            }
+        }
+
+        public static string AssemblyDescription
+        {
+            get
+            {
+                object[] customAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
+                if (customAttributes.Length == 0)
+                {
+                    return "";
+                }
+                return ((AssemblyDescriptionAttribute) customAttributes[0]).Description;
+            }
+        }
+
+        public static string AssemblyProduct
+        {
+            get
+            {
+                object[] customAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+                if (customAttributes.Length == 0)
+                {
+                    return "";
+                }
+                return ((AssemblyProductAttribute) customAttributes[0]).Product;
+            }
+        }
+
+        public static string AssemblyCopyright
+        {
+            get
+            {
+                object[] customAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
+                if (customAttributes.Length == 0)
+                {
+                    return "";
+                }
+                return ((AssemblyCopyrightAttribute) customAttributes[0]).Copyright;
+            }
+        }
+
+        public static string AssemblyCompany
+        {
+            get
+            {
+                object[] customAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
+                if (customAttributes.Length == 0)
+                {
+                    return "";
+                }
+                return ((AssemblyCompanyAttribute) customAttributes[0]).Company;
+            }
+        }
+
+        private static void PrintUsage()
+        {
+            Console.Write("\nUsage:\n");
+            Console.Write("make2any <input file> [-option] [<parameter 1>] [-option] [<parameter 2>] [-option] ...\n");
+            Console.Write("\n");
+            Console.Write("If the filename contains spaces, put it between\n");
+            Console.Write("quotation marks, like \"the name of 3d movie.mp4\".\n");
+            Console.Write("The source file can be in any aspect ratio, \n");
+            Console.Write("side-by-side or top-bottom, and left-first or right-first.\n");
+            Console.Write("\nI. Make YouTube-Ready Video (option '-yd')\n");
+            Console.Write("   with/without swapping left-right views (option '-yl')\n");
+            Console.Write("With optional parameters, to expand parameters list of VEAI command,\n");
+            Console.Write("the scale filter of FFmpeg should be specified as well:\n");
+            Console.Write("[-f <int fps>] [-st <secs>] [-ss <secs>] [-u|-s|-a][-oh <int width>][-ov <int height>] [-scale_filter <ffmpeg scale params>]\n");
+            Console.Write("Different options indicates video aspect ratio of the source file\n");
+            Console.Write("-u: half side-by-side video, stretching on the horizonal axis\n");
+            Console.Write(StringDecoder.Decode("Qāɶ̌Њ՟ٜ܀࠶डਥଣ౯നย༾ၫᄮሠጮᐡᔣᘷᜡᠭᤶᩡᬣ᱐ᵚṘὟ⁈№∙⍗⑇╂♜❛⡝⥓⩝⬐Ⰰⵡ⸍⽃すㄊ㉈㌈㑁㕏㙉㝁㡍㥃㩌㭅㰿㵸㹲㽮䀒䄓䈐䍷䑢䕢䙥䝡䡧䤲䩾䭶䰯䵺乨使偿優剻卭呴啳噩坰塰夬娋"));
+            Console.Write("  [<ffmpeg option> - see FFmepg document\n");
+            Console.Write("   ");
+        }
+
+        private static int Run(string[] args)
+        {
+            string commandLine = "";
+            bool extraFlag = false;
+            int firstParam = 1;
+            int secondParam = 0;
+            int thirdParam = 10;
+            for (int i = 0; i < args.Length; i++)
+            {
+                commandLine = commandLine + args[i] + StringDecoder.Decode("!");
+            }
+            Console.WriteLine(StringDecoder.Decode("gŮɦ̻") + commandLine);
+            int exitCode = 0;
+            try
+            {
+                LicenseChecker checker = new LicenseChecker();
+                Console.Write(AssemblyProduct + StringDecoder.Decode("#Ŵȯ") + AssemblyVersion + "\n" + AssemblyDescription);
+                Console.Write("\n");
+                Console.Write("\n");
+                if (args.Length == 0)
+                {
+                    PrintUsage();
+                }
+                else if (args.Length < 1 | (args[0].ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode("-ľ")))
+                {
+                    PrintUsage();
+                }
+                else
+                {
+                    inputName = args[0].Replace(StringDecoder.Decode("#"), "");
+                    if (args.Length >= 2)
+                    {
+                        outputName = args[1].Replace(StringDecoder.Decode("#"), "");
+                    }
+                    int startFrame = 0;
+                    int duration = 0;
+                    foreach (string arg in args)
+                    {
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",ņɄ"))
+                        {
+                            filterName = StringDecoder.Decode("Fń");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",Ōɍ"))
+                        {
+                            filterName = StringDecoder.Decode("Lō");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",Őɔ"))
+                        {
+                            filterName = StringDecoder.Decode("PŔ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",ŐɎ"))
+                        {
+                            filterName = StringDecoder.Decode("PŎ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",Ŗɓ"))
+                        {
+                            filterName = StringDecoder.Decode("Vœ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",Ŋɔ"))
+                        {
+                            filterName = StringDecoder.Decode("JŔ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",ŋɕ"))
+                        {
+                            filterName = StringDecoder.Decode("Kŕ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",ńɓ"))
+                        {
+                            filterName = StringDecoder.Decode("Dœ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",ŌɎ"))
+                        {
+                            filterName = StringDecoder.Decode("LŎ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",ŒɎ"))
+                        {
+                            filterName = StringDecoder.Decode("RŎ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",Ňɒ"))
+                        {
+                            filterName = StringDecoder.Decode("GŒ");
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == StringDecoder.Decode(",Œɕ"))
+                        {
+                            filterName = StringDecoder.Decode("Rŕ");
+                        }
+                        if ((arg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length > 6) && (arg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(0, 3) == StringDecoder.Decode(",ńȻ")))
+                        {
+                            scaleParams = arg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, 4).ToString();
+                        }
+                        if ((arg.Length > 10) && (arg.ToUpper().Substring(0, 10) == "-èÒ¼Ý½"))
+                        {
+                            startFrame = Convert.ToInt32(arg.ToUpper().Replace("-èÒ¼Ý½", "").ToString());
+                        }
+                        if ((arg.Length > 8) && (arg.ToUpper().Substring(0, 8) == "-Ö¼ÓÙ"))
+                        {
+                            duration = Convert.ToInt32(arg.ToUpper().Replace("-Ö¼ÓÙ", "").ToString());
+                        }
+                        if ((arg.Length > 10) && (arg.ToUpper().Substring(0, 10) == "-è½ÒÚ"))
+                        {
+                            firstParam = Convert.ToInt32(arg.ToUpper().Replace("-è½ÒÚ", "").ToString());
+                        }
+                        if ((arg.Length > 12) && (arg.ToUpper().Substring(0, 12) == "-Ô½Ó¼½ÙÚ"))
+                        {
+                            thirdParam = Convert.ToInt32(arg.ToUpper().Replace("-Ô½Ó¼½ÙÚ", "").ToString());
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == "-")
+                        {
+                            if (inputName != null)
+                            {
+                                Console.WriteLine("extracting " + inputName);
+                                LogWriter reader = new LogWriter(outputName, true);
+                                try
+                                {
+                                    int countFrames = reader.jp().CountFrames;
+                                    if (countFrames > startFrame)
+                                    {
+                                        reader.jt(inputName, startFrame);
+                                    }
+                                    else
+                                    {
+                                        Console.WriteLine("Illegal: count of frames to export, ");
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                    Console.WriteLine("Command of extracting frames: fail!");
+                                }
+                                reader.Close();
+                                Console.WriteLine("Command of extracting frames: done!");
+                            }
+                        }
+                        if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == "-é¿")
+                        {
+                            Console.WriteLine("demo " + inputName);
+                            LogWriter demoReader = new LogWriter(inputName, true);
+                            VideoStream stream = demoReader.jp();
+                            if (duration == 0)
+                            {
+                                duration = (int) Math.Floor((double) (((double) stream.CountFrames) / ((double) stream.FrameRate)));
+                            }
+                            Console.WriteLine("starting at frame #" + startFrame.ToString() + ", between frames");
+                            Console.WriteLine("duration of demonstration = " + duration.ToString() + " seconds.");
+                            Console.WriteLine("output file name: " + outputName);
+                            LogWriter demoWriter = demoReader.jv(outputName, startFrame, duration);
+                            Console.WriteLine("Command of demonstration: done!");
+                            demoWriter.Close();
+                            demoReader.Close();
+                        }
+                        string key = arg.ToUpper().Replace(StringDecoder.Decode("!"), "");
+                        if (key != null)
+                        {
+                            int option;
+                            Dictionary<string, int> dictionary = LookupTables.TagIndex;
+                            if (dictionary == null)
+                            {
+                                dictionary = new Dictionary<string, int>(18) {
+                                    { 
+                                        "-ä",
+                                        0
+                                    },
+                                    { 
+                                        "-ã",
+                                        1
+                                    },
+                                    { 
+                                        "-â",
+                                        2
+                                    },
+                                    { 
+                                        "-á",
+                                        3
+                                    },
+                                    { 
+                                        "-à",
+                                        4
+                                    },
+                                    { 
+                                        "-ß",
+                                        5
+                                    },
+                                    { 
+                                        "-Þ",
+                                        6
+                                    },
+                                    { 
+                                        "-Ý",
+                                        7
+                                    },
+                                    { 
+                                        "-Ü",
+                                        8
+                                    },
+                                    { 
+                                        "-Û",
+                                        9
+                                    },
+                                    { 
+                                        "-Ú",
+                                        10
+                                    },
+                                    { 
+                                        "-Ù",
+                                        11
+                                    },
+                                    { 
+                                        StringDecoder.Decode("+őɇ͆"),
+                                        12
+                                    },
+                                    { 
+                                        "-×",
+                                        13
+                                    },
+                                    { 
+                                        "-Ö",
+                                        14
+                                    },
+                                    { 
+                                        StringDecoder.Decode("-Ŏ"),
+                                        15
+                                    },
+                                    { 
+                                        StringDecoder.Decode("-ŕ"),
+                                        16
+                                    },
+                                    { 
+                                        StringDecoder.Decode("-ł"),
+                                        17
+                                    }
+                                };
+                                LookupTables.TagIndex = dictionary;
+                            }
+                            if (dictionary.TryGetValue(key, out option))
+                            {
+                                switch (option)
+                                {
+                                    case 0:
+                                        Console.WriteLine(StringDecoder.Decode("KŠɶͤѧԡ") + inputName + StringDecoder.Decode("%ťɭͦС") + outputName + ":" + args[2].Replace(StringDecoder.Decode("-"), StringDecoder.Decode("!")));
+                                        Console.WriteLine(new WavFile().ConcatenateFiles(inputName, outputName, args[2].Replace(StringDecoder.Decode("-"), StringDecoder.Decode("!"))).ToString());
+                                        Console.WriteLine("Command of setting filename: done!");
+                                        break;
+
+                                    case 1:
+                                    {
+                                        WavFile wav = new WavFile();
+                                        Console.WriteLine("list out fields values of " + inputName);
+                                        Console.WriteLine(wav.TrimSilence(inputName).ToString());
+                                        Console.WriteLine("Getting movie info completed!");
+                                        break;
+                                    }
+                                    case 2:
+                                    {
+                                        WavFile wav = new WavFile();
+                                        Console.WriteLine(StringDecoder.Decode("IŪɺ̡") + inputName + StringDecoder.Decode("%ťɭͦС") + outputName);
+                                        Console.WriteLine(wav.MixFiles(inputName, outputName).ToString());
+                                        Console.WriteLine("Command of setting targetId: done!");
+                                        break;
+                                    }
+                                    case 3:
+                                    {
+                                        WavFile wav = new WavFile();
+                                        Console.WriteLine("remove " + inputName);
+                                        Console.WriteLine(wav.IsValidFormat(inputName).ToString());
+                                        Console.WriteLine("Command of removing vsv: done!" + wav.SampleRate);
+                                        Console.WriteLine("Command of removing vsv: done!" + wav.BitsPerSample);
+                                        Console.WriteLine("Command of removing vsv: done!" + wav.Channels);
+                                        Console.WriteLine("Command of removing vsv: done!" + wav.DataSize);
+                                        Console.WriteLine("Command of removing vsv: done!" + wav.RiffSize);
+                                        Console.WriteLine("");
+                                        break;
+                                    }
+                                    case 4:
+                                    {
+                                        WavFile wav = new WavFile();
+                                        Console.WriteLine("extract stream from " + inputName + ", frame #" + startFrame.ToString());
+                                        Console.WriteLine(wav.AdjustVolume(inputName, true, (short) startFrame).ToString());
+                                        Console.WriteLine("Command of extracting: done!");
+                                        break;
+                                    }
+                                    case 5:
+                                    {
+                                        WavFile wav = new WavFile();
+                                        Console.WriteLine("extract stream from " + inputName + ", frames #" + startFrame.ToString());
+                                        Console.WriteLine(wav.AdjustVolume(inputName, false, (short) startFrame).ToString());
+                                        Console.WriteLine("Command of extracting: done!");
+                                        break;
+                                    }
+                                    case 6:
+                                    {
+                                        Console.WriteLine("extract audio stream from " + inputName);
+                                        LogWriter reader = new LogWriter(inputName, true);
+                                        VideoStream stream = reader.jp();
+                                        VideoStream audioStream;
+                                        LogWriter writer = stream.lf(outputName, false, out audioStream);
+                                        reader.Close();
+                                        writer.Close();
+                                        Console.WriteLine("Command of extract audio: done!");
+                                        break;
+                                    }
+                                    case 7:
+                                    {
+                                        Console.WriteLine("extract clip stream from " + inputName);
+                                        LogWriter reader = new LogWriter(inputName, true);
+                                        VideoStream stream = reader.jp();
+                                        VideoStream clipStream;
+                                        LogWriter writer = stream.lf(outputName, true, out clipStream);
+                                        reader.Close();
+                                        writer.Close();
+                                        Console.WriteLine("Command of extct clip: done!");
+                                        break;
+                                    }
+                                    case 8:
+                                    {
+                                        Console.WriteLine("export asb stream from " + inputName);
+                                        LogWriter reader = new LogWriter(inputName, true);
+                                        VideoStream stream = reader.jp();
+                                        stream.ExportStream(outputName);
+                                        reader.Close();
+                                        Console.WriteLine("Command of exporting asb stream: done!");
+                                        break;
+                                    }
+                                    case 9:
+                                    {
+                                        FrameImageExporter exporter = new FrameImageExporter();
+                                        Console.WriteLine("extract image frames from stream file " + inputName);
+                                        exporter.ug(inputName);
+                                        Console.WriteLine(StringDecoder.Decode("@ŪɱͭѦԡ") + exporter.tz() + "   filter: ");
+                                        int frameIndex = 0;
+                                        int frameCount = exporter.tz();
+                                        while (frameIndex < frameCount)
+                                        {
+                                            Console.Write(StringDecoder.Decode("/"));
+                                            Image image = exporter.ue(frameIndex);
+                                            image.Save(outputName + StringDecoder.Decode("^") + frameIndex.ToString() + StringDecoder.Decode("*ųɬͦ"), System.Drawing.Imaging.ImageFormat.Png);
+                                            frameIndex++;
+                                        }
+                                        Console.WriteLine("Command of extracting: done!");
+                                        break;
+                                    }
+                                    case 10:
+                                    {
+                                        Console.WriteLine("extract one frame from stream file " + inputName);
+                                        LogWriter reader = new LogWriter(inputName, true);
+                                        VideoStream stream = reader.jp();
+                                        stream.lb();
+                                        string baseName = outputName;
+                                        Console.WriteLine("frames: " + stream.CountFrames.ToString() + "   filter: ");
+                                        for (int i = 0; i < stream.CountFrames; i++)
+                                        {
+                                            stream.lc(i, baseName + StringDecoder.Decode("^") + i.ToString() + StringDecoder.Decode("*šɯͱ"));
+                                            Console.Write(StringDecoder.Decode("/"));
+                                        }
+                                        stream.le();
+                                        reader.Close();
+                                        Console.WriteLine("Command of extracting alone mode: done!");
+                                        break;
+                                    }
+                                    case 11:
+                                    {
+                                        Console.WriteLine("convert subtitle " + inputName);
+                                        LogWriter reader = new LogWriter(inputName, true);
+                                        try
+                                        {
+                                            ImageSequence subtitles = reader.jq();
+                                            Console.WriteLine("output to " + outputName);
+                                            subtitles.ExportStream(outputName);
+                                            reader.Close();
+                                            Console.WriteLine("Command of converting subtitle: done!");
+                                        }
+                                        catch (Exception)
+                                        {
+                                            Console.WriteLine("no subtitle track to convert");
+                                        }
+                                        break;
+                                    }
+                                    case 12:
+                                        simultaneous = false;
+                                        break;
+
+                                    case 13:
+                                        extraFlag = true;
+                                        break;
+
+                                    case 14:
+                                        downSampleOption = true;
+                                        break;
+
+                                    case 15:
+                                        swapViews = true;
+                                        Console.Write("\nparam = ym, true");
+                                        break;
+
+                                    case 16:
+                                        downSampling = true;
+                                        break;
+
+                                    case 17:
+                                        upSampling = true;
+                                        break;
+                                }
+                            }
+                        }
+                    }
+                    if (!downSampling & upSampling)
+                    {
+                        Console.Write("FXSBS up-sampling!!" + scaleParams + StringDecoder.Decode("-ĭȬ̯"));
+                        checker.TestKey(scaleParams, swapViews);
+                    }
+                    if (downSampling & !upSampling)
+                    {
+                        Console.Write("FXSBS down-sampling!\n");
+                        checker.WriteReport(swapViews, filterName, downSampleOption);
+                    }
+                    if (!downSampling & !upSampling)
+                    {
+                        foreach (string scaleArg in args)
+                        {
+                            if (scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length > 4)
+                            {
+                                try
+                                {
+                                    if (scaleArg.Substring(0, 3).ToUpper() == StringDecoder.Decode(",ņȻ"))
+                                    {
+                                        outputSar = scaleArg.ToUpper().Replace(StringDecoder.Decode(",ņȻ"), "");
+                                        Console.Write(" scaling: force_outputSAR = " + outputSar);
+                                    }
+                                    if (scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(0, 3) == StringDecoder.Decode(",ŕȻ"))
+                                    {
+                                        scaleWidth = Convert.ToInt32(scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length - 3));
+                                    }
+                                    if (scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(0, 3) == StringDecoder.Decode(",ŊȻ"))
+                                    {
+                                        scaleHeight = Convert.ToInt32(scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length - 3));
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+                        if (args.Length >= 3)
+                        {
+                            foreach (string formatArg in args)
+                            {
+                                if ((formatArg.Length > 6) && (formatArg.Substring(0, 5).ToUpper() == StringDecoder.Decode("*œɂ͔л")))
+                                {
+                                    srtOutput = true;
+                                    srtFileName = formatArg.ToUpper().Replace(StringDecoder.Decode("*œɂ͔л"), "");
+                                    Console.Write(" destination file for srt output: " + srtFileName);
+                                }
+                                string key = formatArg.ToUpper().Replace(StringDecoder.Decode("!"), "");
+                                if (key != null)
+                                {
+                                    int option;
+                                    Dictionary<string, int> dictionary = LookupTables.ValueIndex;
+                                    if (dictionary == null)
+                                    {
+                                        dictionary = new Dictionary<string, int>(6) {
+                                            { 
+                                                StringDecoder.Decode("-ŀ"),
+                                                0
+                                            },
+                                            { 
+                                                StringDecoder.Decode("-ň"),
+                                                1
+                                            },
+                                            { 
+                                                StringDecoder.Decode("-Ō"),
+                                                2
+                                            },
+                                            { 
+                                                StringDecoder.Decode("-Ń"),
+                                                3
+                                            },
+                                            { 
+                                                "-Ê",
+                                                4
+                                            },
+                                            { 
+                                                StringDecoder.Decode("-Œ"),
+                                                5
+                                            }
+                                        };
+                                        LookupTables.ValueIndex = dictionary;
+                                    }
+                                    if (dictionary.TryGetValue(key, out option))
+                                    {
+                                        switch (option)
+                                        {
+                                            case 0:
+                                                halfSideBySide = true;
+                                                Console.Write(" half side-by-side,");
+                                                break;
+
+                                            case 1:
+                                                halfTopBottom = true;
+                                                Console.Write(" half top-bottom,");
+                                                break;
+
+                                            case 2:
+                                                sideBySide = true;
+                                                Console.Write(" side-by-side,");
+                                                break;
+
+                                            case 3:
+                                                topBottom = true;
+                                                Console.Write(" top-bottom,");
+                                                break;
+
+                                            case 4:
+                                                exportDownsized = true;
+                                                Console.Write(" exporting downsized...");
+                                                break;
+
+                                            case 5:
+                                                autoDetectFormat = true;
+                                                Console.Write(" input format auto-detection,");
+                                                break;
+                                        }
+                                    }
+                                }
+                            }
+                            Console.Write("\nscaling II: " + scaleParams);
+                            Console.Write("\nscaling x = " + scaleWidth.ToString());
+                            Console.Write("\n          y = " + scaleHeight.ToString());
+                            Console.Write("\nscaling filter:" + outputName);
+                            if (simultaneous)
+                            {
+                                Console.Write("simultaneous computing");
+                            }
+                            Console.Write(StringDecoder.Decode("\u000B"));
+                            checker.ValidateKey(swapViews, inputName, outputName, scaleWidth, scaleHeight, scaleParams, halfTopBottom, halfSideBySide, topBottom, sideBySide, simultaneous, autoDetectFormat, srtFileName, outputSar, exportDownsized, firstParam, secondParam, thirdParam, extraFlag);
+                        }
+                        else
+                        {
+                            PrintUsage();
+                        }
+                    }
+                }
+                string executablePath = Application.ExecutablePath;
+                string path = Path.GetDirectoryName(executablePath);
+                try
+                {
+                    PathFormatter formatter = new PathFormatter();
+                    string[] files = Directory.GetFiles(path + @"\", "Temporary" + formatter.SanitizeFileName(Environment.UserName) + StringDecoder.Decode("]ī"));
+                    for (int fileIndex = 0; fileIndex < files.Length; fileIndex++)
+                    {
+                        string fileName = files[fileIndex];
+                        File.Delete(fileName);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception.ToString());
+                exitCode = 1;
+            }
+            return exitCode;
+        }
+
+
+        private static int scaleWidth = 320;
+        private static int scaleHeight = 280;
+        private static string scaleParams = StringDecoder.Decode("JŌɌ̈́");
+        private static bool halfSideBySide = false;
+        private static bool halfTopBottom = false;
+        private static bool sideBySide = false;
+        private static bool topBottom = false;
+        private static bool autoDetectFormat = false;
+        private static bool swapViews = false;
+        private static bool downSampling = false;
+        private static bool upSampling = false;
+        private static bool exportDownsized = false;
+        private static bool simultaneous = true;
+        private static bool srtOutput = false;
+        private static bool downSampleOption = false;
+        private static string outputSar = StringDecoder.Decode("0ı");
+        private static string srtFileName = "";
+        private static string outputName = "";
+        private static string inputName = "";
+        private static string filterName = StringDecoder.Decode("Gŏ");
+    }
+}

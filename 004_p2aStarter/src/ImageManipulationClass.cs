@@ -1,0 +1,9 @@
+namespace p2aStarter
+{
+    /// <summary>
+    /// Declares no fields or methods.
+    /// </summary>
+    class ImageManipulationClass
+    {
+    }
+}

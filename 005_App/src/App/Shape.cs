@@ -1,0 +1,9 @@
+namespace App
+{
+    public enum Shape
+    {
+        //矩形
+        Rectangle,
+        Circle
+    }
+}

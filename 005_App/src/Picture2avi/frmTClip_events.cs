@@ -1,0 +1,1040 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Collections.Specialized;
+using System.IO;
+using Picture2avi.Classes.special;
+using Picture2avi.Classes;
+using Picture2avi.Classes.codec;
+using Picture2avi.Classes.numbers;
+using Picture2avi.Classes.random;
+
+namespace Picture2avi
+{
+    public partial class frmTClip
+    {
+        private void btnExtra_Click_1(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.lc = "00000000000000000000";
+            Properties.Settings.Default.contract = false;
+            Properties.Settings.Default.Save();
+        }
+
+        #region "Open and Save dataGridView data in a csv file"
+
+        /// <summary>
+        /// Runs after the user confirms the save dialog. The chosen name becomes the current list
+        /// file, so menuSave writes to it from then on.
+        /// </summary>
+        private void dialogSave_FileOk(Object sender, CancelEventArgs e)
+        {
+            filename = dialogSave.FileName;
+            Text = "Picture2avi Pro - " + filename;
+            menuSave.Enabled = true;
+
+            CSVspeichernClass csv = new CSVspeichernClass();
+            csv.speichern(filename, grid, true);
+
+            ArgsClass ac = new ArgsClass();
+            // ribTextBox shows the argument text built from the list file name.
+            ribTextBox.Text = ac.getCommaCmdArgs(filename);
+
+        }
+
+        private void dialogOpen_FileOk(Object sender, CancelEventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                // The list is cleared before reading, so a read error leaves only the rows read up
+                // to that point.
+                grid.Rows.Clear();
+
+                filename = dialogOpen.FileName;
+                // The list's folder becomes the start folder of the next open dialog.
+                Properties.Settings.Default.defCSVPath = TextOP.convertFullPathToSinglePath(dialogOpen.FileName);
+                Properties.Settings.Default.Save();
+
+                StreamReader inpt = File.OpenText(filename);
+                string temp = inpt.ReadLine();
+
+
+
+                while (!(temp == null))
+                {
+                    // Field 0 is the picture path or effect command, and field 1 the value for
+                    // column 2. Either ';' or ',' separates them.
+                    string[] teile = temp.Split(';', ',');
+
+                    // Lines starting with "++" or "+-" carry the audio file rather than a list
+                    // entry. "++" turns audio on and "+-" turns it off. A line shorter than two
+                    // characters makes Substring throw, and the outer catch then stops reading
+                    // with the error message.
+                    if (teile[0].Substring(0, "++".Length) == "++")
+                    {
+                        Properties.Settings.Default.audio = teile[0].Replace("++", "");
+                        Properties.Settings.Default.DoAudio = true;
+                        Properties.Settings.Default.Save();
+                    }
+                    else if (teile[0].Substring(0, "+-".Length) == "+-")
+                    {
+                        Properties.Settings.Default.audio = teile[0].Replace("+-", "");
+                        Properties.Settings.Default.DoAudio = false;
+                        Properties.Settings.Default.Save();
+                    }
+                    else
+                    {
+
+                        grid.Rows.Add(1);
+
+                        // A leading "~" marks a transition effect command, and column 0 gets its
+                        // display name. Otherwise column 0 gets the file name without its folder.
+                        if (teile[0].Substring(0, "~".Length) == "~")
+                        {
+                            grid[0, grid.Rows.Count - 1].Value = getAnEffect(teile[0]);
+                        }
+                        else
+                        {
+                            grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(teile[0]);
+                        }
+                        // Column 1 keeps the line's first field unchanged; copy puts this column
+                        // on the clipboard.
+                        grid[1, grid.Rows.Count - 1].Value = teile[0];
+                        // Without a second field, column 2 gets "20".
+                        if (teile.Length < 2) grid[2, grid.Rows.Count - 1].Value = "20"; else grid[2, grid.Rows.Count - 1].Value = teile[1];
+
+
+
+                        //preview first picture
+                        try
+                        {
+                            // The preview always loads the first row and is tried again after
+                            // every line read. Image.FromStream throws ArgumentException for data
+                            // that is not an image. A missing file throws a different exception
+                            // type, which reaches the outer catch.
+                            if (grid[1, 0].Value.ToString().Substring(0, 1) != "~")
+                            {
+                                btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(grid[1, 0].Value.ToString())));
+                            }
+
+                        }
+                        catch (ArgumentException)
+                        {
+                            //unreadable file - not a picture
+
+                            if (Properties.Settings.Default.Lang == "en")
+                            {
+                                // The mark goes on the row just added.
+                                grid[0, grid.Rows.Count - 1].Value = "UNREADABLE! - " + grid[0, grid.Rows.Count - 1].Value;
+                            }
+                            else
+                            {
+                                grid[0, grid.Rows.Count - 1].Value = Properties.Settings.Default.txt99 + grid[0, grid.Rows.Count - 1].Value;
+                            }
+
+                        }
+
+                    }
+                    temp = inpt.ReadLine();
+                }
+                inpt.Close();
+                menuSave.Enabled = true;
+
+                Text = "Picture2avi Pro - " + filename;
+
+                ArgsClass ac = new ArgsClass();
+                ribTextBox.Text = ac.getCommaCmdArgs(filename);
+            }
+            catch (Exception ex)
+            {
+                if (Properties.Settings.Default.Lang == "en")
+                {
+                    MessageBox.Show("Can't read file! " + ex.ToString(), "Warning:");
+                }
+                else
+                {
+                    MessageBox.Show(Properties.Settings.Default.txt103 + ex.ToString(), Properties.Settings.Default.txt104);
+                }
+            }
+            // Runs after success and failure alike. The preview stays only while chkExtra is
+            // checked.
+            if (!chkExtra.Checked) btnExtra.Image = null;
+            this.Cursor = Cursors.Arrow;
+        }
+
+
+
+        /// <summary>
+        /// Maps a "~" command from the list file to the effect's display name. Unknown commands
+        /// return an empty string. The default branch writes into column 0 of the last row, so the
+        /// caller must add the row first.
+        /// </summary>
+        private string getAnEffect(string teil)
+        {
+            string teilteil = "";
+            switch (teil)
+            {
+                case commandFADE: teilteil = constFADE; break;
+                case commandPUSHBOTTOMTOTOP: teilteil = constPUSHBOTTOMTOTOP; break;
+                case commandPUSHTOPTOBOTTOM: teilteil = constPUSHTOPTOBOTTOM; break;
+                case commandPUSHLEFTTORIGHT: teilteil = constPUSHLEFTTORIGHT; break;
+                case commandPUSHRIGHTTOLEFT: teilteil = constPUSHRIGHTTOLEFT; break;
+                case commandSLIDEDIAGBL: teilteil = constSLIDEDIAGBL; break;
+                case commandSLIDEDIAGBR: teilteil = constSLIDEDIAGBR; break;
+                case commandSLIDEDIAGTL: teilteil = constSLIDEDIAGTL; break;
+                case commandSLIDEDIAGTR: teilteil = constSLIDEDIAGTR; break;
+                case commandSLIDEDIAGLR: teilteil = constSLIDEDIAGLR; break;
+                case commandSLIDEDIAGRL: teilteil = constSLIDEDIAGRL; break;
+                case commandSLIDEDIAGTB: teilteil = constSLIDEDIAGTB; break;
+                case commandSLIDEDIAGBT: teilteil = constSLIDEDIAGBT; break;
+                case commandBLINDS: teilteil = constBLINDS; break;
+                case commandBLOOD: teilteil = constBLOOD; break;
+                case commandWOBBLE: teilteil = constWOBBLE; break;
+                case commandBRIGHTFADE: teilteil = constBRIGHTFADE; break;
+                case commandBSWIRL2: teilteil = constBSWIRL2; break;
+                case commandHIGHLIGHT: teilteil = constHIGHLIGHT; break;
+                case commandCBLUR: teilteil = constCBLUR; break;
+                case commandCIRCLE: teilteil = constCIRCLE; break;
+                case commandCLOUD: teilteil = constCLOUD; break;
+                case commandCR1: teilteil = constCR1; break;
+                case commandCR2: teilteil = constCR2; break;
+                case commandCR3: teilteil = constCR3; break;
+                case commandFISHEYE: teilteil = constFISHEYE; break;
+                case commandDISOLVE: teilteil = constDISOLVE; break;
+                case commandFISHEYE2: teilteil = constFISHEYE2; break;
+                case commandELLIPSE: teilteil = constELLIPSE; break;
+                case commandTwirlMicro: teilteil = constTwirlMicro; break;
+                case commandMB: teilteil = constMB; break;
+                case commandPANORAMA: teilteil = constPANORAMA; break;
+                case commandPANORAMA_H: teilteil = constPANORAMA_H; break;
+                case commandPANORAMA_V: teilteil = constPANORAMA_V; break;
+                case commandZOOMFADE: teilteil = constZOOMFADE; break;
+                case commandTWIRL_IN: teilteil = constTWIRL_IN; break;
+                case commandPIXEL_OUT: teilteil = constPIXEL_OUT; break;
+                case commandRCR: teilteil = constRCR; break;
+                case commandRECT: teilteil = constRECT; break;
+                case commandSIDEFADE: teilteil = constSIDEFADE; break;
+                case commandTwirlOver: teilteil = constTwirlOver; break;
+                case commandSHRINK: teilteil = constSHRINK; break;
+                case commandPIXEL1: teilteil = constPIXEL1; break;
+                case commandSMOOTHSWIRL2: teilteil = constSMOOTHSWIRL2; break;
+                case commandSMOOTHSWIRL3: teilteil = constSMOOTHSWIRL3; break;
+                case commandSMOOTHSWIRL4: teilteil = constSMOOTHSWIRL4; break;
+                case commandSPIRAL: teilteil = constSPIRAL; break;
+                case commandSPLIT: teilteil = constSPLIT; break;
+                case commandSPLIT_H: teilteil = constSPLIT_H; break;
+                case commandSPLIT_Q: teilteil = constSPLIT_Q; break;
+                case commandSWIRL1: teilteil = constSWIRL1; break;
+                case commandSWIRL2: teilteil = constSWIRL2; break;
+                case commandSWIRL3: teilteil = constSWIRL3; break;
+                case commandSWIRL4: teilteil = constSWIRL4; break;
+                case commandSWIRLGRID1: teilteil = constSWIRLGRID1; break;
+                case commandSWIRLGRID2: teilteil = constSWIRLGRID2; break;
+                case commandWATER: teilteil = constWATER; break;
+                case commandWAVE: teilteil = constWAVE; break;
+                case commandWIGGLE: teilteil = constWIGGLE; break;
+                default:
+                    {
+                        if (Properties.Settings.Default.Lang == "en")
+                        {
+                            grid[0, grid.Rows.Count - 1].Value = "<Unknown effect>";
+                        }
+                        else
+                        {
+                            grid[0, grid.Rows.Count - 1].Value = Properties.Settings.Default.txt105;
+                        }
+                        break;
+                    }
+            }
+
+            return teilteil;
+        }
+        #endregion
+
+
+        //Picture tab
+        private void picturesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void addToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            picAdd();
+        }
+
+        private void removeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            picRemove(false);
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        //Inet Tab
+        private void websiteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void framecountToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+
+
+        //internet tab
+        private void fAQToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("IExplore.exe", "http://www.videomaker.example/faq.html");
+        }
+
+        private void updatesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void suggestFeatureToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void suggestFeaturesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+
+        //grid
+        private void grid_DragLeave(object sender, EventArgs e)
+        {
+
+        }
+
+        //main buttons
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            picRemove(false);
+        }
+
+
+        private void btnFrames_Click(object sender, EventArgs e)
+        {
+            framecount();
+        }
+
+        private void btnGenerate_Click(object sender, EventArgs e)
+        {
+        }
+
+        //menu
+        private void cmsAdd_Opening(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void addMenuItem_Click(object sender, EventArgs e)
+        {
+            picAdd();
+        }
+
+        private void btnBigAddPictures_Click(object sender, EventArgs e)
+        {
+            picAdd();
+        }
+
+        private void btnWebsite_Click(object sender, EventArgs e)
+        {
+            // Process.Start throws when the first browser cannot be started; the second one is
+            // tried then.
+            try
+            { System.Diagnostics.Process.Start("Firefox.exe", "http://www.videomaker.example"); }
+            catch (Exception) { System.Diagnostics.Process.Start("IExplore.exe", "http://www.videomaker.example"); }
+        }
+
+        private void btnUpdates_Click(object sender, EventArgs e)
+        {
+            try
+            { System.Diagnostics.Process.Start("Firefox.exe", "http://www.videomaker.example"); }
+            catch (Exception) { System.Diagnostics.Process.Start("IExplore.exe", "http://www.videomaker.example"); }
+        }
+
+        private void btnSuggest_Click(object sender, EventArgs e)
+        {
+            try
+            { System.Diagnostics.Process.Start("Firefox.exe", "http://www.videomaker.example"); }
+            catch (Exception) { System.Diagnostics.Process.Start("IExplore.exe", "http://www.videomaker.example"); }
+        }
+
+
+
+
+        private void btnAboutInfo_Click(object sender, EventArgs e)
+        {
+            about();
+        }
+
+
+
+        private void btnHowToAddFiles_Click(object sender, EventArgs e)
+        {
+            frmSeveralClass f = new frmSeveralClass();
+            f.ShowDialog();
+        }
+
+        private void btnFAQ_Click(object sender, EventArgs e)
+        {
+            // DeutscheVersion picks the German FAQ page.
+            if (Properties.Settings.Default.DeutscheVersion)
+            {
+                try
+                { System.Diagnostics.Process.Start("Firefox.exe", "http://www.videomaker.example/de/faq.html"); }
+                catch (Exception) { System.Diagnostics.Process.Start("IExplore.exe", "http://www.videomaker.example/de/faq.html"); }
+            }
+            else
+            {
+
+                try
+                { System.Diagnostics.Process.Start("Firefox.exe", "http://www.videomaker.example/faq.html"); }
+                catch (Exception) { System.Diagnostics.Process.Start("IExplore.exe", "http://www.videomaker.example/faq.html"); }
+            }
+        }
+
+        #region "AVI"
+        private void btnAVI_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The form is shown before start_check so the scan window is visible while it runs, and
+        /// closed afterwards.
+        /// </summary>
+        private void startCodecCheck()
+        {
+            frmCodecScanClass codec = new frmCodecScanClass();
+            codec.Show();
+            codec.start_check();
+            codec.Close();
+        }
+
+        /// <summary>
+        /// Checks only the codec named in custom_str. The scan form is not shown.
+        /// </summary>
+        private bool checkThatCodec()
+        {
+            bool erfolg = true;
+            frmCodecScanClass codec = new frmCodecScanClass();
+            erfolg = codec.one_check(Properties.Settings.Default.custom_str);
+            return erfolg;
+        }
+
+        private void video_Make()
+        {
+            ImageManipulationClass imc = new ImageManipulationClass();
+
+            // With an empty list no dialog is shown, only the message.
+            if (grid.Rows.Count > 0)
+            {
+
+                // The flag is cleared and saved before the codec scan and the restart. Otherwise
+                // the recursive call would land here again without end.
+                if (Properties.Settings.Default.Scan)
+                {
+                    Properties.Settings.Default.Scan = false;
+                    Properties.Settings.Default.Save();
+                    startCodecCheck();
+                    video_Make();
+                    return;
+                }
+
+                bool nice = false;
+
+                clipSettingsClass csc = new clipSettingsClass();
+
+
+                if (chkExtra.Visible) csc.addCPack();
+
+                csc.setOutputPath(Properties.Settings.Default.defOutPath);
+                csc.setDefCompr(Properties.Settings.Default.defCompression);
+
+                // The dialog is modal. The flags tested below are read from settings after it
+                // closes, so choices made in it take effect in this same call.
+                csc.ShowDialog();
+
+                ArgsClass ac = new ArgsClass();
+                ribTextBox.Text = ac.getCommaCmdArgs(filename);
+
+
+
+                resizerClass res = new resizerClass();
+                res.borderYesNo(Properties.Settings.Default.with_border);
+                res.setResizeMode(Properties.Settings.Default.Num9);
+
+                // Scan is checked a second time because it can change while the settings dialog is
+                // open. The restart shows that dialog again.
+                if (Properties.Settings.Default.Scan)
+                {
+                    Properties.Settings.Default.Scan = false;
+                    Properties.Settings.Default.Save();
+                    startCodecCheck();
+                    video_Make();
+                    return;
+                }
+
+                // Tests the codec named in custom_str and reports the result. The flag is then
+                // cleared before restarting, for the same reason as Scan.
+                if (Properties.Settings.Default.custom)
+                {
+                    if (Properties.Settings.Default.Lang == "en")
+                    {
+
+                        if (checkThatCodec())
+                        {
+                            MessageBox.Show("Codec found!", "You've found a working codec:");
+                        }
+                        else
+                        {
+                            MessageBox.Show("Codec not found. Please make sure it is capable of encoding with Video For Windows (VFW)!", "FOURCC not found:");
+                        }
+
+                    }
+                    else
+                    {
+                        if (checkThatCodec())
+                        {
+                            MessageBox.Show(Properties.Settings.Default.txt106, Properties.Settings.Default.txt107);
+                        }
+                        else
+                        {
+                            MessageBox.Show(Properties.Settings.Default.txt108, Properties.Settings.Default.txt109);
+                        }
+                    }
+                    Properties.Settings.Default.custom = false;
+                    Properties.Settings.Default.Save();
+                    video_Make();
+                    return;
+                }
+
+
+
+
+                // A video is made only when getBeginn returns true. Otherwise the method ends with
+                // nothing done.
+                nice = csc.getBeginn();
+
+
+
+                if (nice == true)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    try
+                    {
+                        frmMakingVid dlg = new frmMakingVid();
+                        string path = TextOP.convertFullPathToSinglePath(Properties.Settings.Default.defOutPath) + "\\";
+                        // A stored output path with no usable folder part is taken as a bare
+                        // filename and placed in the Personal (Documents) folder. Example: if the
+                        // folder part of "clip.avi" comes back empty, path is "\" (one character),
+                        // and the setting becomes the Documents folder + "\clip.avi".
+                        if ((!Directory.Exists(path)) & (path.Length < 3))
+                        {
+                            //presumably it's a single filename without a directory
+                            Properties.Settings.Default.defOutPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + Properties.Settings.Default.defOutPath;
+                            Properties.Settings.Default.Save();
+                        }
+
+                        path = Properties.Settings.Default.defOutPath;
+
+
+                        // dlg.go() runs before the extension is checked. When the check fails, the
+                        // dialog is closed again.
+                        dlg.checkthis = Properties.Settings.Default.custom_str;
+                        dlg.go();
+
+                        // The last four characters are compared after upper-casing and removing
+                        // spaces, so "movie.Avi" passes. A path shorter than four characters makes
+                        // Substring throw, which ends in the output path message below.
+                        if (path.Substring(path.Length - 4, 4).ToUpper().Replace(" ", "") == ".AVI")
+                        {
+                            dlg.full = true;
+                            dlg.data = grid;
+                            // Create is called only when dlg.UAC is false.
+                            if (!dlg.UAC)
+                            {
+                                dlg.Create();
+                            }
+                        }
+                        else
+                        {
+                            this.Cursor = Cursors.Arrow;
+                            if (Properties.Settings.Default.Lang == "en")
+                            {
+                                MessageBox.Show("Filename must end with \".avi\"", "Error:");
+                            }
+                            else
+                            {
+                                MessageBox.Show(Properties.Settings.Default.txt110, Properties.Settings.Default.txt111);
+                            }
+                            dlg.Close();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        this.Cursor = Cursors.Arrow;
+                        if (Properties.Settings.Default.Lang == "en")
+                        {
+                            MessageBox.Show("Failed, please check file output path!", "Error!");
+                        }
+                        else
+                        {
+                            MessageBox.Show(Properties.Settings.Default.txt112, Properties.Settings.Default.txt111);
+                        }
+                    }
+                    this.Cursor = Cursors.Arrow;
+
+
+                }
+
+            }
+            else
+            {
+                if (Properties.Settings.Default.Lang == "en")
+                {
+                    MessageBox.Show("Please add at least 1 file to the list first!");
+                }
+                else
+                {
+                    MessageBox.Show(Properties.Settings.Default.txt113);
+                }
+            }
+        }
+
+        private void btnVideo_Click(object sender, EventArgs e)
+        {
+            video_Make();
+        }
+
+        #endregion
+
+        //menu new / open / save
+
+        private void menuNew_Click(object sender, EventArgs e)
+        {
+
+            string warntext1 = "The list will be cleared, continue?";
+            string warntext2 = "Warning!";
+
+            if (Properties.Settings.Default.Lang != "en")
+            {
+                warntext1 = Properties.Settings.Default.txt114;
+                warntext2 = Properties.Settings.Default.txt104;
+            }
+
+            DialogResult dr = MessageBox.Show(warntext1, warntext2,
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+
+            // Acts only on Yes. DoAudio is reset so an audio line from the previous list does not
+            // carry over; the stored audio path itself is left as it is.
+            if (dr == DialogResult.Yes)
+            {
+                btnExtra.Image = null;
+                Text = "Picture2avi";
+                grid.Rows.Clear();
+                menuSave.Enabled = false;
+                Properties.Settings.Default.DoAudio = false;
+                Properties.Settings.Default.Save();
+            }
+
+
+
+
+
+
+
+        }
+
+        private void menuOpen_Click(object sender, EventArgs e)
+        {
+            //add csv-file
+
+            dialogOpen.AddExtension = true;
+            // Documents is the start folder unless a folder from a previous open is stored.
+            if (Directory.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal)))
+                dialogOpen.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+            if (Properties.Settings.Default.defCSVPath != "")
+                dialogOpen.InitialDirectory = Properties.Settings.Default.defCSVPath;
+
+            dialogOpen.Filter = TextOP.openListFilter();
+            // FilterIndex is 1-based, so this picks the third filter from openListFilter.
+            dialogOpen.FilterIndex = 3;
+            if (Properties.Settings.Default.Lang == "en")
+            {
+                dialogOpen.Title = "\u00A0Select a file containing path information of picture file(s).";
+            }
+            else
+            {
+                dialogOpen.Title = Properties.Settings.Default.txt115;
+            }
+            dialogOpen.ValidateNames = true;
+
+            // Reading happens in dialogOpen_FileOk, which the dialog raises when the user
+            // confirms.
+            dialogOpen.ShowDialog();
+
+        }
+
+        /// <summary>
+        /// filename is set by open or save-as. menuSave stays disabled until one of them has run,
+        /// and again after New.
+        /// </summary>
+        private void menuSave_Click(object sender, EventArgs e)
+        {
+            CSVspeichernClass csv = new CSVspeichernClass();
+            csv.speichern(filename, grid, true);
+        }
+
+        private void menuSaveAs_Click(object sender, EventArgs e)
+        {
+            // Pre-fills the current file name.
+            dialogSave.FileName = filename;
+            dialogSave.AddExtension = true;
+            dialogSave.Filter = TextOP.openListFilter();
+            dialogSave.FilterIndex = 3;
+            if (Properties.Settings.Default.Lang == "en")
+            {
+                dialogSave.Title = "\u00A0Select a file containing path information of picture file(s).";
+            }
+            else
+            {
+                dialogSave.Title = Properties.Settings.Default.txt115;
+            }
+            dialogSave.ValidateNames = true;
+
+            dialogSave.ShowDialog();
+        }
+
+        private void btnGoUp_Click_1(object sender, EventArgs e)
+        {
+            if (grid.Rows.Count > 0)
+            {
+                if (grid.SelectedRows.Count > 0)
+                {
+
+                    int[] selectedVal = new int[20000];
+                    int n = 0;
+                    int schmu = grid.SelectedRows[0].Index;
+
+                    // Looks for an unselected row i directly above a selected row i + 1, which is
+                    // the top of a selected run. The bound is read again on each pass, so rows
+                    // inserted inside the loop are scanned too. A run that starts at row 0 has no
+                    // row above it and stays where it is.
+                    for (int i = 0; i < grid.Rows.Count - 1; i++)
+                    {
+                        if ((grid[0, i].Selected == false) & (grid[0, i + 1].Selected))
+                        {
+                            n = n + 1;
+                            // selectedVal[n] is the row above the run. Rows inserted for earlier
+                            // runs lie above this index, so the recorded value already counts
+                            // them. Slot 0 is never used.
+                            selectedVal[n] = i;
+
+                            // A run that ends at the last row gets the new row appended at the
+                            // end.
+                            if (i + 1 == grid.Rows.Count - 1)
+                            {
+                                grid.Rows.Insert(grid.Rows.Count, new object[] { });
+                                gridInserter(grid.Rows.Count - 1, selectedVal[n]);
+                            }
+                            else
+                            {
+                                // The empty row goes at the first unselected row after the run,
+                                // just below it. gridInserter gets that position and the row above
+                                // the run.
+                                for (int f = i + 1; f < grid.Rows.Count; f++)
+                                {
+                                    if (grid[0, f].Selected == false)
+                                    {
+                                        grid.Rows.Insert(f, new object[] { });
+                                        gridInserter(f, selectedVal[n]);
+                                        break;
+                                    }
+                                    else
+                                    {
+                                        if (f == grid.Rows.Count - 1)
+                                        {
+                                            grid.Rows.Insert(grid.Rows.Count, new object[] { });
+                                            gridInserter(grid.Rows.Count - 1, selectedVal[n]);
+                                            break;
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+
+
+                    // Each earlier removal shifts every later recorded index up by one, hence the
+                    // - (i - 1). Example: rows 0..4 with 2 and 3 selected. Row 1 is recorded, an
+                    // empty row is inserted at 4, and removing row 1 leaves 0, 2, 3, new, 4.
+                    for (int i = 1; i <= n; i++)
+                    {
+                        int itemIndex = selectedVal[i];
+                        grid.Rows.RemoveAt(selectedVal[i] - (i - 1));
+                    }
+
+                }
+            }
+        }
+
+        private void btnGoDown_Click_1(object sender, EventArgs e)
+        {
+
+            if (grid.Rows.Count > 0)
+            {
+                if (grid.SelectedRows.Count > 0)
+                {
+
+                    int[] selectedVal = new int[20000];
+                    int n = 0;
+                    int schmu = grid.SelectedRows[0].Index;
+
+                    // Scans upward for an unselected row i directly below a selected row, which
+                    // marks the bottom end of a selected run. Each run gets an empty row inserted
+                    // just above it, and gridInserter is given that new row and the row below the
+                    // run. The second loop then removes that lower row, so the run moves down by
+                    // one.
+                    for (int i = grid.Rows.Count - 1; i >= 1; i--)
+                    {
+                        if ((grid[0, i].Selected == false) & (grid[0, i - 1].Selected))
+                        {
+                            n = n + 1;
+                            // selectedVal[n] is the index of the row below the run at the time the
+                            // run is found. Slot 0 is never used.
+                            selectedVal[n] = i;
+                            for (int f = i - 1; f >= 0; f--)
+                            {
+
+                                if (grid[0, f].Selected == false)
+                                {
+                                    grid.Rows.Insert(f + 1, new object[] { });
+                                    // Inserting above the run pushes the row below it down by one,
+                                    // hence selectedVal[n] + 1.
+                                    gridInserter(f + 1, selectedVal[n] + 1);
+                                    break;
+                                }
+                                else
+                                {
+                                    // When the run reaches row 0, the new row goes to the very
+                                    // top.
+                                    if (f == 0)
+                                    {
+                                        grid.Rows.Insert(0, new object[] { });
+                                        gridInserter(0, selectedVal[n] + 1);
+                                        break;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // Runs were recorded bottom-up, so run i has n - i + 1 inserted rows above its
+                    // recorded row: its own, and one for every run recorded after it. Removing the
+                    // lowest first leaves the indexes of the higher ones untouched. Example: rows
+                    // 0..4 with 1 and 2 selected. Row 3 is recorded, a row is inserted at 1, and
+                    // old row 3 is removed from index 3 + 1 = 4.
+                    int itemOffset = 0;
+                    for (int i = 1; i <= n; i++)
+                    {
+                        itemOffset = selectedVal[i];
+                        itemOffset = itemOffset + (n - i + 1);
+                        // The text goes into a row that is removed on the next line, so it never
+                        // stays in the list.
+                        grid[0, itemOffset].Value = grid[0, itemOffset].Value + " WEG!" + selectedVal[i].ToString() + " N:" + i.ToString();
+                        grid.Rows.RemoveAt(itemOffset);
+                    }
+                }
+            }
+
+
+        }
+
+        private void kGrid_Click(object sender, EventArgs e)
+        {
+            PreviewPicture(0);
+        }
+
+        private void kGrid_DragDrop(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                string[] pics = (string[])e.Data.GetData(DataFormats.FileDrop);
+                // A single empty string is passed as the second array, as paste does for file drop
+                // lists. -1 is the same position paste uses for an empty list.
+                string[] dd = new string[1];
+                dd[0] = "";
+                addarray(pics, dd, -1);
+                grid.BackgroundColor = System.Drawing.Color.White;
+            }
+
+
+        }
+
+        private void kGrid_DragEnter(object sender, DragEventArgs e)
+        {
+            // Only file drops are accepted. The green background shows a drop is possible, and it
+            // is reset to white on leave and on drop.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                e.Effect = DragDropEffects.Move;
+                grid.BackgroundColor = System.Drawing.Color.LightGreen;
+            }
+            else
+            {
+                e.Effect = DragDropEffects.None;
+            }
+        }
+
+        private void kGrid_DragLeave(object sender, EventArgs e)
+        {
+            grid.BackgroundColor = System.Drawing.Color.White;
+        }
+
+
+
+        private void kGrid_KeyUp(object sender, KeyEventArgs e)
+        {
+            PreviewPicture(0);
+        }
+
+        //settings
+        private void chkExtra_Click(object sender, EventArgs e)
+        {
+            if (!chkExtra.Checked) btnExtra.Image = null;
+        }
+
+
+        /// <summary>
+        /// noclose is cleared and saved before Close is called.
+        /// </summary>
+        private void menuExit_Click(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.noclose = false;
+            Properties.Settings.Default.Save();
+            this.Close();
+        }
+
+        private void btnClipPaste_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+
+            if (Clipboard.ContainsFileDropList() == true)
+            {
+                StringCollection colFileTest = new StringCollection();
+
+                string[] files = new string[Clipboard.GetFileDropList().Count];
+
+                for (int i = 0; i < Clipboard.GetFileDropList().Count; i++)
+                {
+                    files[i] = Clipboard.GetFileDropList()[i].ToString();
+                }
+
+                string[] dd = new string[1];
+                dd[0] = "";
+                // When the list has rows, pasted entries go in at the first selected row's index.
+                // Otherwise -1 is passed.
+                if (grid.Rows.Count > 0)
+                {
+                    //we have to paste, what would be cuted paragraph
+                    addarray(files, dd, grid.SelectedRows[0].Index);
+                }
+                else
+                {
+                    addarray(files, dd, -1);
+                }
+
+
+            }
+            else if (Clipboard.ContainsText() == true)
+            {
+                // Shorter text cannot hold "Files;" plus a pair, and is ignored.
+                if (Clipboard.GetText().Length > 7)
+                {
+                    try
+                    {
+                        // This is the text form written by btnClipCopy: "Files" followed by
+                        // path;value pairs. For example, "Files;a.jpg;20;b.jpg;5" gives two files
+                        // with values 20 and 5. Text with any other start is ignored.
+                        if (Clipboard.GetText().Substring(0, 6) == "Files;")
+                        {
+                            int m = 0;
+                            string[] lines = Clipboard.GetText().Split(';');
+                            string[] filesAr;
+                            string[] compAr;
+                            // There are (lines.Length - 1) / 2 pairs. If the last value is
+                            // missing, as in "Files;a.jpg;20;b.jpg", the loop reads past the
+                            // array, which lands in the paste error message.
+                            filesAr = new string[(lines.Length - 1) / 2];
+                            compAr = new string[(lines.Length - 1) / 2];
+
+
+                            for (int i = 1; i < lines.Length; i = i + 2)
+                            {
+                                filesAr[m] = lines[i];
+                                compAr[m] = lines[i + 1];
+                                m++;
+                            }
+                            if (grid.Rows.Count > 0)
+                            {
+                                //we have to paste, what would be cuted paragraph
+                                addarray(filesAr, compAr, grid.SelectedRows[0].Index);
+                            }
+                            else
+                            {
+                                addarray(filesAr, compAr, -1);
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        if (Properties.Settings.Default.Lang == "en")
+                        {
+                            MessageBox.Show("Paste error!");
+                        }
+                        else
+                        {
+                            MessageBox.Show(Properties.Settings.Default.txt116);
+                        }
+                    }
+
+                }
+            }
+            this.Cursor = Cursors.Default;
+        }
+
+        private void btnClipCut_Click(object sender, EventArgs e)
+        {
+            picRemove(true);
+        }
+
+        private void btnClipCopy_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            // Builds the "Files;path;value;..." text from columns 1 and 2, which btnClipPaste
+            // reads back. With no selection the text is just "Files", which paste ignores because
+            // it is not longer than seven characters.
+            string sAusgabe = "Files";
+
+            Clipboard.Clear();
+
+            int intCountSelectedRows = grid.SelectedRows.Count;
+
+            // Walks SelectedRows from its last entry to its first.
+            for (int i = intCountSelectedRows - 1; i >= 0; --i)
+            {
+                sAusgabe = sAusgabe + ";";
+                sAusgabe = sAusgabe + grid[1, grid.SelectedRows[i].Index].Value.ToString() + ";";
+                sAusgabe = sAusgabe + grid[2, grid.SelectedRows[i].Index].Value.ToString();
+            }
+
+            Clipboard.SetText(sAusgabe);
+            this.Cursor = Cursors.Default;
+        }
+
+    }
+}
