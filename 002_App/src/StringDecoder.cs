@@ -15,4 +15,9 @@ public class StringDecoder
 
         return string.Intern(new string(chars));
     }
+
+    public static string abk(string input)
+    {
+        return Decode(input);
+    }
 }

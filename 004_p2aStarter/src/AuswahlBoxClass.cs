@@ -6,7 +6,7 @@ namespace p2aStarter
     /// Plain holder for a box position and size; each setter stores its argument and returns the
     /// stored value.
     /// </summary>
-    class AuswahlBoxClass
+    public class AuswahlBoxClass
     {
         private Int32 top = 0;
         private Int32 left = 0;

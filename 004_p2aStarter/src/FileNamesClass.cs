@@ -2,7 +2,7 @@ using System;
 
 namespace p2aStarter
 {
-    class FileNamesClass
+    public class FileNamesClass
     {
         private String filename = "";
 

@@ -3,7 +3,7 @@ namespace p2aStarter
     /// <summary>
     /// Declares no fields or methods.
     /// </summary>
-    class ImageManipulationClass
+    public class ImageManipulationClass
     {
     }
 }

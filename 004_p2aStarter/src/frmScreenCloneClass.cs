@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -181,7 +182,7 @@ namespace p2aStarter
                         //Needle -------
                         Image bitmapNeedle = Snap.Bildausschnitt(frmBox.get_WidthOfBox() - 1, frmBox.get_HeightOfBox() - 1, x + 1, y + 1);
                         // -------------------------
-                        string path = Application.StartupPath + "\\capture.tmp";
+                        string path = Path.Combine(Application.StartupPath, "capture.tmp");
                         // Written next to the executable. frmStarter uses this mode for
                         // /CAPTUREPART.
                         bitmapNeedle.Save(path, System.Drawing.Imaging.ImageFormat.Png);
@@ -197,9 +198,9 @@ namespace p2aStarter
             frmBox.Visible = false;
             // -------------------------
             allKeysBlocked = false; // FROM HERE !!!
-            // Hiding a form shown with ShowDialog ends that call, which hands control back to
-            // frmStarter.
-            Visible = false;
+            // Closing a form shown with ShowDialog ends that call, which hands control back to
+            // frmStarter (a form only hidden there stays modal under Mono, and its owner cannot close).
+            Close();
             timFcheck.Enabled = false;
            
         }// end function

@@ -109,6 +109,36 @@ namespace Animation
             }
             return initradb;
         }
+
+        // The fuller forms (002 calls this class LicenseChecker): build, one codec, codec scan.
+        internal bool ValidateKey(bool writeFile, string listFile, string outputFile, int width, int height, string codec, bool invert, bool keepAspect, bool border, bool mirror, bool closingFrames, bool filePerEntry, string wavFile, string defaultFrames, bool closingForImages, int gifDelay, int gifRepeat, int gifQuality, bool milliseconds)
+        {
+            bool result = new App.Imaging.FrameSequenceExporter().RunBatch(listFile, outputFile, width, height, codec, invert, keepAspect, border, mirror, closingFrames, filePerEntry, wavFile, defaultFrames, closingForImages, gifDelay, gifRepeat, gifQuality, milliseconds);
+            if (writeFile) File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "output.txt"), result.ToString());
+            return result;
+        }
+        internal bool TestKey(string codec, bool writeFile)
+        {
+            bool result = new App.Imaging.FrameSequenceExporter().ValidateSource(codec);
+            if (writeFile) File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "output.txt"), result.ToString());
+            return result;
+        }
+        internal void WriteReport(bool writeFile, string filter, bool option)
+        {
+            string codecs = "";
+            foreach (string codec in new string[] { "DIB ", StringDecoder.Decode("\\ŕɋͅ"), StringDecoder.Decode("@Ŋɔ͙"), StringDecoder.Decode("Iķɑ̳"), StringDecoder.Decode("VŗȰ̰"), StringDecoder.Decode("MőȰ̰"), StringDecoder.Decode("Mŕȱ̱"), StringDecoder.Decode("Mŕȱ̳"), StringDecoder.Decode("Mŕȶ̱"), StringDecoder.Decode("Mŕȷ̱"), StringDecoder.Decode("MőɃ͖"), StringDecoder.Decode("]ŀȳ̳"), StringDecoder.Decode("MŚɗ͗"), StringDecoder.Decode("]Ŗɔ̸"), StringDecoder.Decode("]ŕȻ̳"), StringDecoder.Decode("]Ŗɛ̳"), StringDecoder.Decode("IőɎ̈́"), StringDecoder.Decode("SŎɔ̰"), StringDecoder.Decode("SŎɔ̳"), StringDecoder.Decode("SŎɔ̲"), StringDecoder.Decode("IŐɔ͂"), StringDecoder.Decode("Gŕɋͅ") })
+            {
+                try
+                {
+                    if (new App.Imaging.FrameSequenceExporter().ValidateSource(codec)) codecs = codecs + codec + "\r\n";
+                }
+                catch (Exception)
+                {
+                }
+            }
+            Console.WriteLine(codecs);
+            if (writeFile) File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "codecs.txt"), codecs);
+        }
     }
  
     public partial class FramePlayer

@@ -20,7 +20,7 @@ namespace Animation {
         public AviRecorder(string fileName, uint handler, uint rate, int frameWidth, int frameHeight) {
             if (IsRecording)
             {
-                streamType = KeyParser.ToFourCC(StringDecoder.Decode("RUW.aiSZl.qA2"));
+                streamType = App.Imaging.IdCodec.ToFourCc(StringDecoder.Decode("RUW.aiSZl.qA2"));
                 codecHandler = handler;
                 frameRate = rate;
                 width = (uint)frameWidth;
@@ -95,14 +95,14 @@ namespace Animation {
             if (IsRecording)
             {
                 AviStreamInfo info = new AviStreamInfo {
-                    FourCCType = this.streamType,
-                    FourCCHandler = this.codecHandler,
-                    Scale = 1,
-                    Rate = this.frameRate,
-                    SuggestedBufferSize = this.height * this.stride,
-                    Quality = uint.MaxValue,
-                    FrameBottom = this.height,
-                    FrameRight = this.width
+                    Item01 = this.streamType,
+                    Item02 = this.codecHandler,
+                    Item07 = 1,
+                    Item08 = this.frameRate,
+                    Item12 = this.height * this.stride,
+                    Item13 = uint.MaxValue,
+                    Item18 = this.height,
+                    Item17 = this.width
                 };
                 try
                 {
@@ -134,7 +134,7 @@ namespace Animation {
                         Height = (int)this.height,
                         Planes = 1,
                         BitCount = 24,
-                        SizeImage = this.stride * this.height
+                        ImageSize = this.stride * this.height
                     };
                     this.result = AviNative.AVIStreamSetFormat(this.compressedStream, 0, ref format, 40);
                 }

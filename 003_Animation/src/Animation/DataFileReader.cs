@@ -10,12 +10,15 @@ namespace Animation
 
 		private ArrayList secondColumn = new ArrayList();
 
+		private ArrayList thirdColumn = new ArrayList();
+
 		internal ArrayList ReadPairs(string path, string defaultValue)
 		{
 			try
 			{
 				firstColumn.Clear();
 				secondColumn.Clear();
+				thirdColumn.Clear();
 				try
 				{
 					System.IO.StreamReader reader = System.IO.File.OpenText(path);
@@ -28,8 +31,14 @@ namespace Animation
 					while (line != null)
 					{
 						parts = line.Split(separators);
+						if (line.StartsWith("++") || line.StartsWith("+-"))
+						{
+							line = reader.ReadLine();
+							continue;
+						}
 						try
 						{
+							thirdColumn.Add(parts.Length < 3 ? StringDecoder.Decode("ʆɮʕͣцԯ") : parts[2]);
 							if (parts.Length < 2)
 							{
 								secondColumn.Add(defaultValue);
@@ -65,6 +74,11 @@ namespace Animation
 		internal ArrayList GetSecondColumn(string path)
 		{
 			return secondColumn;
+		}
+
+		internal ArrayList GetExtras(string path)
+		{
+			return thirdColumn;
 		}
 	}
 }

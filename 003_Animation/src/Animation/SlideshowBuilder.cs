@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.IO;
-using Imaging;
+using App.Imaging;
 
 namespace Animation {
 	internal class SlideshowBuilder {
@@ -43,7 +43,7 @@ namespace Animation {
 		private ArrayList images = new ArrayList();
 		private ArrayList durations = new ArrayList();
 		private ImageFilters imageFilters = new ImageFilters();
-		private PathSanitizer pathSanitizer = new PathSanitizer();
+		private PathFormatter pathSanitizer = new PathFormatter();
 		private string userName = "";
 
 		public SlideshowBuilder() {
@@ -83,7 +83,7 @@ namespace Animation {
 					codecName = StringDecoder.Decode("JŌɌ̈́");
 					foreach (string candidate in candidates)
 					{
-						if (TestCodec(KeyParser.ToFourCC(candidate), height, width))
+						if (TestCodec(IdCodec.ToFourCc(candidate), height, width))
 						{
 							codecName = candidate;
 							break;
@@ -102,12 +102,12 @@ namespace Animation {
 		internal bool CheckSource(string source) {
 			bool checkAvi = true;
 
-			uint codec = KeyParser.DefaultCodec;
+			uint codec = IdCodec.None;
 			bool notDefault = (source != StringDecoder.Decode("JŌɌ̈́"));
 
 			if (notDefault)
 			{
-				codec = KeyParser.ToFourCC(source);
+				codec = IdCodec.ToFourCc(source);
 				if (TestCodec(codec, 320, 280))
 				{
 					string prefix = "";
@@ -133,8 +133,8 @@ namespace Animation {
 			userName = Environment.UserName;
 
 			Console.WriteLine(StringDecoder.Decode("KňȮ̡") + images.Count + ".");
-			new TemplateFunction();
-			BitmapScaler scaler = new BitmapScaler();
+			new PlaceholderControl();
+			ImageProcessor scaler = new ImageProcessor();
 			if (alternateScaling)
 			{
 				scaler.SetMode(1);
@@ -143,25 +143,25 @@ namespace Animation {
 			{
 				scaler.SetMode(0);
 			}
-			uint codec = KeyParser.DefaultCodec;
+			uint codec = IdCodec.None;
 			if (codecName != StringDecoder.Decode("JŌɌ̈́"))
 			{
-				codec = KeyParser.ToFourCC(codecName);
+				codec = IdCodec.ToFourCc(codecName);
 			}
 			string outputName;
 			if (separateFiles)
 			{
-				outputName = outputFile + StringDecoder.Decode("^") + pathSanitizer.Sanitize(images[0].ToString()) + StringDecoder.Decode("*Ţɴͨ");
+				outputName = outputFile + StringDecoder.Decode("^") + pathSanitizer.GetBaseName(images[0].ToString()) + StringDecoder.Decode("*Ţɴͨ");
 			}
 			else
 			{
 				outputName = outputFile;
 			}
-			AviWriter writer = new AviWriter(outputName, codec, 24u, width, height);
-			writer.Success = true;
+			AnimationWriter writer = new AnimationWriter(outputName, codec, 24u, width, height);
+			writer.Succeeded = true;
 			try
 			{
-				Image current = make2avi.Properties.Resources.abw;
+				Image current = App.Resources.ImageResources.Logo;
 				Image previous = null;
 				Image next = null;
 				Bitmap frame = new Bitmap(current);
@@ -172,8 +172,8 @@ namespace Animation {
 					if (separateFiles)
 					{
 						writer.Close();
-						writer.Success = true;
-						writer = new AviWriter(outputFile + StringDecoder.Decode("^") + pathSanitizer.Sanitize(images[i].ToString()) + StringDecoder.Decode("*Ţɴͨ"), codec, 24u, width, height);
+						writer.Succeeded = true;
+						writer = new AnimationWriter(outputFile + StringDecoder.Decode("^") + pathSanitizer.GetBaseName(images[i].ToString()) + StringDecoder.Decode("*Ţɴͨ"), codec, 24u, width, height);
 					}
 					Console.WriteLine(StringDecoder.Decode("!ġ") + images[i].ToString() + StringDecoder.Decode(";") + durations[i].ToString());
 					AnimationBuilder animation = new AnimationBuilder(userName);
@@ -196,7 +196,7 @@ namespace Animation {
 						{
 							if (images[i - 1].ToString().Substring(0, 1) == StringDecoder.Decode("\u007F"))
 							{
-								previous = make2avi.Properties.Resources.abw;
+								previous = App.Resources.ImageResources.Logo;
 							}
 							else
 							{
@@ -205,13 +205,13 @@ namespace Animation {
 						}
 						else
 						{
-							previous = make2avi.Properties.Resources.abw;
+							previous = App.Resources.ImageResources.Logo;
 						}
 						if (i + 1 < images.Count)
 						{
 							if (images[i + 1].ToString().Substring(0, 1) == StringDecoder.Decode("\u007F"))
 							{
-								next = make2avi.Properties.Resources.abw;
+								next = App.Resources.ImageResources.Logo;
 							}
 							else
 							{
@@ -220,19 +220,19 @@ namespace Animation {
 						}
 						else
 						{
-							next = make2avi.Properties.Resources.abw;
+							next = App.Resources.ImageResources.Logo;
 						}
 					}
 					if (convertImages)
 					{
 						if (isEffect)
 						{
-							previous = ImageTools.ToGrayscale(previous, true);
-							next = ImageTools.ToGrayscale(next, true);
+							previous = global::ImageFilters.ImageEffects.ApplyPerspectiveReflection(previous, true);
+							next = global::ImageFilters.ImageEffects.ApplyPerspectiveReflection(next, true);
 						}
 						else
 						{
-							current = ImageTools.ToGrayscale(current, true);
+							current = global::ImageFilters.ImageEffects.ApplyPerspectiveReflection(current, true);
 						}
 					}
 					if (invertColors)
@@ -249,15 +249,15 @@ namespace Animation {
 					}
 					if (isEffect)
 					{
-						previous = scaler.Scale((Bitmap)previous, width, height);
-						next = scaler.Scale((Bitmap)next, width, height);
+						previous = scaler.Resize((Bitmap)previous, width, height);
+						next = scaler.Resize((Bitmap)next, width, height);
 					}
 					if (isEffect)
 					{
 						if (applyThreshold)
 						{
-							previous = ImageTools.ApplyThreshold(previous, threshold, thresholdColor);
-							next = ImageTools.ApplyThreshold(next, threshold, thresholdColor);
+							previous = global::ImageFilters.ImageEffects.AddBorder(previous, threshold, thresholdColor);
+							next = global::ImageFilters.ImageEffects.AddBorder(next, threshold, thresholdColor);
 						}
 						animation.FirstImage = previous;
 						animation.SecondImage = next;
@@ -369,11 +369,11 @@ namespace Animation {
 						frame = new Bitmap(current);
 						if (frame.Width != width || frame.Height != height)
 						{
-							frame = scaler.Scale(frame, width, height);
+							frame = scaler.Resize(frame, width, height);
 						}
 						if (applyThreshold)
 						{
-							frame = (Bitmap)ImageTools.ApplyThreshold(frame, threshold, thresholdColor);
+							frame = (Bitmap)global::ImageFilters.ImageEffects.AddBorder(frame, threshold, thresholdColor);
 						}
 					}
 					int num = 1;
@@ -384,7 +384,7 @@ namespace Animation {
 							frame = new Bitmap(animation.GetFrame(num - 1));
 							if (frame.Width != width || frame.Height != height)
 							{
-								frame = scaler.Scale(frame, width, height);
+								frame = scaler.Resize(frame, width, height);
 							}
 							writer.AddFrame(frame, false);
 						}
@@ -412,7 +412,7 @@ namespace Animation {
 				result = false;
 				Console.WriteLine("Other Error in CreateAVIWithSound " + ex3.ToString());
 			}
-			if (writer.Success)
+			if (writer.Succeeded)
 			{
 				writer.Close();
 				if (separateFiles)
@@ -435,7 +435,7 @@ namespace Animation {
 				{
 					Console.WriteLine("Attempt to open Log file.");
 					LogWriter logWriter = new LogWriter(outputFile, true);
-					logWriter.WriteToLog(logText, 0);
+					logWriter.Write(logText, 0);
 					logWriter.Close();
 				}
 				catch (Exception value)
@@ -448,19 +448,19 @@ namespace Animation {
 
 		private bool TestCodec(uint codec, int height, int width) {
 			bool result = true;
-			AviWriter writer = new AviWriter(codec.ToString() + StringDecoder.Decode("*Ţɴͨ"), codec, 24u, width, height);
+			AnimationWriter writer = new AnimationWriter(codec.ToString() + StringDecoder.Decode("*Ţɴͨ"), codec, 24u, width, height);
 			try
 			{
-				Image image = make2avi.Properties.Resources.abw;
+				Image image = App.Resources.ImageResources.Logo;
 				Bitmap bitmap = new Bitmap(image);
-				BitmapScaler scaler = new BitmapScaler();
-				bitmap = scaler.Scale(bitmap, width, height);
+				ImageProcessor scaler = new ImageProcessor();
+				bitmap = scaler.Resize(bitmap, width, height);
 				for (int n = 0; n < 3; n++)
 				{
 					writer.AddFrame(bitmap, true);
 					bitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 				}
-				if (writer.Success)
+				if (writer.Succeeded)
 				{
 					writer.Close();
 					result = true;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
 using System.Resources;
-using AForge;
-using AForge.Controls;
 using App.Configuration;
 
 namespace App

@@ -1,7 +1,5 @@
 namespace App
 {
-    using AForge.Controls;
-    using AForge.Video.DirectShow;
     using ComponentFactory.Krypton.Ribbon;
     using ComponentFactory.Krypton.Toolkit;
     using Ionic.Zip;
@@ -9,7 +7,6 @@ namespace App
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System.Drawing.Imaging;
-    using System.Management;
     using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Windows.Forms;

@@ -33,7 +33,7 @@ namespace App
         public System.Drawing.Point startPoint = new System.Drawing.Point();
         public System.Drawing.Point endPoint = new System.Drawing.Point();
         private System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Blue);
-        private SelectionOverlay ABox = new SelectionOverlay();
+        private p2aStarter.AuswahlBoxClass ABox = new p2aStarter.AuswahlBoxClass();
         public ScreenOverlayForm()
         {
             this.InitializeComponent();

@@ -1,4 +1,4 @@
-using CMScom;
+using p2aStarter;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -12,7 +12,169 @@ namespace Picture2avi
 {
     public partial class frmTClip : KryptonForm
     {
+        // Edition: pro starts true so that Load runs the key check; without a valid key Load
+        // sets it false (shareware).
+        private bool pro = true;
+        private bool trialMode = false;
+        private string filename = "unknown.csv";
+        private string defFNoText = "";
+        private int startcnt;
+        private System.Net.WebClient myWebClient = new System.Net.WebClient();
+        private string advert_img_url = "";
+        private string advert_url = "";
+        private byte fullwaitMode;
+        private int whatToDoWithBox;
+        private TextOperationsClass TextOP = new TextOperationsClass();
 
+        private const string commandPUSHLEFTTORIGHT = "~PUSHLEFTTORIGHT";
+        private const string commandPUSHRIGHTTOLEFT = "~PUSHRIGHTTOLEFT";
+        private const string commandPUSHTOPTOBOTTOM = "~PUSHTOPTOBOTTOM";
+        private const string commandPUSHBOTTOMTOTOP = "~PUSHBOTTOMTOTOP";
+        private const string commandSLIDEDIAGTL = "~SLIDEDIAGTL";
+        private const string commandSLIDEDIAGBL = "~SLIDEDIAGBL";
+        private const string commandSLIDEDIAGTR = "~SLIDEDIAGTR";
+        private const string commandSLIDEDIAGBR = "~SLIDEDIAGBR";
+        private const string commandSLIDEDIAGLR = "~SLIDEDIAGLR";
+        private const string commandSLIDEDIAGRL = "~SLIDEDIAGRL";
+        private const string commandSLIDEDIAGTB = "~SLIDEDIAGTB";
+        private const string commandSLIDEDIAGBT = "~SLIDEDIAGBT";
+        private const string commandFADE = "~FADE";
+        private const string commandRECT = "~RECT";
+        private const string commandSPLIT = "~SPLIT_V";
+        private const string commandSPLIT_Q = "~SPLIT_Q";
+        private const string commandSPLIT_H = "~SPLIT_H";
+        private const string commandSPIRAL = "~SPIRAL";
+        private const string commandPANORAMA = "~PANORAMA";
+        private const string commandPANORAMA_H = "~PANORAMA_H";
+        private const string commandPANORAMA_V = "~PANORAMA_V";
+        private const string commandELLIPSE = "~ELLIPSE";
+        private const string commandCIRCLE = "~CIRCLE";
+        private const string commandBLOOD = "~BLOOD";
+        private const string commandWATER = "~WATER";
+        private const string commandWAVE = "~WAVE";
+        private const string commandBLINDS = "~BLINDS";
+        private const string commandDISOLVE = "~DISOLVE";
+        private const string commandFISHEYE2 = "~FISHEYE2";
+        private const string commandCLOUD = "~CLOUD";
+        private const string commandTwirlMicro = "~MICROTWIRL";
+        private const string commandMB = "~MB";
+        private const string commandZOOMFADE = "~ZOOMFADE";
+        private const string commandTWIRL_IN = "~TWIRLIN";
+        private const string commandPIXEL_OUT = "~PIXEL_OUT";
+        private const string commandWOBBLE = "~WOBBLE";
+        private const string commandWIGGLE = "~WIGGLE";
+        private const string commandRCR = "~RCR";
+        private const string commandSIDEFADE = "~SIDEFADE";
+        private const string commandTwirlOver = "~TWIRLOVER";
+        private const string commandSHRINK = "~SHRINK";
+        private const string commandBRIGHTFADE = "~BRIGHTFADE";
+        private const string commandBSWIRL2 = "~BSWIRL2";
+        private const string commandHIGHLIGHT = "~HIGHLIGHT";
+        private const string commandCR1 = "~CR1";
+        private const string commandCR2 = "~CR2";
+        private const string commandCR3 = "~CR3";
+        private const string commandFISHEYE = "~FISHEYE";
+        private const string commandCBLUR = "~CBLUR";
+        private const string commandSWIRLGRID1 = "SWIRLGRID1";
+        private const string commandSWIRLGRID2 = "SWIRLGRID2";
+        private const string commandSWIRL1 = "~SWIRL1";
+        private const string commandSWIRL2 = "~SWIRL2";
+        private const string commandSWIRL3 = "~SWIRL3";
+        private const string commandSWIRL4 = "~SWIRL4";
+        private const string commandPIXEL1 = "~PIXELS";
+        private const string commandSMOOTHSWIRL2 = "~SMOOTHSWIRL2";
+        private const string commandSMOOTHSWIRL3 = "~SMOOTHSWIRL3";
+        private const string commandSMOOTHSWIRL4 = "~SMOOTHSWIRL4";
+
+        // Display names of the effects; setTClipLang replaces nine of them.
+        private string constPUSHLEFTTORIGHT = "Push left to right";
+        private string constPUSHRIGHTTOLEFT = "Push right to left";
+        private string constPUSHTOPTOBOTTOM = "Push top to bottom";
+        private string constPUSHBOTTOMTOTOP = "Push bottom to top";
+        private string constSLIDEDIAGTL = "Slide top left";
+        private string constSLIDEDIAGBL = "Slide bottom left";
+        private string constSLIDEDIAGTR = "Slide top right";
+        private string constSLIDEDIAGBR = "Slide bottom right";
+        private string constSLIDEDIAGLR = "left right";
+        private string constSLIDEDIAGRL = "right left";
+        private string constSLIDEDIAGTB = "top bottom";
+        private string constSLIDEDIAGBT = "bottom top";
+        private string constFADE = "Fade";
+        private string constRECT = "Box";
+        private string constSPLIT = "Split vertical";
+        private string constSPLIT_Q = "Split";
+        private string constSPLIT_H = "Split horizontal";
+        private string constSPIRAL = "Spiral";
+        private string constPANORAMA = "Panorama blocks";
+        private string constPANORAMA_H = "Panorama horizontal";
+        private string constPANORAMA_V = "Panorama vertical";
+        private string constELLIPSE = "Ellipse";
+        private string constCIRCLE = "Circle";
+        private string constBLOOD = "Blood";
+        private string constWATER = "Water";
+        private string constWAVE = "Wave";
+        private string constBLINDS = "Blinds";
+        private string constDISOLVE = "Disolve";
+        private string constFISHEYE2 = "";
+        private string constCLOUD = "Cloud";
+        private string constTwirlMicro = "Micro twirl";
+        private string constMB = "";
+        private string constZOOMFADE = "Zoomfade";
+        private string constTWIRL_IN = "Twirl in";
+        private string constPIXEL_OUT = "";
+        private string constWOBBLE = "Wobble";
+        private string constWIGGLE = "Wiggle";
+        private string constRCR = "Random Circle";
+        private string constSIDEFADE = "Sidefade";
+        private string constTwirlOver = "Twirl over";
+        private string constSHRINK = "Shrink";
+        private string constBRIGHTFADE = "Brightfade";
+        private string constBSWIRL2 = "";
+        private string constHIGHLIGHT = "Highlight";
+        private string constCR1 = "";
+        private string constCR2 = "";
+        private string constCR3 = "";
+        private string constFISHEYE = "Fish-eye";
+        private string constCBLUR = "Circular blur";
+        private string constSWIRLGRID1 = "";
+        private string constSWIRLGRID2 = "";
+        private string constSWIRL1 = "";
+        private string constSWIRL2 = "";
+        private string constSWIRL3 = "";
+        private string constSWIRL4 = "";
+        private string constPIXEL1 = "Pixel";
+        private string constSMOOTHSWIRL2 = "";
+        private string constSMOOTHSWIRL3 = "";
+        private string constSMOOTHSWIRL4 = "";
+
+        public frmTClip()
+        {
+            InitializeComponent();
+            SizeCheck();
+        }
+
+        /// <summary>
+        /// Lays out the controls that have no anchors: the panel at the right edge, the advert at
+        /// the bottom and the grid between them.
+        /// </summary>
+        private void SizeCheck()
+        {
+            if (WindowState == FormWindowState.Minimized) return;
+            panelControl.Left = ClientSize.Width - panelControl.Width - 12;
+            panelControl.Height = ClientSize.Height - panelControl.Top;
+            lblAdvert.Top = ClientSize.Height - lblAdvert.Height;
+            grid.Width = panelControl.Left - grid.Left - 12;
+            grid.Height = lblAdvert.Top - grid.Top;
+        }
+
+        private void frmTClip_Resize(object sender, EventArgs e)
+        {
+            SizeCheck();
+        }
+
+        private void frmTClip_ResizeBegin(object sender, EventArgs e)
+        {
+        }
 
 
         private void frmTClip_ResizeEnd(object sender, EventArgs e)

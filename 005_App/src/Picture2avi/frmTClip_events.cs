@@ -5,11 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Collections.Specialized;
 using System.IO;
-using Picture2avi.Classes.special;
-using Picture2avi.Classes;
-using Picture2avi.Classes.codec;
-using Picture2avi.Classes.numbers;
-using Picture2avi.Classes.random;
+using p2aStarter;
 
 namespace Picture2avi
 {

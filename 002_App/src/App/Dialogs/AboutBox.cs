@@ -145,8 +145,8 @@ namespace App.Dialogs
         System.Windows.Forms.TabControl settingsTabControl;
         System.Windows.Forms.TabPage displaySettingsTabPage;
         System.Windows.Forms.TabPage settingsTabPage;
-        at settingsControl;
-        av displaySettingsControl;
+        App.DocumentTools.PageEditor settingsControl;
+        App.DocumentTools.DocumentPanel displaySettingsControl;
 
         [STAThread]
         public static void Main()
@@ -178,8 +178,8 @@ namespace App.Dialogs
             this.settingsTabControl = new System.Windows.Forms.TabControl();
             this.displaySettingsTabPage = new System.Windows.Forms.TabPage();
             this.settingsTabPage = new System.Windows.Forms.TabPage();
-            this.displaySettingsControl = new av();
-            this.settingsControl = new at();
+            this.displaySettingsControl = new App.DocumentTools.DocumentPanel();
+            this.settingsControl = new App.DocumentTools.PageEditor();
             this.settingsTabControl.SuspendLayout();
             this.displaySettingsTabPage.SuspendLayout();
             this.settingsTabPage.SuspendLayout();
@@ -286,6 +286,11 @@ namespace App.Imaging
             text += StringDecoder.Decode("");
             text += StringDecoder.Decode("");
             return text;
+        }
+
+        public string GetBaseName(string path)
+        {
+            return System.IO.Path.GetFileNameWithoutExtension(GetTextAfterLastBracket(path));
         }
 
         public string GetTextAfterLastBracket(string text)
@@ -469,7 +474,7 @@ namespace App.Imaging
             }
         }
 
-        public void WriteFrame(Bitmap frame, bool quiet)
+        public void AddFrame(Bitmap frame, bool quiet)
         {
             if (Succeeded)
             {

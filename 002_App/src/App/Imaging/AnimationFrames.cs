@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using d.e;
 namespace App.Imaging
 {
     class AnimationFrames
@@ -445,9 +446,9 @@ namespace App.Imaging
                 string sPATH = System.Windows.Forms.Application.ExecutablePath;
                 string spath = System.IO.Path.GetDirectoryName(sPATH);
 
-                procStartInfo.WorkingDirectory = spath + "\\";
+                procStartInfo.WorkingDirectory = spath + System.IO.Path.DirectorySeparatorChar;
                 procStartInfo.FileName = System.IO.Path.Combine(
-                    spath + "\\",
+                    spath + System.IO.Path.DirectorySeparatorChar,
                     "media_converter.exe");
 
                 procStartInfo.Verb = StringDecoder.Decode("Kųɧͯ");
@@ -455,7 +456,7 @@ namespace App.Imaging
                 try
                 {
                     // To avoid memory issues, delete all IPMC Files.
-                    string[] IPMCFiles = System.IO.Directory.GetFiles(spath + "\\", "fennenix.media_converter.tmp" +
+                    string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
                         this.OutputPath.ToString() + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {
@@ -477,8 +478,8 @@ namespace App.Imaging
                 guid = Guid.NewGuid();
 
                 // First save both files as PNG (to keep transparency).
-                ImageA.Save(spath + "\\" + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
-                imageB.Save(spath + "\\" + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
+                ImageA.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
+                imageB.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
 
                 string transition = StringDecoder.Decode("3Ģȱ");
 
@@ -574,7 +575,7 @@ namespace App.Imaging
                 // Using the IPMC files generated, create the files.
                 for (int i = 0; i <= this.MaxFrames - 1; i++)
                 {
-                    frames[i] = Image.FromFile(spath + "\\" +
+                    frames[i] = Image.FromFile(spath + System.IO.Path.DirectorySeparatorChar +
                     "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() +
                     StringDecoder.Decode("^") + (i + 1).ToString() + StringDecoder.Decode("*ųɬͦ"));
                 }
@@ -583,7 +584,7 @@ namespace App.Imaging
                 try
                 {
                     // Now delete all IPMC Files.
-                    string[] IPMCFiles = System.IO.Directory.GetFiles(spath + "\\", "fennenix.media_converter.tmp" +
+                    string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
                         this.OutputPath.ToString() + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {

@@ -109,7 +109,7 @@ namespace App.Imaging
             Console.Write("   ");
         }
 
-        private static int Run(string[] args)
+        internal static int Main(string[] args)
         {
             string commandLine = "";
             bool extraFlag = false;
@@ -124,7 +124,7 @@ namespace App.Imaging
             int exitCode = 0;
             try
             {
-                LicenseChecker checker = new LicenseChecker();
+                Animation.FrameChecker checker = new Animation.FrameChecker();
                 Console.Write(AssemblyProduct + StringDecoder.Decode("#Ŵȯ") + AssemblyVersion + "\n" + AssemblyDescription);
                 Console.Write("\n");
                 Console.Write("\n");
@@ -556,7 +556,7 @@ namespace App.Imaging
                                 if ((formatArg.Length > 6) && (formatArg.Substring(0, 5).ToUpper() == StringDecoder.Decode("*œɂ͔л")))
                                 {
                                     srtOutput = true;
-                                    srtFileName = formatArg.ToUpper().Replace(StringDecoder.Decode("*œɂ͔л"), "");
+                                    srtFileName = formatArg.Substring(5);
                                     Console.Write(" destination file for srt output: " + srtFileName);
                                 }
                                 string key = formatArg.ToUpper().Replace(StringDecoder.Decode("!"), "");

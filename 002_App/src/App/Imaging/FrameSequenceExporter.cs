@@ -23,11 +23,11 @@ namespace App.Imaging
 			this.entries.Clear();
 			this.durations.Clear();
 			this.extras.Clear();
-			CsvLoader loader = new CsvLoader();
+			Animation.DataFileReader loader = new Animation.DataFileReader();
 			try
 			{
-				this.entries = loader.LoadRecords(sourcePath, listOption);
-				this.durations = loader.GetValues(sourcePath);
+				this.entries = loader.ReadPairs(sourcePath, listOption);
+				this.durations = loader.GetSecondColumn(sourcePath);
 				this.extras = loader.GetExtras(sourcePath);
 			}
 			catch (Exception)
@@ -43,49 +43,49 @@ namespace App.Imaging
 			{
 				if (codec == StringDecoder.Decode("Fņɑ͕"))
 				{
-					if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("@Ŋɔ͙")), height, width))
+					if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("@Ŋɔ͙")), height, width))
 					{
 						codec = StringDecoder.Decode("@Ŋɔ͙");
 					}
 					else
 					{
-						if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("\\ŕɋͅ")), height, width))
+						if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("\\ŕɋͅ")), height, width))
 						{
 							codec = StringDecoder.Decode("\\ŕɋͅ");
 						}
 						else
 						{
-							if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("SŎɔ̲")), height, width))
+							if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("SŎɔ̲")), height, width))
 							{
 								codec = StringDecoder.Decode("SŎɔ̲");
 							}
 							else
 							{
-								if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("SŎɔ̳")), height, width))
+								if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("SŎɔ̳")), height, width))
 								{
 									codec = StringDecoder.Decode("SŎɔ̳");
 								}
 								else
 								{
-									if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("SŎɔ̰")), height, width))
+									if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("SŎɔ̰")), height, width))
 									{
 										codec = StringDecoder.Decode("SŎɔ̰");
 									}
 									else
 									{
-										if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("Iķɑ̳")), height, width))
+										if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("Iķɑ̳")), height, width))
 										{
 											codec = StringDecoder.Decode("Iķɑ̳");
 										}
 										else
 										{
-											if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("Gŕɋͅ")), height, width))
+											if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("Gŕɋͅ")), height, width))
 											{
 												codec = StringDecoder.Decode("Gŕɋͅ");
 											}
 											else
 											{
-												if (this.TestCodec(IdCodec.Encode(StringDecoder.Decode("MŚɗ͗")), height, width))
+												if (this.TestCodec(IdCodec.ToFourCc(StringDecoder.Decode("MŚɗ͗")), height, width))
 												{
 													codec = StringDecoder.Decode("MŚɗ͗");
 												}
@@ -117,7 +117,7 @@ namespace App.Imaging
 			uint codecId = IdCodec.None;
 			if (codec != StringDecoder.Decode("JŌɌ̈́"))
 			{
-				codecId = IdCodec.Encode(codec);
+				codecId = IdCodec.ToFourCc(codec);
 				if (this.TestCodec(codecId, 320, 280))
 				{
 					Console.WriteLine(StringDecoder.Decode("ȻɥʚͿ") + codec + StringDecoder.Decode("("));
@@ -140,13 +140,13 @@ namespace App.Imaging
 			Color borderColor = Color.Black;
 			int borderWidth = 25;
 			PathFormatter formatter = new PathFormatter();
-			this.userTag = formatter.Sanitize(Environment.UserName);
+			this.userTag = formatter.SanitizeFileName(Environment.UserName);
 			AnimationFrames animation = new AnimationFrames(this.userTag);
 			StyledTextRenderer textRenderer = new StyledTextRenderer();
 			try
 			{
 				Console.WriteLine(StringDecoder.Decode("KňȮ̡") + this.entries.Count + StringDecoder.Decode("Ͽ"));
-				new Placeholder();
+				new PlaceholderControl();
 				ImageProcessor processor = new ImageProcessor();
 				if (alternateMode)
 				{
@@ -159,7 +159,7 @@ namespace App.Imaging
 				uint codecId = IdCodec.None;
 				if (codec != StringDecoder.Decode("JŌɌ̈́"))
 				{
-					codecId = IdCodec.Encode(codec);
+					codecId = IdCodec.ToFourCc(codec);
 				}
 				Console.WriteLine(StringDecoder.Decode("Ƚɬȹͺќ") + codecId.ToString());
 				string outputFile = StringDecoder.Decode("ʐɾ˯Ͳ");
@@ -179,7 +179,7 @@ namespace App.Imaging
 				else
 				{
 					writer = new AnimationWriter(outputFile, codecId, 24U, width, height);
-					writer.IsOpen = true;
+					writer.Succeeded = true;
 				}
 				try
 				{
@@ -205,7 +205,7 @@ namespace App.Imaging
 							else
 							{
 								writer.Close();
-								writer.IsOpen = true;
+								writer.Succeeded = true;
 								writer = new AnimationWriter(string.Concat(new string[]
 								{
 									outputPath,
@@ -622,12 +622,12 @@ namespace App.Imaging
 						{
 							if (isEffect)
 							{
-								previous = this.filter.Apply(previous);
-								next = this.filter.Apply(next);
+								previous = this.filter.InvertColors(previous);
+								next = this.filter.InvertColors(next);
 							}
 							else
 							{
-								image = this.filter.Apply(image);
+								image = this.filter.InvertColors(image);
 							}
 						}
 						if (isEffect)
@@ -924,7 +924,7 @@ namespace App.Imaging
 				}
 				else
 				{
-					if (writer.IsOpen)
+					if (writer.Succeeded)
 					{
 						writer.Close();
 						if (filePerEntry)
@@ -984,7 +984,7 @@ namespace App.Imaging
 					bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
 					writer.AddFrame(bitmap, true);
 					bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
-					if (writer.IsOpen)
+					if (writer.Succeeded)
 					{
 						writer.Close();
 						result = true;
@@ -1021,7 +1021,7 @@ namespace App.Imaging
 
 		private ArrayList extras = new ArrayList();
 
-		private ImageFilter filter = new ImageFilter();
+		private Animation.ImageFilters filter = new Animation.ImageFilters();
 
 		private PathFormatter pathFormatter = new PathFormatter();
 

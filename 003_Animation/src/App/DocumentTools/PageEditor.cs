@@ -209,8 +209,8 @@ namespace App.DocumentTools
         private void TimingButton_Click(object sender, EventArgs e)
         {
             ConversionOptions.ScaleRatio status1 = this.document.FrameRateRatio;
-            status1.Numerator =(int)( this.timingUpDown.Value *  10000);
-            status1.Denominator = 10000;
+            status1.Rate =(int)( this.timingUpDown.Value *  10000);
+            status1.Scale = 10000;
             this.document.SetFrameRateRatio(status1);
         }
 
@@ -280,7 +280,7 @@ namespace App.DocumentTools
             this.frameEndUpDown.BeginInit();
             this.frameStartUpDown.BeginInit();
             this.playerGroupBox.SuspendLayout();
-            this.videoPictureBox.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.videoPictureBox).BeginInit();
             this.addGroupBox.SuspendLayout();
             this.holdFramesUpDown.BeginInit();
             this.importPanel.SuspendLayout();
@@ -534,7 +534,7 @@ namespace App.DocumentTools
             this.frameStartUpDown.EndInit();
             this.playerGroupBox.ResumeLayout(false);
             this.playerGroupBox.PerformLayout();
-            this.videoPictureBox.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.videoPictureBox).EndInit();
             this.addGroupBox.ResumeLayout(false);
             this.addGroupBox.PerformLayout();
             this.holdFramesUpDown.EndInit();

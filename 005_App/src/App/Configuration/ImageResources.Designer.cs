@@ -26,7 +26,7 @@ namespace App.Configuration {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Picture2avi.Resources", typeof(ImageResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new Picture2avi.Properties.BlankResourceManager();
                     resourceMan = temp;
                 }
                 return resourceMan;

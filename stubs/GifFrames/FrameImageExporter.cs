@@ -1,0 +1,21 @@
+// Stand-in for the engine's lost animated-GIF reader: System.Drawing decodes the frames.
+namespace d.e
+{
+    using System.Drawing;
+    using System.Drawing.Imaging;
+
+    public class FrameImageExporter
+    {
+        private Image image;
+
+        public void ug(string fileName) { image = Image.FromFile(fileName); }
+
+        public int tz() { return image.GetFrameCount(FrameDimension.Time); }
+
+        public Image ue(int index)
+        {
+            image.SelectActiveFrame(FrameDimension.Time, index);
+            return new Bitmap(image);
+        }
+    }
+}
