@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using CodecCheck;
 using Xunit;
@@ -21,6 +24,19 @@ namespace Tests.CodecCheck
             });
             Assert.True(told);
             Assert.True(closed);
+        }
+
+        [Fact]
+        public void RunsItsToolWithItsArgumentsAndEndsWithIt()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string output = Path.Combine(dir, "output.txt");
+            File.Delete(output);
+            using (Process codecCheck = Process.Start(new ProcessStartInfo(Path.Combine(dir, "CodecCheck.exe"), "/C /F:IYUV /O") { UseShellExecute = false }))
+            {
+                Assert.True(codecCheck.WaitForExit(30000));
+            }
+            Assert.Equal("False", File.ReadAllText(output));
         }
     }
 }
