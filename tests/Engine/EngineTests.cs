@@ -106,7 +106,8 @@ namespace Tests.Engine
             Assembly engine = Assembly.LoadFrom(Path.Combine(Programs, "make2any.exe"));
             object file = Activator.CreateInstance(engine.GetType("Animation.DocumentFile"), domain.GetData("avi"), true);
             object video = Call(file, "hf");
-            ArrayList result = new ArrayList { Call(video, "acf"), Call(video, "acc"), Call(video, "acd"), true };
+            Size size = (Size)Call(video, "acd");
+            ArrayList result = new ArrayList { Call(video, "acf"), size.Width, size.Height, true };
             try
             {
                 Call(file, "hg");

@@ -13,9 +13,11 @@ namespace Animation
     {
         private IntPtr file;
         private Document video;
+        private string name;
 
         public DocumentFile(string fileName, bool open)
         {
+            name = fileName;
             NativeMethods.AVIFileInit();
             NativeMethods.Check(NativeMethods.AVIFileOpenW(out file, fileName, open ? ConversionOptions.OpenReadWrite : ConversionOptions.OpenCreate | ConversionOptions.OpenWrite, IntPtr.Zero));
         }
@@ -27,6 +29,7 @@ namespace Animation
                 IntPtr stream;
                 NativeMethods.Check(NativeMethods.AVIFileGetStream(file, out stream, ConversionOptions.VideoStreamType, 0));
                 video = new Document(file, stream);
+                video.bytes = new FileInfo(name).Length;
             }
             return video;
         }
@@ -170,6 +173,7 @@ namespace Animation
         protected double rate;
         protected int width;
         protected int height;
+        internal long bytes;
         private IntPtr frames;
 
         internal Document(IntPtr file, IntPtr stream)
@@ -240,8 +244,8 @@ namespace Animation
 
         private IntPtr Target { get { return isClosed ? secondaryHandle : handle; } }
 
-        public int acc { get { return width; } }
-        public int acd { get { return height; } }
+        public long acc { get { return bytes; } }
+        public Size acd { get { return new Size(width, height); } }
         public int acf { get { return count; } }
         public double acb { get { return rate; } }
         public int CountFrames { get { return count; } }
@@ -379,7 +383,7 @@ namespace Animation
 
         public void InsertFrames(IntPtr source, int start, int position, int length)
         {
-            NativeMethods.Check(NativeMethods.EditStreamPaste(handle, ref position, ref length, source, start, start + length));
+            NativeMethods.Check(NativeMethods.EditStreamPaste(handle, ref position, ref length, source, start, length));
             count += length;
         }
 

@@ -64,9 +64,9 @@ namespace App.DocumentTools
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
       Document cl2 = cl1.hf();
       streamInfoTextBox.Text = "ファイルサイズ　[Byte]　　　 ：" + cl2.acc;
-      streamInfoTextBox.Text += "\r\nフレーム数　　　　　 ：" + cl2.acd;
-      streamInfoTextBox.Text += "\r\n1秒あたりのフレーム数：" + cl2.acf;
-      streamInfoTextBox.Text += "\r\nフレームサイズ　　　 ：" + cl2.acb;
+      streamInfoTextBox.Text += "\r\nフレーム数　　　　　 ：" + cl2.acf;
+      streamInfoTextBox.Text += "\r\n1秒あたりのフレーム数：" + cl2.acb;
+      streamInfoTextBox.Text += "\r\nフレームサイズ　　　 ：" + cl2.acd;
 
       streamInfoTextBox.Text += "\r\n\r\n";
 
@@ -111,7 +111,7 @@ namespace App.DocumentTools
     //--------------------------------------------------------------------------------
     private void tb_btn_sconbine4_Click(object sender, System.EventArgs e)
     {
-      ValueInputDialog f = new ValueInputDialog();
+      App.Dialogs.RateDialog f = new App.Dialogs.RateDialog();
       DialogResult dr = f.ShowDialog();
 
       if ( dr == DialogResult.OK )
@@ -121,7 +121,7 @@ namespace App.DocumentTools
         fn2 = frameListTextBox.Lines[0];
         Bitmap bmp0 = (Bitmap)Image.FromFile( fn2 );
         DocumentFile cl1 = new DocumentFile( "", false );
-        Document cl2 = cl1.hi(false , f.Result,bmp0);
+        Document cl2 = cl1.hi(false , f.Rate,bmp0);
 
         for ( int i = 1 ; i < frameListTextBox.Lines.Length ; i++ )
         {
@@ -144,7 +144,7 @@ namespace App.DocumentTools
     //--------------------------------------------------------------------------------
     private void tb_btn_mconbine4_Click(object sender, System.EventArgs e)
     {
-      ValueInputDialog f = new ValueInputDialog();
+      App.Dialogs.RateDialog f = new App.Dialogs.RateDialog();
       DialogResult dr = f.ShowDialog();
 
       if ( dr == DialogResult.OK )
@@ -154,7 +154,7 @@ namespace App.DocumentTools
         fn2 = frameListTextBox.Lines[0];
         Bitmap bmp0 = (Bitmap)Image.FromFile( fn2 );
         DocumentFile cl1 = new DocumentFile( "", false );
-        Document cl2 = cl1.hi( true , f.Result,bmp0);
+        Document cl2 = cl1.hi( true , f.Rate,bmp0);
 
         Bitmap bmp;
         for ( int i = 1 ; i < frameListTextBox.Lines.Length ; i++ )
@@ -410,13 +410,13 @@ namespace App.DocumentTools
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
       Document cl2 = cl1.hf();
 
-      RangeDialog t = new RangeDialog( 0 , (int)Math.Floor( cl2.acf / cl2.acb ) );
+      App.Dialogs.RangeDialog t = new App.Dialogs.RangeDialog( 0 , (int)Math.Floor( cl2.acf / cl2.acb ) );
       DialogResult dr = t.ShowDialog();
 
       if ( dr == DialogResult.OK )
       {
-        int start = t.LowerValue;
-        int end = t.UpperValue;
+        int start = t.Start;
+        int end = t.Stop;
 
         operationLogTextBox.Text = "展開開始：" + fileTextBox.Text + "\r\n";
 
