@@ -81,7 +81,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonLabel : Label
     {
-        public KryptonLabel() { Values = new ContentValues(this); }
+        public KryptonLabel() { Values = new ContentValues(this); AutoSize = true; }
         public ContentValues Values { get; }
         public PaletteMode PaletteMode { get; set; }
     }

@@ -235,12 +235,12 @@ namespace Picture2avi
 		
 		private void ribbtnAVIgenlicense_Click(object sender, EventArgs e)
 		{
-			Process.Start("notepad.exe", Application.StartupPath + "\\ag-license.txt");
+			Process.Start("notepad.exe", "\"" + Application.StartupPath + "\\ag-license.txt\"");
 		}
 		
 		private void ribbtnAVIgenFAQ_Click(object sender, EventArgs e)
 		{
-			Process.Start("notepad.exe", Application.StartupPath + "\\faq.txt");
+			Process.Start("notepad.exe", "\"" + Application.StartupPath + "\\faq.txt\"");
 		}
 		
 		private void ribbtnOK_Click(object sender, EventArgs e)

@@ -115,7 +115,7 @@ namespace Picture2avi
             "TR - Turkish",
             "FR - French",
             "ES - Spanish",
-            "FR - French",
+            "DE - German",
             "IT - Italian",
             "NO - Norwegian",
             "PT - Portuguese",

@@ -1,11 +1,12 @@
+// Stands in for MapiMailMessage (a mail handed to the user's mail program through mapi32.dll,
+// Windows only): the message goes as a mailto: address to xdg-email, the desktop's way to open
+// a new mail in the user's mail program.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 
 namespace Picture2avi
 {
-    /// <summary>
-    /// A mail opened in the user's mail program (MAPI), used by frmTranslate.
-    /// </summary>
     public class MapiMailMessage
     {
         private string subject;
@@ -20,7 +21,8 @@ namespace Picture2avi
 
         public void ShowDialog()
         {
-            throw new NotImplementedException();
+            Process.Start("xdg-email", "mailto:" + string.Join(",", Recipients) +
+                "?subject=" + Uri.EscapeDataString(subject) + "&body=" + Uri.EscapeDataString(body));
         }
     }
 }

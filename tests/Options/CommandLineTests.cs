@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Picture2avi;
+using Xunit;
+
+namespace Tests.Options
+{
+    public class CommandLineTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "commandline " + Guid.NewGuid().ToString("N"));
+
+        public CommandLineTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        // Clicks the command-line tab's button and answers its folder dialog with dir; returns the
+        // number of messages shown.
+        private int Click(string handler)
+        {
+            List<Form> seen = new List<Form>();
+            Ui.Run(() =>
+            {
+                frmTClip main = new frmTClip();
+                FolderBrowserDialog folder = (FolderBrowserDialog)Ui.Get(main, handler == "ribBtnCreateBatch_Click" ? "diaBatch" : "diaAVIgen");
+                System.Windows.Forms.Timer closer = StandIns.Closer(seen, f => { if (f.GetType().Name != "MessageBoxForm") folder.SelectedPath = dir; });
+                Ui.Call(main, handler, null, EventArgs.Empty);
+                closer.Dispose();
+                main.Dispose();
+            });
+            return seen.Count(f => f.GetType().Name == "MessageBoxForm");
+        }
+
+        [Fact]
+        public void BatchWritesGoBatIntoTheChosenFolder()
+        {
+            int messages = Click("ribBtnCreateBatch_Click");
+            string bat = File.ReadAllText(Path.Combine(dir, "go.bat"));
+            Assert.Contains("SET prg_path=" + Application.StartupPath + "\r\n", bat);
+            Assert.Contains("copy make2avi.exe make1.exe /Y >nul\r\n", bat);
+            Assert.Equal(1, messages);
+        }
+
+        // Run from the output folder: AVIgenerate.exe and its licence are copied and the command
+        // window (cmd.exe's stand-in) runs the tool there, which prints its usage.
+        [Fact]
+        public void InstallCopiesTheToolAndRunsItInACommandWindow()
+        {
+            string bin = Path.Combine(StandIns.Repo, "bin"), current = Environment.CurrentDirectory;
+            string log;
+            Environment.CurrentDirectory = bin;
+            try { log = StandIns.Run(() => Click("ribbtnEXE_Click"), "Usage:"); }
+            finally { Environment.CurrentDirectory = current; }
+            Assert.Equal(File.ReadAllBytes(Path.Combine(bin, "make2any.exe")), File.ReadAllBytes(Path.Combine(dir, "AVIgenerate.exe")));
+            Assert.True(File.Exists(Path.Combine(dir, "ag-license.txt")));
+            Assert.Contains("cmd.exe /k AVIgenerate.exe (in " + dir + ")\n", log);
+            Assert.Contains("Usage:", log);
+            Assert.True(File.Exists(Path.Combine(bin, "make2avi.exe")) && File.Exists(Path.Combine(bin, "faq.txt")));
+        }
+    }
+}
