@@ -157,7 +157,7 @@ namespace p2aStarter
                 }
                                                
                 // ------
-                Clipboard.SetText(whatToDoWithBox.ToString());
+                // (the clipboard is left as the user had it)
 
                 // ------ verschiedene starten
                 switch (whatToDoWithBox)

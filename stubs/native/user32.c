@@ -5,6 +5,7 @@
 #include <X11/Xlib.h>
 #include <stdint.h>
 #include <string.h>
+#include <unistd.h>
 
 static Display *dpy;
 static Display *display(void) { if (!dpy) dpy = XOpenDisplay(NULL); return dpy; }
@@ -31,10 +32,20 @@ int SetWindowLong(intptr_t wnd, int index, int value)
     int old = l->value; l->value = value; return old;
 }
 
+/* Windows activates a shown window at once; the window manager moves the X focus a little later,
+   so a focus that moved since the last call is read again until it stays put (100 ms, at most 0.5 s). */
 intptr_t GetActiveWindow(void)
 {
-    Window w = 0; int revert;
-    if (display()) XGetInputFocus(dpy, &w, &revert);
+    static Window last;
+    Window w = 0, now; int revert, still = 0;
+    if (!display()) return 0;
+    XGetInputFocus(dpy, &w, &revert);
+    for (int i = 0; w != last && i < 50 && still < 10; i++) {
+        usleep(10000);
+        XGetInputFocus(dpy, &now, &revert);
+        if (now == w) still++; else { w = now; still = 0; }
+    }
+    last = w;
     return (intptr_t)w;
 }
 

@@ -74,7 +74,8 @@ namespace Tests.Starter
         {
             Tuple<bool, bool> result = Start("/NOCLOSE /CAPTUREFILE", "frmScreenCloneClass", f =>
             {
-                Ui.OnForm("frmFileBoxClass", box => { box.Close(); });
+                Timer closer = null;
+                closer = Ui.OnForm("frmFileBoxClass", box => { closer.Dispose(); box.Close(); });
                 Ui.Call(f, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 20, 0));
                 Ui.Call(f, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 60, 50, 0));
                 Ui.Call(f, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 60, 50, 0));

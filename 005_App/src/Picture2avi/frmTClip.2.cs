@@ -558,7 +558,9 @@ namespace Picture2avi
 			Grabber gr = new Grabber();
 			Image currentScreen = gr.Bildschirm();
 			string tmpfilename = (Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" + DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png");
-			currentScreen.Save(tmpfilename, System.Drawing.Imaging.ImageFormat.Png);
+			Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
+			// Through a FileStream, so the backslash path works under Mono too.
+			using (FileStream fs = File.Create(tmpfilename)) currentScreen.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
 			addOneFile(tmpfilename);
 			
 			Visible = true;

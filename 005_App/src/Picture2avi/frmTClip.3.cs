@@ -36,8 +36,8 @@ namespace Picture2avi
                 // part keeps names apart for captures taken in the same second.
                 string date = Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" +  DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png";
                 // Moving rather than copying removes capture.tmp, so the next tick does not import
-                // the same capture a second time. This step has no try block, so a failing move
-                // ends this tick's handler before the later checks run.
+                // the same capture a second time. The folder is made first: nothing else creates it.
+                Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
                 File.Move(Application.StartupPath + "\\capture.tmp", date);
                 addOneFile(date);
             }

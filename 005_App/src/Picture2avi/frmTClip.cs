@@ -369,7 +369,8 @@ namespace Picture2avi
             }
             if (Picture2avi.Properties.Settings.Default.startcnt < 100)
             {
-                startcnt = Picture2avi.Properties.Settings.Default.startcnt;
+                // A local: the field startcnt counts timStart's ticks.
+                int startcnt = Picture2avi.Properties.Settings.Default.startcnt;
                 startcnt++;
 
 

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Picture2avi;
+using Xunit;
+using Settings = Picture2avi.Properties.Settings;
+
+namespace Tests.Capture
+{
+    /// <summary>The main window, shown once as at a start without license.key (its dialogs closed).</summary>
+    public class MainWindow : IDisposable
+    {
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "CaptureTests");
+        public frmTClip Form;
+
+        public MainWindow()
+        {
+            p2aStarter.Properties.Settings.Default.InfoShow = true;
+            Ui.Run(() =>
+            {
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+                closer.Start();
+                Form = new frmTClip();
+                Form.Show();
+                Ui.PumpUntil(() => Form.Opacity == 1, 30000);
+                closer.Dispose();
+            });
+            Settings.Default.PfadSShotFull = Path.Combine(Dir, "shots");
+            Settings.Default.PfadWebcam = Path.Combine(Dir, "webcam");
+        }
+
+        public void Dispose()
+        {
+            Ui.Run(() => Form.Close());
+        }
+    }
+
+    public class CaptureTests : IClassFixture<MainWindow>
+    {
+        private readonly frmTClip main;
+
+        public CaptureTests(MainWindow window)
+        {
+            main = window.Form;
+        }
+
+        private static Tuple<string, Action<Form>> On(string form, Action<Form> act)
+        {
+            return Tuple.Create(form, act);
+        }
+
+        // Runs a handler of the main window with a known picture on the screen (red, the right half
+        // blue, 60 by 40 at 40,40) and no capture folders, acts on the forms that open, and returns
+        // the one row the job adds to the list (timChecker has time to add a second one).
+        private string Run(string handler, params Tuple<string, Action<Form>>[] acts)
+        {
+            if (Directory.Exists(MainWindow.Dir)) Directory.Delete(MainWindow.Dir, true);
+            string added = null;
+            Ui.Run(() =>
+            {
+                DataGridView grid = (DataGridView)Ui.Get(main, "grid");
+                int rows = grid.Rows.Count;
+                Form known = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(40, 40), Size = new Size(60, 40), BackColor = Color.Red, TopMost = true, ShowInTaskbar = false };
+                known.Controls.Add(new Panel { Location = new Point(30, 0), Size = new Size(30, 40), BackColor = Color.Blue });
+                known.Show();
+                Ui.PumpUntil(() => false, 300);
+                List<Timer> drivers = acts.Select(a => Ui.OnForm(a.Item1, a.Item2)).ToList();
+                Ui.Call(main, handler, null, EventArgs.Empty);
+                Ui.PumpUntil(() => main.Visible && grid.Rows.Count > rows, 10000);
+                Ui.PumpUntil(() => false, 700);
+                drivers.ForEach(d => d.Dispose());
+                known.Close();
+                Assert.Equal(rows + 1, grid.Rows.Count);
+                added = grid[1, rows].Value.ToString();
+            });
+            return added;
+        }
+
+        // A box dragged from just above and left of the known picture to its bottom right corner.
+        private static void Drag(Form overlay)
+        {
+            Ui.Call(overlay, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 39, 39, 0));
+            Ui.Call(overlay, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 100, 80, 0));
+            Ui.Call(overlay, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 100, 80, 0));
+        }
+
+        private static Bitmap Picture(string file)
+        {
+            return new Bitmap(new MemoryStream(File.ReadAllBytes(file)));
+        }
+
+        private static void AssertKnown(string file)
+        {
+            using (Bitmap b = Picture(file))
+            {
+                Assert.Equal(new Size(60, 40), b.Size);
+                for (int x = 0; x < 60; x++)
+                    for (int y = 0; y < 40; y++)
+                        Assert.Equal((x < 30 ? Color.Red : Color.Blue).ToArgb(), b.GetPixel(x, y).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FreeSelectionAddsTheRegion()
+        {
+            string added = Run("btnRecScreen_Click", On("frmScreenCloneClass", Drag));
+            Assert.StartsWith(Settings.Default.PfadSShotFull, added);
+            AssertKnown(added);
+        }
+
+        [Fact]
+        public void FullscreenIsAdded()
+        {
+            using (Bitmap b = Picture(Run("contextFullscreenCapture_Click")))
+            {
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, b.Size);
+                Assert.Equal(Color.Red.ToArgb(), b.GetPixel(45, 45).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void SelectionToFileWritesTheNamedFileAndAddsItOnce()
+        {
+            string file = MainWindow.Dir + "-selection.png";
+            File.Delete(file);
+            string added = Run("contextSelection2File_Click",
+                On("frmScreenCloneClass", Drag),
+                On("frmFileBoxClass", f => ((Button)Ui.Get(f, "btnSaveAdd")).PerformClick()),
+                On("DialogForm", f =>
+                {
+                    FileDialog dialog = (FileDialog)Ui.Get(f, "owner");
+                    BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+                }));
+            Assert.Equal(file, added);
+            AssertKnown(file);
+        }
+
+        [Fact]
+        public void WebcamPictureIsAdded()
+        {
+            string added = Run("addWecamMenuItem_Click", On("frmWebcam", f => ((Button)Ui.Get(f, "btnShot")).PerformClick()));
+            Assert.StartsWith(Settings.Default.PfadWebcam, added);
+            using (Bitmap b = Picture(added))
+            {
+                // the test pattern's second colour bar
+                Assert.Equal(Color.Yellow.ToArgb(), b.GetPixel(60, 10).ToArgb());
+            }
+        }
+    }
+}
