@@ -174,6 +174,17 @@ namespace Tests.Engine
             Assert.Equal(new object[] { 7, 64, 48, true }, video);
         }
 
+        // /A keeps the picture's aspect ratio (go.bat and the Video button pass it).
+        [Fact]
+        public void KeepAspectOptionFitsThePictureIntoTheFrame()
+        {
+            string avi = Path.Combine(dir, "aspect.avi");
+            Assert.Equal(0, Run("CreateVideo.exe", "True", "1", "en", List("@red.png;2\n").Replace(' ', ','), avi.Replace(' ', ','), "/F:DIB", "/W:64", "/H:96", "/A", "/REG"));
+            object[] video = Read(avi, 0);
+            Assert.Equal(new object[] { 2, 64, 96, false }, new[] { video[0], video[1], video[2], video[3] });
+            Assert.True(((Color)video[4]).R > 200);
+        }
+
         [Fact]
         public void PngOptionWritesOnePictureAFrame()
         {

@@ -1,4 +1,4 @@
-using System;
+using System.Drawing;
 using System.Security.Principal;
 using System.Windows.Forms;
 
@@ -17,14 +17,17 @@ namespace Picture2avi
             return new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator);
         }
 
+        // Without administrator rights the task needs elevation (UAC): the caller then offers it.
         public void DoAdminTask()
         {
-            throw new NotImplementedException();
+            UAC = !AmIAdmin();
         }
 
+        // The shield sign of a button that starts an elevated task.
         public void VistaUACSign(Button button)
         {
-            throw new NotImplementedException();
+            button.Image = new Bitmap(SystemIcons.Shield.ToBitmap(), 16, 16);
+            button.TextImageRelation = TextImageRelation.ImageBeforeText;
         }
     }
 }

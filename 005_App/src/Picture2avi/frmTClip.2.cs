@@ -289,7 +289,7 @@ namespace Picture2avi
 					// options and finally /REG. Spaces in the program folder are written as commas
 					// so the path stays one space-separated argument; "C:\My Apps" gives
 					// "C:\My,Apps\out.tmp".
-					ProcessStarter_Info.Arguments = Properties.Settings.Default.showInfo + " " + documentRows.ToString() + " " + Properties.Settings.Default.Lang + " " + _parentDirectory.Replace(" ", ",") + "\\out.tmp ";
+					ProcessStarter_Info.Arguments = Properties.Settings.Default.showInfo + " " + documentRows.ToString() + " " + Properties.Settings.Default.Lang + " " + Path.Combine(_parentDirectory, "out.tmp").Replace(" ", ",") + " ";
 					// On Windows major version 6 and above the verb comes from the execParam
 					// setting; older systems use "OPEN".
 					if ((Environment.OSVersion.Version.Major >= 6)) {
@@ -306,7 +306,7 @@ namespace Picture2avi
 						ProcessStarter_Info.Arguments = ProcessStarter_Info.Arguments + " " + firstarg[k];
 					}
 					
-					ProcessStarter_Info.Arguments += " /REG";
+					if (pro) ProcessStarter_Info.Arguments += " /REG";
 					
 					Process MyProcess = Process.Start(ProcessStarter_Info);
 					// Close only releases this handle when the process is not responding; it does

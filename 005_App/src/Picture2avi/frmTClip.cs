@@ -360,7 +360,7 @@ namespace Picture2avi
             {
                 if (Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal)))
                 {
-                    Picture2avi.Properties.Settings.Default.defOutPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\sample.avi";
+                    Picture2avi.Properties.Settings.Default.defOutPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "sample.avi");
                 }
                 else
                 {

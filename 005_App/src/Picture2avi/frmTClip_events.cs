@@ -548,7 +548,7 @@ namespace Picture2avi
                         // Substring throw, which ends in the output path message below.
                         if (path.Substring(path.Length - 4, 4).ToUpper().Replace(" ", "") == ".AVI")
                         {
-                            dlg.full = true;
+                            dlg.full = pro;
                             dlg.data = grid;
                             // Create is called only when dlg.UAC is false.
                             if (!dlg.UAC)

@@ -140,7 +140,8 @@ namespace App.Imaging {
         private static global::System.Drawing.Bitmap ResizeFit(global::System.Drawing.Bitmap source, int x, int w, int h) {
             global::System.Drawing.Bitmap res = new global::System.Drawing.Bitmap(w, h, global::System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             try {
-                res.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+                // libgdiplus gives a bitmap made in code no resolution (0), which SetResolution refuses.
+                if (source.HorizontalResolution > 0) res.SetResolution(source.HorizontalResolution, source.VerticalResolution);
                 global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(res);
                 g.InterpolationMode = global::System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 sourceImage = source;
