@@ -1,16 +1,18 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
+using System.IO;
 
 namespace Picture2avi
 {
     static class Program
     {
         /// <summary>
-        /// The mutex is created asking for initial ownership. Its fixed name lets a second launch
-        /// find it already held.
+        /// A lock on a file of the mutex's fixed name lets a second launch find it already held.
+        /// Mono's named Mutex is seen only inside one process; the file lock is seen by every process
+        /// and ends with the process. The name holds the user and the display that WM_SHOWME reaches.
         /// </summary>
-        static Mutex mutex = new Mutex(true, "Picture2avi{9BB9A2F2-BA4D-4A30-A792-ACEB698BD9F2}");
+        static FileStream mutex = new FileStream(Path.Combine(Path.GetTempPath(), "Picture2avi{9BB9A2F2-BA4D-4A30-A792-ACEB698BD9F2}" + Environment.UserName + Environment.GetEnvironmentVariable("DISPLAY")), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 
 
         /// <summary>
@@ -34,15 +36,15 @@ namespace Picture2avi
             Properties.Settings.Default.capture = 0;
             Properties.Settings.Default.Save();
         
-            // With a zero timeout a second instance never waits: it broadcasts WM_SHOWME and exits
+            // A second instance never waits: it broadcasts WM_SHOWME and exits
             // without opening a form.
-            if (mutex.WaitOne(TimeSpan.Zero, true))
+            if (WaitOne())
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
               
                Application.Run(new frmTClip());
-               mutex.ReleaseMutex();
+               mutex.Unlock(0, 1);
             }
             else
             {
@@ -52,6 +54,12 @@ namespace Picture2avi
                    IntPtr.Zero,
                    IntPtr.Zero);
             }
+        }
+
+        static bool WaitOne()
+        {
+            try { mutex.Lock(0, 1); return true; }
+            catch (IOException) { return false; }
         }
     }
 }

@@ -215,6 +215,8 @@ namespace Picture2avi
                 {
                     MessageBox.Show("No valid Key, Shareware version activated");
                     pro = false;
+                    btnPro.Visible = true;
+                    lblAdvert.Visible = true;
                 }
 
             }
