@@ -142,8 +142,8 @@ namespace Tests.Licence
                         if (DateTime.Now > end) global::Picture2avi.Properties.Settings.Default.noclose = false;
                         List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
                         foreach (Form f in forms.Where(f => f.Modal || DateTime.Now > end)) f.Close();
-                        frmTClip main = forms.OfType<frmTClip>().FirstOrDefault(f => f.Opacity == 1);
-                        if (main == null) return;
+                        frmTClip main = forms.OfType<frmTClip>().LastOrDefault();
+                        if (main == null || main.Opacity != 1 || forms.Any(f => f != main && f.Visible)) return;
                         if (second == null)
                         {
                             main.Close();
@@ -166,6 +166,8 @@ namespace Tests.Licence
             finally
             {
                 if (second != null && !second.HasExited) second.Kill();
+                global::Picture2avi.Properties.Settings.Default.noclose = false;
+                global::Picture2avi.Properties.Settings.Default.Save();
             }
             Assert.True(hidden);
             Assert.True(trayed);
