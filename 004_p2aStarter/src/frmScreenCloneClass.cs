@@ -157,7 +157,6 @@ namespace p2aStarter
                 }
                                                
                 // ------
-                // (the clipboard is left as the user had it)
 
                 // ------ verschiedene starten
                 switch (whatToDoWithBox)
