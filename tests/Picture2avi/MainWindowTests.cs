@@ -11,10 +11,11 @@ namespace Tests.Picture2avi
     public class MainWindowTests
     {
         // Program.Main runs as at a start without license.key: the dialogs it opens on the way (key
-        // dialog, messages) are closed, and the main window is ended once it shows, alone. Mono
-        // runs timer ticks inside GetMessage: a Close there destroys the main window before Run's
-        // closing check, the WM_QUIT posted on its destruction has no window and is dropped, and
-        // Run waits for it for ever. ExitThread posts WM_QUIT to the live window instead.
+        // dialog, messages) are closed, and the main window is ended once it shows, alone (forms
+        // other tests left open do not count). Mono runs timer ticks inside GetMessage: a Close
+        // there destroys the main window before Run's closing check, the WM_QUIT posted on its
+        // destruction has no window and is dropped, and Run waits for it for ever. ExitThread posts
+        // WM_QUIT to the live window instead (past the deadline, to whichever loop runs then).
         [Fact]
         public void MainWindowOpensThroughProgramAndFallsBackToSharewareWithoutKey()
         {
@@ -28,10 +29,11 @@ namespace Tests.Picture2avi
             Ui.Run(() =>
             {
                 Application.ThreadException += record;
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
                 System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
                 closer.Tick += (s, e) =>
                 {
-                    List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                    List<Form> forms = Application.OpenForms.Cast<Form>().Except(before).ToList();
                     foreach (Form f in forms.Where(f => f.Modal)) f.Close();
                     bool alone = forms.Count == 1 && forms[0] is frmTClip && forms[0].Opacity == 1;
                     if (alone)
@@ -39,11 +41,8 @@ namespace Tests.Picture2avi
                         shown = forms[0].Visible;
                         pro = Ui.Get(forms[0], "pro");
                     }
-                    if (alone || DateTime.Now > end)
-                    {
-                        closer.Stop();
-                        Application.ExitThread();
-                    }
+                    if (alone) closer.Stop();
+                    if (alone || DateTime.Now > end) Application.ExitThread();
                 };
                 closer.Start();
                 try { typeof(frmTClip).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }); }
@@ -51,7 +50,7 @@ namespace Tests.Picture2avi
                 {
                     closer.Dispose();
                     Application.ThreadException -= record;
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Except(before).ToList()) f.Close();
                 }
             });
             Assert.Empty(errors);

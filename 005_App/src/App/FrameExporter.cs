@@ -25,6 +25,12 @@ namespace App
             string text = StringCodec.DecodeString("");
             for (int row = 0; row < grid.RowCount; row++)
             {
+                if (grid.ColumnCount == 3)
+                {
+                    // frmTClip's grid: name, path or effect, frames.
+                    writer.WriteLine(string.Concat(grid[1, row].Value, ";", grid[2, row].Value));
+                    continue;
+                }
                 text = (string)grid[2, row].Value;
                 if (text != null)
                 {

@@ -6,14 +6,15 @@ namespace Picture2avi
     /// </summary>
     internal class TextOperationsClass : App.PathTools
     {
+        // The code splits paths at "\\"; paths from Mono's dialogs and file lists use '/'.
         public string convertFullPathToSingleFilename(string path)
         {
-            return new p2aStarter.FileNamesClass().convertFullPathToSingleFilename(path);
+            return new p2aStarter.FileNamesClass().convertFullPathToSingleFilename(path.Replace(System.IO.Path.DirectorySeparatorChar, '\\'));
         }
 
         public string convertFullPathToSinglePath(string path)
         {
-            return GetTextBeforeLastBracket(path);
+            return GetTextBeforeLastBracket(path.Replace(System.IO.Path.DirectorySeparatorChar, '\\')).Replace('\\', System.IO.Path.DirectorySeparatorChar);
         }
 
         public string DeleteBackslash(string path)

@@ -164,8 +164,9 @@ namespace Picture2avi
 		private void addEffect(string shortCode, string fulltext)
 		{
 			if ((grid.Rows.Count > 0)) {
+				// Rows are selected as rows: Mono's cell Selected leaves the row unselected.
 				if ((grid.SelectedRows.Count == 0)) {
-					grid[0, grid.Rows.Count - 1].Selected = true;
+					grid.Rows[grid.Rows.Count - 1].Selected = true;
 				}
 				if (((grid.SelectedRows[0].Index > -1) & (grid.SelectedRows[0].Index < grid.Rows.Count))) {
 					grid.Rows.Insert(grid.SelectedRows[0].Index);
@@ -175,10 +176,10 @@ namespace Picture2avi
 					grid[0, grid.SelectedRows[0].Index - 1].Value = fulltext;
 					grid[1, grid.SelectedRows[0].Index - 1].Value = shortCode;
 					grid[2, grid.SelectedRows[0].Index - 1].Value = "40";
-					grid[2, grid.SelectedRows[0].Index - 1].Selected = true;
+					grid.Rows[grid.SelectedRows[0].Index - 1].Selected = true;
 				}
 				if (((grid.SelectedRows[0].Index >= -1) & (grid.SelectedRows[0].Index < (grid.Rows.Count + 1)))) {
-					grid[2, grid.SelectedRows[0].Index].Selected = false;
+					grid.Rows[grid.SelectedRows[0].Index].Selected = false;
 				}
 			}
 		}
@@ -437,16 +438,16 @@ namespace Picture2avi
 
 				addarray(tmpArray_Files, convNames, -1);
 
-				for (int theCurrent = 0; (theCurrent <= (grid.SelectedRows.Count)); theCurrent++) {
-					grid[0,theCurrent].Selected = false;
+				for (int theCurrent = 0; (theCurrent < (grid.Rows.Count)); theCurrent++) {
+					grid.Rows[theCurrent].Selected = false;
 				}
 				if ((grid.Rows.Count > 2)) {
-					if ((grid[0, (grid.Rows.Count - 2)].Selected = true)) {
-						grid[0, (grid.Rows.Count - 2)].Selected = false;
+					if ((grid.Rows[(grid.Rows.Count - 2)].Selected == true)) {
+						grid.Rows[(grid.Rows.Count - 2)].Selected = false;
 					}
 					
 				}
-				grid[0, (grid.Rows.Count - 1)].Selected = true;
+				grid.Rows[(grid.Rows.Count - 1)].Selected = true;
 				PreviewPicture(0);
 			} catch (Exception) {
 				MessageBox.Show("File write error, please check file write path!", "Error:");

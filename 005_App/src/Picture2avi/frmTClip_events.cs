@@ -164,8 +164,7 @@ namespace Picture2avi
 
         /// <summary>
         /// Maps a "~" command from the list file to the effect's display name. Unknown commands
-        /// return an empty string. The default branch writes into column 0 of the last row, so the
-        /// caller must add the row first.
+        /// return the unknown-effect mark.
         /// </summary>
         private string getAnEffect(string teil)
         {
@@ -235,11 +234,11 @@ namespace Picture2avi
                     {
                         if (Properties.Settings.Default.Lang == "en")
                         {
-                            grid[0, grid.Rows.Count - 1].Value = "<Unknown effect>";
+                            teilteil = "<Unknown effect>";
                         }
                         else
                         {
-                            grid[0, grid.Rows.Count - 1].Value = Properties.Settings.Default.txt105;
+                            teilteil = Properties.Settings.Default.txt105;
                         }
                         break;
                     }

@@ -124,7 +124,7 @@ namespace Picture2avi.Properties
         public string txt29 { get { return (string)this["txt29"]; } set { this["txt29"] = value; } }
         [UserScopedSetting, DefaultSettingValue("")]
         public string txt34 { get { return (string)this["txt34"]; } set { this["txt34"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("Frame count")]
         public string txt35 { get { return (string)this["txt35"]; } set { this["txt35"] = value; } }
         [UserScopedSetting, DefaultSettingValue("")]
         public string txt36 { get { return (string)this["txt36"]; } set { this["txt36"] = value; } }
@@ -138,9 +138,9 @@ namespace Picture2avi.Properties
         public string txt41 { get { return (string)this["txt41"]; } set { this["txt41"] = value; } }
         [UserScopedSetting, DefaultSettingValue("")]
         public string txt42 { get { return (string)this["txt42"]; } set { this["txt42"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("All pictures")]
         public string txt43 { get { return (string)this["txt43"]; } set { this["txt43"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("Selected pictures")]
         public string txt44 { get { return (string)this["txt44"]; } set { this["txt44"] = value; } }
         [UserScopedSetting, DefaultSettingValue("")]
         public string txt45 { get { return (string)this["txt45"]; } set { this["txt45"] = value; } }
@@ -388,7 +388,7 @@ namespace Picture2avi.Properties
         public string txt220 { get { return (string)this["txt220"]; } set { this["txt220"] = value; } }
         [UserScopedSetting, DefaultSettingValue("A new version of Picture2avi is available!")]
         public string txt222 { get { return (string)this["txt222"]; } set { this["txt222"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("Cancel")]
         public string txtCancel { get { return (string)this["txtCancel"]; } set { this["txtCancel"] = value; } }
     }
 }
