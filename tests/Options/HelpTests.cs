@@ -26,7 +26,7 @@ namespace Tests.Options
                 main.Dispose();
             }), "faq.txt", "Firefox.exe");
             Assert.Equal(new[] { typeof(frmSeveralClass), typeof(frmAboutClass), typeof(frmAGREEClass) }, seen.Select(f => f.GetType()));
-            Assert.Equal(Picture2avi.Properties.Settings.Default.txt98, help);
+            Assert.Equal(global::Picture2avi.Properties.Settings.Default.txt98, help);
             Assert.Contains("notepad.exe " + Application.StartupPath + "\\faq.txt\n", log);
             Assert.Contains("Firefox.exe http://www.videomaker.example\n", log);
         }
