@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,15 +23,30 @@ namespace Tests
             t.Start();
         }
 
+        // A form left waiting (a dialog nobody answers) is closed after two minutes and the run fails,
+        // so that one stuck test does not hang the rest.
         public static void Run(Action action)
         {
             Exception error = null;
+            bool stuck = false;
             using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
-                work.Add(() => { try { action(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                work.Add(() =>
+                {
+                    System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 120000 };
+                    guard.Tick += (s, e) =>
+                    {
+                        stuck = true;
+                        guard.Interval = 1000;
+                        foreach (Form f in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>())) f.Close();
+                    };
+                    guard.Start();
+                    try { action(); } catch (Exception e) { error = e; } finally { guard.Dispose(); done.Set(); }
+                });
                 done.Wait();
             }
             if (error != null) throw new Exception(error.Message, error);
+            if (stuck) throw new TimeoutException("a form was left waiting");
         }
 
         public static bool PumpUntil(Func<bool> condition, int ms = 15000)
