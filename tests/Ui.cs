@@ -23,8 +23,8 @@ namespace Tests
             t.Start();
         }
 
-        // A form left waiting (a dialog nobody answers) is closed after two minutes and the run fails,
-        // so that one stuck test does not hang the rest.
+        // A form left waiting (a dialog nobody answers) is closed after two minutes, its message loop
+        // ended, and the run fails, so that one stuck test does not hang the rest.
         public static void Run(Action action)
         {
             Exception error = null;
@@ -39,6 +39,7 @@ namespace Tests
                         stuck = true;
                         guard.Interval = 1000;
                         foreach (Form f in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>())) f.Close();
+                        Application.ExitThread();
                     };
                     guard.Start();
                     try { action(); } catch (Exception e) { error = e; } finally { guard.Dispose(); done.Set(); }

@@ -93,11 +93,13 @@ static void broadcast(Window w, long msg, long wp, long lp)
     if (kids) XFree(kids);
 }
 
-/* HWND_BROADCAST (0xffff) reaches every window on the display. */
+/* HWND_BROADCAST (0xffff) reaches every window on the display. The server is grabbed while the
+   tree is walked, so that no window another program closes meanwhile is asked for (BadWindow). */
 int PostMessage(intptr_t wnd, int msg, intptr_t wp, intptr_t lp)
 {
     if (!display()) return 0;
-    if (wnd == 0xffff) broadcast(DefaultRootWindow(dpy), msg, wp, lp); else post((Window)wnd, msg, wp, lp);
+    if (wnd == 0xffff) { XGrabServer(dpy); broadcast(DefaultRootWindow(dpy), msg, wp, lp); XUngrabServer(dpy); }
+    else post((Window)wnd, msg, wp, lp);
     XFlush(dpy);
     return 1;
 }

@@ -126,6 +126,9 @@ namespace Tests.Licence
 
         // Started with /NOCLOSE (as p2aStarter starts it), closing the window keeps the program in
         // the tray; a second start of Picture2avi.exe opens no window and brings the first forward.
+        // The window is closed once Load is through (timChecker on): timStart ticks inside the key
+        // dialog's loop and shows the form before. Past the deadline the loop is ended with
+        // ExitThread, as a Close from a tick leaves Mono's Run waiting (see MainWindowTests).
         [Fact]
         public void CloseGoesToTrayAndSecondStartBringsWindowForward()
         {
@@ -139,11 +142,11 @@ namespace Tests.Licence
                     Timer driver = new Timer { Interval = 200 };
                     driver.Tick += (s, e) =>
                     {
-                        if (DateTime.Now > end) global::Picture2avi.Properties.Settings.Default.noclose = false;
                         List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
-                        foreach (Form f in forms.Where(f => f.Modal || DateTime.Now > end)) f.Close();
+                        foreach (Form f in forms.Where(f => f.Modal)) f.Close();
+                        if (DateTime.Now > end) Application.ExitThread();
                         frmTClip main = forms.OfType<frmTClip>().LastOrDefault();
-                        if (main == null || main.Opacity != 1 || forms.Any(f => f != main && f.Visible)) return;
+                        if (main == null || !((Timer)Ui.Get(main, "timChecker")).Enabled || forms.Any(f => f != main && f.Visible)) return;
                         if (second == null)
                         {
                             main.Close();

@@ -454,6 +454,8 @@ namespace Picture2avi
             catch (Exception ex)
             {
             }
+            // Polled only once Load is through: timStart ticks inside the key dialog's loop.
+            timChecker.Enabled = true;
         }
         private static bool isWebUrl(string url, out Uri uri)
         {
@@ -828,7 +830,6 @@ namespace Picture2avi
                     MessageBox.Show(ex.ToString());
                 }
                 timStart.Enabled = false;
-                timChecker.Enabled = true;
                 AllowTransparency = false;
                 Opacity = 1;
                 if (trialMode & !pro)
