@@ -119,6 +119,54 @@ namespace Tests.Licence
             Assert.Contains("GET http://updates.example/update_check.data", asked.ToString());
         }
 
+        // On a display of its own with a window manager and a system tray (Xvfb, openbox, trayer),
+        // Picture2avi.exe started with /NOCLOSE, its key dialogs cancelled and its window closed
+        // into the tray, ends after the tray menu's Exit.
+        [Fact]
+        public void TrayExitEndsTheProgramStartedWithNoclose()
+        {
+            List<Process> started = new List<Process>();
+            string display = null;
+            Func<string, string, bool, Process> run = (file, args, output) =>
+            {
+                ProcessStartInfo info = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+                if (display != null) info.EnvironmentVariables["DISPLAY"] = display;
+                Process p = Process.Start(info);
+                started.Add(p);
+                p.BeginErrorReadLine();
+                if (!output) p.BeginOutputReadLine();
+                return p;
+            };
+            Func<string, string> xdo = args => { Process p = run("xdotool", args, true); string o = p.StandardOutput.ReadToEnd().Trim(); p.WaitForExit(); return o; };
+            Func<string, string> visible = name => xdo("search --onlyvisible --name \"" + name + "\"").Split('\n')[0];
+            Func<Func<bool>, bool> until = ok => { for (DateTime end = DateTime.Now.AddSeconds(30); !ok(); System.Threading.Thread.Sleep(200)) if (DateTime.Now > end) return false; return true; };
+            try
+            {
+                display = ":" + run("Xvfb", "-displayfd 1 -screen 0 1280x1024x24", true).StandardOutput.ReadLine();
+                run("openbox", "", false);
+                run("trayer", "--edge bottom --align right --widthtype pixel --width 60 --height 24", false);
+                Process program = run("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Picture2avi.exe") + "\" /NOCLOSE", false);
+                // Each of the three key dialogs is a new window.
+                string prompt = "", last = "";
+                for (int i = 0; i < 3; i++, last = prompt)
+                {
+                    Assert.True(until(() => (prompt = visible("^Picture2avi Pro$")) != "" && prompt != last));
+                    xdo("windowactivate --sync " + prompt + " sleep 1 key Escape");
+                }
+                string main = "";
+                // The message "No valid Key, Shareware version activated" is answered with Return.
+                Assert.True(until(() => { if ((main = visible("^Picture2avi$")) != "") return true; xdo("sleep 1 key Return"); return false; }));
+                xdo("windowactivate --sync " + main + " key alt+F4");
+                Assert.True(until(() => visible("^Picture2avi$") == ""));
+                xdo("sleep 1 mousemove 1266 1012 click 3 sleep 1 mousemove 1220 998 click 1");
+                Assert.True(program.WaitForExit(20000));
+            }
+            finally
+            {
+                foreach (Process p in started.Where(p => !p.HasExited).Reverse()) p.Kill();
+            }
+        }
+
         private static string StandIn([CallerFilePath] string here = "")
         {
             return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "stubs", "update_server", "update_server.py"));

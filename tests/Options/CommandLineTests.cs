@@ -43,6 +43,25 @@ namespace Tests.Options
             Assert.Equal(1, messages);
         }
 
+        // OK with the tab's text for a list never saved (as Load fills it in) asks to save the list
+        // first.
+        [Fact]
+        public void GoWithTheUnsavedListAsksToSaveItFirst()
+        {
+            List<string> told = new List<string>();
+            global::Picture2avi.Properties.Settings.Default.Lang = "en";
+            Ui.Run(() =>
+            {
+                frmTClip main = new frmTClip();
+                object box = Ui.Get(main, "ribTextBox");
+                box.GetType().GetProperty("Text").SetValue(box, Ui.Call(Activator.CreateInstance(typeof(frmTClip).Assembly.GetType("Picture2avi.ArgsClass")), "getCommaCmdArgs", "unknown.csv"));
+                using (Ui.OnForm("MessageBox", m => { told.Add((string)Ui.Get(m, "msgbox_text")); m.Close(); }))
+                    Ui.Call(main, "ribbtnOK_Click", null, EventArgs.Empty);
+                main.Dispose();
+            });
+            Assert.Equal(new[] { "Please save the filelist first!\n(Click on the big '2' button)" }, told);
+        }
+
         // Run from the output folder: AVIgenerate.exe and its licence are copied and the command
         // window (cmd.exe's stand-in) runs the tool there, which prints its usage.
         [Fact]

@@ -264,6 +264,25 @@ namespace Tests.Picture2avi
             });
         }
 
+        // Each picture of an opened list is tried on its own row: a broken one is marked there
+        // alone, and a missing one in a later row stops the reading with the message.
+        [Fact]
+        public void AnOpenedListMarksABrokenPictureOnItsRowAndRefusesALaterMissingOne()
+        {
+            string red = Picture("red.png", 8), broken = Path.Combine(dir, "broken.png"), list = Path.Combine(dir, "rows.csv");
+            File.WriteAllText(broken, "not a picture");
+            WithForm((f, grid) =>
+            {
+                ((OpenFileDialog)Ui.Get(f, "dialogOpen")).FileName = list;
+                File.WriteAllLines(list, new[] { broken + ";20", red + ";20", "~FADE;20" });
+                Assert.Empty(Answering(DialogResult.OK, () => Ui.Call(f, "dialogOpen_FileOk", null, new System.ComponentModel.CancelEventArgs())));
+                Assert.Equal(new[] { "UNREADABLE! - broken.png", "red.png", "Fade" }, Column(grid, 0));
+                File.WriteAllLines(list, new[] { red + ";20", Path.Combine(dir, "gone.png") + ";20" });
+                List<string> told = Answering(DialogResult.OK, () => Ui.Call(f, "dialogOpen_FileOk", null, new System.ComponentModel.CancelEventArgs()));
+                Assert.StartsWith("Can't read file! ", told.Single());
+            });
+        }
+
         [Fact]
         public void AFileAddedAloneIsTheOnlySelectedRow()
         {

@@ -266,7 +266,7 @@ namespace Picture2avi
 				
 				// "unknown.csv" marks a list that was never saved. If only a file name is given
 				// with no option after it, nothing is started.
-				if ((firstarg[0].ToLower() == "unknown.csv")) {
+				if ((firstarg[0].Replace("\"", "").ToLower() == "unknown.csv")) {
 					if ((Properties.Settings.Default.Lang == "de")) {
 						MessageBox.Show(Properties.Settings.Default.txt206);
 					} else {
@@ -977,8 +977,8 @@ namespace Picture2avi
 		}
 		
 		/// <summary>
-		/// Switching TopMost on and back raises the window above others without leaving it topmost.
-		/// A minimized window is restored first.
+		/// Switching TopMost on and back raises the window above others without leaving it topmost
+		/// (on Windows; under X11 Activate raises it). A minimized window is restored first.
 		/// </summary>
 		private void ShowMe()
 		{
@@ -992,6 +992,7 @@ namespace Picture2avi
 			// set it back to whatever it was
 			this.TopMost = top;
 			this.Visible = true;
+			this.Activate();
 		}
 	}
 }

@@ -27,7 +27,8 @@ namespace Picture2avi
         private void timChecker_Tick(object sender, EventArgs e)
         {
             //check if there is some new file to add
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable; //allow sizing inside destop window
+            // Set once: under Mono setting it again makes a minimized window read Normal.
+            if (this.FormBorderStyle != System.Windows.Forms.FormBorderStyle.Sizable) this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable; //allow sizing inside destop window
 
             if (File.Exists(Application.StartupPath + "\\capture.tmp"))
             {
@@ -76,6 +77,7 @@ namespace Picture2avi
                 {
                     Properties.Settings.Default.noclose = false;
                     Properties.Settings.Default.Save();
+                    notifyIcon.Visible = false;
                     this.Close();
 
 
@@ -104,13 +106,14 @@ namespace Picture2avi
         {
         }
         /// <summary>
-        /// Any mouse click on the icon menu closes the form. noclose is cleared and saved first, as
-        /// in the stop.txt branch.
+        /// Any mouse click on the icon menu closes the form. noclose is cleared and saved and the
+        /// icon hidden first, as in the stop.txt branch (a shown icon keeps Mono from ending).
         /// </summary>
         private void cmsIcon_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             Properties.Settings.Default.noclose = false;
             Properties.Settings.Default.Save();
+            notifyIcon.Visible = false;
             this.Close();
             
         }

@@ -474,6 +474,10 @@ namespace Picture2avi
             {
                 btnPro.Text = "Brauchen Sie mehr Effekte? Holen Sie sich die Pro-Version von Picture2avi!";
             }
+            else
+            {
+                btnPro.Text = "Need more effects?  Go and get the Picture2avi Pro version! ";
+            }
             addWebcamMenuItem.Text = Picture2avi.Properties.Settings.Default.txt3;
             tabCommunity.Text = Picture2avi.Properties.Settings.Default.txt4;
             tabPlugins.Text = Picture2avi.Properties.Settings.Default.txt5;

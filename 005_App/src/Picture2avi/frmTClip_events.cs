@@ -106,13 +106,12 @@ namespace Picture2avi
                         //preview first picture
                         try
                         {
-                            // The preview always loads the first row and is tried again after
-                            // every line read. Image.FromStream throws ArgumentException for data
-                            // that is not an image. A missing file throws a different exception
-                            // type, which reaches the outer catch.
-                            if (grid[1, 0].Value.ToString().Substring(0, 1) != "~")
+                            // The preview loads the row just added. Image.FromStream throws
+                            // ArgumentException for data that is not an image. A missing file
+                            // throws a different exception type, which reaches the outer catch.
+                            if (grid[1, grid.Rows.Count - 1].Value.ToString().Substring(0, 1) != "~")
                             {
-                                btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(grid[1, 0].Value.ToString())));
+                                btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(grid[1, grid.Rows.Count - 1].Value.ToString())));
                             }
 
                         }

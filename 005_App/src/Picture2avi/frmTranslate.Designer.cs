@@ -209,13 +209,13 @@ namespace Picture2avi
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Help translate Picture2avi!";
             this.Load += new System.EventHandler(this.frmTranslate_Load);
-            this.Resize += new System.EventHandler(this.frmTranslate_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.tGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panel)).EndInit();
             this.panel.ResumeLayout(false);
             this.panel.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+            this.Resize += new System.EventHandler(this.frmTranslate_Resize);
 
         }
 
