@@ -1,6 +1,8 @@
 /* Stand-in for Windows' avifil32.dll (Video for Windows AVIFile API): reads and writes real RIFF AVI 1.0
-   files (uncompressed video, audio as given), edit streams and frame fetching. Handles are small integers;
-   any compressor other than uncompressed is refused with AVIERR_NOCOMPRESSOR. */
+   files (uncompressed or IYUV video, audio as given), edit streams and frame fetching. Handles are small
+   integers. A compressed stream made for IYUV (Windows' built-in codec) turns the frames written to it into
+   planar YUV 4:2:0; frames fetched from IYUV video come back as RGB. Any other compressor is refused with
+   AVIERR_NOCOMPRESSOR. */
 #define _GNU_SOURCE
 #include <stdint.h>
 #include <stdio.h>
@@ -31,6 +33,7 @@
 #define VIDS FCC('v', 'i', 'd', 's')
 #define AUDS FCC('a', 'u', 'd', 's')
 #define LIST FCC('L', 'I', 'S', 'T')
+#define IYUV FCC('I', 'Y', 'U', 'V')
 #define KEYF 0x10
 #define OF_CREATE 0x1000
 #define NMAX 16384
@@ -48,6 +51,7 @@ typedef struct {
 	int kind, refs;
 	char *path; int mode, dirty, virt, nload, rsrc, spool, ns, st[SMAX];      /* file */
 	int owner, base, edit; SI si; uint8_t *fmt; int fmtlen; Ref *r; int n, cap; /* stream (getframe: fmt = source format) */
+	uint32_t comp;                                                             /* compressed stream: IYUV, fmt = frames' format */
 	int fd;                                                                    /* data source */
 	int gs, bits; BIH *out; uint8_t *tmp; size_t outsz;                        /* getframe */
 } Obj;
@@ -184,6 +188,7 @@ static uint32_t srel(intptr_t h)
 }
 static void disown(int h) { Obj *s = get(h, KSTRM); if (s) { s->owner = 0; if (s->refs <= 0) { s->refs = 1; srel(h); } } }
 static int rawvid(const Obj *s) { return s->si.type != VIDS || s->fmtlen < 40 || ((BIH *)s->fmt)->comp == 0 || ((BIH *)s->fmt)->comp == 3; }
+static int yuvvid(const Obj *s) { return s->si.type == VIDS && s->fmtlen >= 40 && ((BIH *)s->fmt)->comp == IYUV; }
 /* the handlers the stand-in can write: none (0), or uncompressed 'DIB '/'RGB '/'RAW ' for uncompressed video */
 static int codecok(uint32_t h, const Obj *s)
 {
@@ -194,6 +199,41 @@ static void dims(const Obj *s, uint32_t *w, uint32_t *h)
 {
 	if (s->fmtlen >= 40) { *w = ((BIH *)s->fmt)->w; *h = abs(((BIH *)s->fmt)->h); }
 	else { *w = s->si.rc[2] - s->si.rc[0]; *h = s->si.rc[3] - s->si.rc[1]; }
+}
+static uint32_t stride(int w, int bits) { return ((uint32_t)w * bits + 31) / 32 * 4; }
+/* IYUV: the Y plane, then U and V at half width and height (rounded up), rows top-down, BT.601 video range */
+static uint32_t ysize(int w, int h) { return w * h + 2 * ((w + 1) / 2) * ((h + 1) / 2); }
+static uint8_t clip(int v) { return v < 0 ? 0 : v > 255 ? 255 : v; }
+static void yuvpix(uint8_t *o, const uint8_t *p, int w, int h, int x, int y)
+{
+	int cw = (w + 1) / 2, k = w * h + y / 2 * cw + x / 2, c = 298 * (p[y * w + x] - 16) + 128, d = p[k] - 128, e = p[k + cw * ((h + 1) / 2)] - 128;
+	o[0] = clip((c + 516 * d) >> 8); o[1] = clip((c - 100 * d - 208 * e) >> 8); o[2] = clip((c + 409 * e) >> 8);
+}
+/* a 24/32-bit DIB in the compressed stream's format (bottom-up unless its height is negative) as IYUV */
+static uint8_t *toyuv(const Obj *c, const uint8_t *in, int *cb)
+{
+	const BIH *b = (const BIH *)c->fmt;
+	if (c->fmtlen < 40 || NUL(in)) return NULL;
+	int w = b->w, h = abs(b->h), cw = (w + 1) / 2, px = b->bits / 8;
+	uint32_t st = stride(w, b->bits);
+	uint8_t *o = *cb < (int64_t)st * h ? NULL : malloc(ysize(w, h)), *u, *v;
+	if (!o) return NULL;
+	u = o + w * h; v = u + cw * ((h + 1) / 2);
+	for (int y = 0; y < h; y += 2)
+		for (int x = 0; x < w; x += 2) {
+			int r = 0, g = 0, bl = 0, k = 0;
+			for (int j = y; j < y + 2 && j < h; j++)
+				for (int i = x; i < x + 2 && i < w; i++, k++) {
+					const uint8_t *q = in + (size_t)st * (b->h > 0 ? h - 1 - j : j) + i * px;
+					o[j * w + i] = ((66 * q[2] + 129 * q[1] + 25 * q[0] + 128) >> 8) + 16;
+					bl += q[0]; g += q[1]; r += q[2];
+				}
+			r /= k; g /= k; bl /= k;
+			u[y / 2 * cw + x / 2] = ((-38 * r - 74 * g + 112 * bl + 128) >> 8) + 128;
+			v[y / 2 * cw + x / 2] = ((112 * r - 94 * g - 18 * bl + 128) >> 8) + 128;
+		}
+	*cb = ysize(w, h);
+	return o;
 }
 static double bps(const Obj *s, uint32_t mb) { return (double)(s->si.ss ? s->si.ss : mb) * s->si.rate / (s->si.scale ? s->si.scale : 1); }
 
@@ -505,11 +545,19 @@ int AVIStreamReadFormat(intptr_t p, int pos, void *fmt, int *cb)
 }
 int AVIStreamSetFormat(intptr_t p, int pos, const void *fmt, int cb)
 {
-	Obj *s = S(p), *f = s ? get(s->owner, KFILE) : NULL;
+	Obj *c = get(p, KSTRM), *s = S(p), *f = s ? get(s->owner, KFILE) : NULL;
 	if (!s) return E_BADH;
 	if (!f || !(f->mode & 3)) return s->edit ? E_UNSUP : E_RO;
 	f->dirty = 1;
-	return setfmt(s, fmt, cb);
+	if (!c->comp) return setfmt(s, fmt, cb);
+	/* a compressed stream takes the frames' format (uncompressed 24 or 32 bits) and gives its stream the IYUV one
+	   and handler */
+	const BIH *b = fmt;
+	if (NUL(fmt) || cb < 40 || b->comp || (b->bits != 24 && b->bits != 32)) return E_BADFMT;
+	BIH y = { 40, b->w, abs(b->h), 1, 12, IYUV, ysize(b->w, abs(b->h)), 0, 0, 0, 0 };
+	int e = setfmt(c, fmt, 40);
+	s->si.handler = IYUV;
+	return e ? e : setfmt(s, &y, 40);
 }
 int AVIStreamRead(intptr_t p, int start, int n, void *buf, int cb, int *pb, int *ps)
 {
@@ -540,12 +588,16 @@ int AVIStreamRead(intptr_t p, int start, int n, void *buf, int cb, int *pb, int 
 }
 int AVIStreamWrite(intptr_t p, int start, int n, const void *buf, int cb, int flags, int *psw, int *pbw)
 {
-	Obj *s = S(p), *f = s ? get(s->owner, KFILE) : NULL;
+	Obj *c = get(p, KSTRM), *s = S(p), *f = s ? get(s->owner, KFILE) : NULL;
 	if (!s) return E_BADH;
 	if (!f || !(f->mode & 3)) return s->edit ? E_UNSUP : E_RO;
+	uint8_t *yuv = NULL;
+	if (c->comp && !(buf = yuv = toyuv(c, buf, &cb))) return E_BADFMT;
 	Obj *sp = H[f->spool];
 	int64_t off = lseek(sp->fd, 0, SEEK_END);
-	if (cb < 0 || (cb && write(sp->fd, buf, cb) != cb)) return E_WRITE;
+	int bad = cb < 0 || (cb && write(sp->fd, buf, cb) != cb);
+	free(yuv);
+	if (bad) return E_WRITE;
 	Ref r = { f->spool, (uint32_t)cb, (uint32_t)flags | KEYF, off };
 	long pos = start - (long)s->si.start;
 	if (!s->si.ss && pos >= 0 && pos < s->n) { H[f->spool]->refs++; srcdec(s->r[pos].src, 1); s->r[pos] = r; }
@@ -564,10 +616,11 @@ int AVIMakeCompressedStream(intptr_t *pp, intptr_t src, const uint32_t *opt, voi
 	Obj *s = S(src);
 	*pp = 0;
 	if (!s) return E_BADH;
-	if (!NUL(opt) && !codecok(opt[1], s)) return E_NOCOMP;
+	int yuv = !NUL(opt) && (opt[1] | 0x20202020) == FCC('i', 'y', 'u', 'v') && s->si.type == VIDS && rawvid(s);
+	if (!NUL(opt) && !yuv && !codecok(opt[1], s)) return E_NOCOMP;
 	int h = hnew(KSTRM);
 	if (!h) return E_MEM;
-	H[h]->base = (int)src; H[(int)src]->refs++;
+	H[h]->base = (int)src; H[(int)src]->refs++; H[h]->comp = yuv ? IYUV : 0;
 	*pp = h;
 	return 0;
 }
@@ -595,7 +648,7 @@ int AVISaveV(const char *file, void *clsid, void *cb, int n, const intptr_t *st,
 }
 
 /* ---- frames: a packed DIB (header, palette, bottom-up pixels) in memory below 2 GB, as callers hold it in an int;
-   with no wanted format, 24/32-bit frames come as they are and others as 24 bits ---- */
+   with no wanted format, 24/32-bit frames come as they are and others (IYUV too) as 24 bits ---- */
 static void *lowmem(size_t n)
 {
 	for (uintptr_t a = 0x10000000; a + n < 0x80000000u; a += 0x1000000) {
@@ -606,14 +659,13 @@ static void *lowmem(size_t n)
 	}
 	return NULL;
 }
-static uint32_t stride(int w, int bits) { return ((uint32_t)w * bits + 31) / 32 * 4; }
 intptr_t AVIStreamGetFrameOpen(intptr_t p, const BIH *want)
 {
 	Obj *s = S(p);
-	if (!s || s->si.type != VIDS || s->fmtlen < 40 || !rawvid(s)) return 0;
+	if (!s || s->si.type != VIDS || s->fmtlen < 40 || !(rawvid(s) || yuvvid(s))) return 0;
 	BIH *b = (BIH *)s->fmt;
 	int ok = (uintptr_t)want > 0xffff, bits = ok && want->bits ? want->bits : b->bits >= 24 ? b->bits : 24, h = abs(b->h);
-	if ((ok && want->comp) || (bits != b->bits && bits != 24 && bits != 32)) return 0;
+	if ((ok && want->comp) || ((bits != b->bits || yuvvid(s)) && bits != 24 && bits != 32)) return 0;
 	uint32_t pal = 0;
 	if (bits <= 8) {
 		int avail = s->fmtlen - (int)b->size;
@@ -624,7 +676,7 @@ intptr_t AVIStreamGetFrameOpen(intptr_t p, const BIH *want)
 	int g = hnew(KGF);
 	if (!g) return 0;
 	Obj *o = H[g];
-	o->fmt = calloc(1, s->fmtlen + 1024); o->tmp = malloc((size_t)stride(b->w, b->bits) * h + 1); o->out = lowmem(sz);
+	o->fmt = calloc(1, s->fmtlen + 1024); o->tmp = malloc((yuvvid(s) ? ysize(b->w, h) : (size_t)stride(b->w, b->bits) * h) + 1); o->out = lowmem(sz);
 	if (!o->fmt || !o->tmp || !o->out) { free(o->fmt); free(o->tmp); if (o->out) munmap(o->out, sz); hfree(g); return 0; }
 	memcpy(o->fmt, s->fmt, s->fmtlen);
 	BIH d = { 40, b->w, h, 1, (uint16_t)bits, 0, stride(b->w, bits) * h, 0, 0, pal / 4, 0 };
@@ -642,7 +694,7 @@ intptr_t AVIStreamGetFrame(intptr_t pg, int pos)
 	BIH *b = (BIH *)g->fmt;
 	const uint8_t *pal = g->fmt + b->size;
 	int h = abs(b->h), bits = b->bits, m565 = bits == 16 && b->comp == 3 && *(uint32_t *)(g->fmt + 44) == 0x7e0;
-	uint32_t ss = stride(b->w, bits), sd = stride(b->w, g->bits), n = ss * h;
+	uint32_t ss = stride(b->w, bits), sd = stride(b->w, g->bits), n = b->comp == IYUV ? ysize(b->w, h) : ss * h;
 	uint8_t *dst = (uint8_t *)g->out + 40 + g->out->used * 4;
 	Ref *r = &s->r[i];
 	if (!r->len) return (intptr_t)g->out; /* an empty chunk repeats the previous frame */
@@ -655,7 +707,8 @@ intptr_t AVIStreamGetFrame(intptr_t pg, int pos)
 		for (int x = 0; x < b->w; x++) {
 			uint8_t *o = dr + x * (g->bits / 8);
 			uint32_t v;
-			if (bits == 24 || bits == 32) memcpy(o, sr + x * (bits / 8), 3);
+			if (b->comp == IYUV) yuvpix(o, g->tmp, b->w, h, x, h - 1 - y);
+			else if (bits == 24 || bits == 32) memcpy(o, sr + x * (bits / 8), 3);
 			else if (bits == 16) {
 				v = sr[2 * x] | sr[2 * x + 1] << 8;
 				o[0] = (v & 31) << 3;

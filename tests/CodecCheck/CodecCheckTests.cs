@@ -36,7 +36,7 @@ namespace Tests.CodecCheck
             {
                 Assert.True(codecCheck.WaitForExit(30000));
             }
-            Assert.Equal("False", File.ReadAllText(output));
+            Assert.Equal("True", File.ReadAllText(output));
         }
     }
 }

@@ -3,7 +3,9 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text;
 using Xunit;
 
 namespace Tests.Engine
@@ -18,8 +20,9 @@ namespace Tests.Engine
         public EngineTests()
         {
             Directory.CreateDirectory(dir);
-            Picture("red.png", Color.Red);
-            Picture("blue.png", Color.Blue);
+            Picture("red.png", Color.Red, Color.Red);
+            Picture("blue.png", Color.Blue, Color.Blue);
+            Picture("two.png", Color.Red, Color.Blue);
         }
 
         public void Dispose()
@@ -27,11 +30,15 @@ namespace Tests.Engine
             Directory.Delete(dir, true);
         }
 
-        private void Picture(string name, Color color)
+        private void Picture(string name, Color top, Color bottom)
         {
             using (Bitmap bitmap = new Bitmap(64, 48))
             {
-                using (Graphics graphics = Graphics.FromImage(bitmap)) graphics.Clear(color);
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(top);
+                    graphics.FillRectangle(new SolidBrush(bottom), 0, 24, 64, 24);
+                }
                 bitmap.Save(Path.Combine(dir, name), ImageFormat.Png);
             }
         }
@@ -83,7 +90,8 @@ namespace Tests.Engine
             return (string)engine.GetType("StringDecoder").GetMethod("Decode").Invoke(null, new object[] { text });
         }
 
-        // Frame count, width, height, whether there is an audio stream, then the middle pixel of the asked frames.
+        // Frame count, width, height, whether there is an audio stream, then the middle pixel of the asked frames;
+        // each asked frame is dumped beside the AVI as <avi>.<frame>.bmp.
         private static object[] Read(string avi, params int[] frames)
         {
             AppDomain domain = AppDomain.CreateDomain("read", null, new AppDomainSetup { ApplicationBase = Programs });
@@ -117,7 +125,11 @@ namespace Tests.Engine
                 result[3] = false;
             }
             Call(video, "em");
-            foreach (int i in (int[])domain.GetData("frames")) result.Add(((Bitmap)Call(video, "eo", i)).GetPixel((int)result[1] / 2, (int)result[2] / 2));
+            foreach (int i in (int[])domain.GetData("frames"))
+            {
+                result.Add(((Bitmap)Call(video, "eo", i)).GetPixel((int)result[1] / 2, (int)result[2] / 2));
+                Call(video, "en", i, domain.GetData("avi") + "." + i + ".bmp");
+            }
             Call(video, "ep");
             Call(file, "Close");
             domain.SetData("video", result.ToArray());
@@ -139,7 +151,7 @@ namespace Tests.Engine
         {
             File.Delete(Path.Combine(Programs, "codecs.txt"));
             Assert.Equal(0, Run("make2any.exe", "/T", "/O"));
-            Assert.Equal(new[] { "DIB " }, Result("codecs.txt").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal(new[] { "DIB ", "IYUV" }, Result("codecs.txt").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         [Fact]
@@ -147,7 +159,7 @@ namespace Tests.Engine
         {
             Run("make2any.exe", "/C", "/F:DIB ", "/O");
             Assert.Equal("True", Result("output.txt"));
-            Run("make2any.exe", "/C", "/F:IYUV", "/O");
+            Run("make2any.exe", "/C", "/F:XVID", "/O");
             Assert.Equal("False", Result("output.txt"));
         }
 
@@ -207,7 +219,7 @@ namespace Tests.Engine
         [Fact]
         public void RefusedCodecFailsTheBuild()
         {
-            Assert.Equal(1, Run("make2any.exe", List("@red.png;3\n"), Path.Combine(dir, "out.avi"), "/F:IYUV", "/REG"));
+            Assert.Equal(1, Run("make2any.exe", List("@red.png;3\n"), Path.Combine(dir, "out.avi"), "/F:XVID", "/REG"));
         }
 
         [Fact]
@@ -216,6 +228,49 @@ namespace Tests.Engine
             string avi = Path.Combine(dir, "auto.avi");
             Assert.Equal(0, Run("make2any.exe", List("@red.png;3\n"), avi, "/F:" + Hidden("Fņɑ͕"), "/REG"));
             Assert.Equal(3, Read(avi)[0]);
+        }
+
+        // Red over blue stays so, also when /B draws each frame anew.
+        [Fact]
+        public void FramesAreStoredUpright()
+        {
+            string list = List("@two.png;2\n"), avi = Path.Combine(dir, "two.avi"), border = Path.Combine(dir, "border.avi");
+            Assert.Equal(0, Run("make2any.exe", list, avi, "/W:160", "/H:120", "/REG"));
+            Assert.Equal(0, Run("CreateVideo.exe", "True", "1", "en", list.Replace(' ', ','), border.Replace(' ', ','), "/F:DIB", "/W:160", "/H:120", "/B", "/REG"));
+            foreach (string video in new[] { avi, border })
+            {
+                Read(video, 0, 1);
+                foreach (int i in new[] { 0, 1 })
+                    using (Bitmap frame = new Bitmap(video + "." + i + ".bmp"))
+                        Assert.True(frame.GetPixel(80, 40).R > 200 && frame.GetPixel(80, 80).B > 200, video + " frame " + i);
+            }
+        }
+
+        // Without /REG the closing frames show the engine's caption, light on black, across the middle.
+        [Fact]
+        public void ClosingTrailerShowsItsCaption()
+        {
+            string avi = Path.Combine(dir, "trailer.avi");
+            Assert.Equal(0, Run("make2any.exe", List("@red.png;1\n"), avi, "/W:160", "/H:120"));
+            Read(avi, 30);
+            using (Bitmap frame = new Bitmap(avi + ".30.bmp"))
+                Assert.Contains(Enumerable.Range(0, 160), x => frame.GetPixel(x, 60).GetBrightness() > 0.3f);
+        }
+
+        // IYUV (go.bat's codec): planar YUV 4:2:0 frames under 'IYUV' headers, read back in their colours.
+        [Fact]
+        public void IyuvVideoIsWrittenAndReadBack()
+        {
+            string avi = Path.Combine(dir, "iyuv.avi");
+            Assert.Equal(0, Run("make2any.exe", List("@red.png;3\n@blue.png;2\n"), avi, "/F:IYUV", "/W:64", "/H:48", "/REG"));
+            byte[] bytes = File.ReadAllBytes(avi);
+            string riff = Encoding.ASCII.GetString(bytes);
+            Assert.Equal("IYUVIYUV", riff.Substring(riff.IndexOf("strh") + 12, 4) + riff.Substring(riff.IndexOf("strf") + 24, 4));
+            Assert.Equal(64 * 48 * 3 / 2, BitConverter.ToInt32(bytes, riff.IndexOf("00dc") + 4));
+            object[] video = Read(avi, 0, 4);
+            Color red = (Color)video[4], blue = (Color)video[5];
+            Assert.Equal(5, video[0]);
+            Assert.True(red.R > 240 && red.G < 16 && red.B < 16 && blue.B > 240 && blue.R < 16 && blue.G < 16);
         }
 
         [Fact]

@@ -392,7 +392,6 @@ namespace Animation {
 						{
 							writer.AddFrame(frame, false);
 						}
-						frame.RotateFlip(RotateFlipType.Rotate180FlipX);
 						num++;
 					}
 					i++;
@@ -458,7 +457,6 @@ namespace Animation {
 				for (int n = 0; n < 3; n++)
 				{
 					writer.AddFrame(bitmap, true);
-					bitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 				}
 				if (writer.Succeeded)
 				{

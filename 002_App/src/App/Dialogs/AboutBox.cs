@@ -484,9 +484,11 @@ namespace App.Imaging
                     CreateCompressedStream();
                 }
 
-                frame.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
+                // A copy, flipped to bottom-up rows: libgdiplus loses a flip of a 32bppArgb bitmap a Graphics drew on.
+                Bitmap bitmap = frame.Clone(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                bitmap.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
 
-                System.Drawing.Imaging.BitmapData d = frame.LockBits(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                System.Drawing.Imaging.BitmapData d = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
                 try
                 {
@@ -507,7 +509,8 @@ namespace App.Imaging
                     Succeeded = false;
                 }
 
-                frame.UnlockBits(d);
+                bitmap.UnlockBits(d);
+                bitmap.Dispose();
                 frameCount++;
                 return;
             }

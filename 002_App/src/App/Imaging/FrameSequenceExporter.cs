@@ -853,10 +853,6 @@ namespace App.Imaging
 									}
 								}
 							}
-							if (codec != StringDecoder.Decode("*Łɏ͑") && codec != StringDecoder.Decode("*œɌ͆") && codec != StringDecoder.Decode("HŌɍ͑") && codec != StringDecoder.Decode("*ńɋ͇"))
-							{
-								frame.RotateFlip(RotateFlipType.RotateNoneFlipY);
-							}
 						}
 					}
 					if (!closingForImages)
@@ -889,7 +885,6 @@ namespace App.Imaging
 								else
 								{
 									writer.AddFrame(frame, false);
-									frame.RotateFlip(RotateFlipType.RotateNoneFlipY);
 								}
 							}
 						}
@@ -979,11 +974,8 @@ namespace App.Imaging
 					ImageProcessor processor = new ImageProcessor();
 					bitmap = processor.Resize(bitmap, width, height);
 					writer.AddFrame(bitmap, true);
-					bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
 					writer.AddFrame(bitmap, true);
-					bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
 					writer.AddFrame(bitmap, true);
-					bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
 					if (writer.Succeeded)
 					{
 						writer.Close();

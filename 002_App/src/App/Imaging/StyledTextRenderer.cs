@@ -44,7 +44,7 @@ namespace App.Imaging
                 int height = image.Height;
                 int[] sizes = {400, 300, 200, 150, 120, 80, 64, 50, 46, 32, 16, 14, 12, 10, 8, 6, 4 };
                 var canvas = new Bitmap(width, height, PixelFormat.Format24bppRgb);
-                canvas.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                if (image.HorizontalResolution > 0) canvas.SetResolution(image.HorizontalResolution, image.VerticalResolution);
                 var graphics = Graphics.FromImage(canvas);
                 graphics.SmoothingMode = SmoothingMode.AntiAlias;
                 graphics.DrawImage(image, new Rectangle(0, 0, width, height), 0, 0, width, height, GraphicsUnit.Pixel);
