@@ -262,5 +262,27 @@ namespace Tests.AviTool
             Assert.Equal(12.0, video.Item2);
             Assert.Equal("b g g b r r g g b b", Names(video.Item3));
         }
+
+        // "Add ..." appends full paths; paths longer than the box is wide, one more character each,
+        // so some line wraps where Mono's TextBox.Lines once failed.
+        [Fact]
+        public void EditorLoadsThirtyLongPathsAdded()
+        {
+            string avi = Avi("long paths.avi", 24), saved = Path.Combine(dir, "thirty.avi");
+            WithTool((form, panel, editor) =>
+            {
+                Import(form, editor, avi);
+                for (int i = 0; i < 30; i++)
+                {
+                    string picture = Path.Combine(dir, "a picture with a long name " + new string('x', i) + ".png");
+                    using (Bitmap green = Frame(Color.Lime)) green.Save(picture);
+                    using (Answer(picture)) Click(editor, "AddBitmapButton_Click");
+                }
+                ((NumericUpDown)Ui.Get(editor, "holdFramesUpDown")).Value = 1;
+                Click(editor, "LoadListButton_Click");
+                Save(editor, saved);
+            });
+            Assert.Equal(36, Read(saved).Item1);
+        }
     }
 }

@@ -484,6 +484,7 @@ namespace App.DocumentTools
             this.bitmapListTextBox.AutoSize = false;
             this.bitmapListTextBox.Location = new System.Drawing.Point(0x13, 45);
             this.bitmapListTextBox.Multiline = true;
+            this.bitmapListTextBox.WordWrap = false;
             this.bitmapListTextBox.Name = "m_addbmplist";
             this.bitmapListTextBox.Size = new System.Drawing.Size(0xa5, 0x34);
             this.bitmapListTextBox.TabIndex = 0x18;
