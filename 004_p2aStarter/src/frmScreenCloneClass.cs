@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -30,7 +31,7 @@ namespace p2aStarter
         private bool stoped = false;
         // all keys and mouse blocked
         public bool allKeysBlocked = false;
-        // 0 = save; 1 = show Open with
+        // 0 = save; 1 = show Open with; 2 = print
 
         public int whatToDoWithBox = 0;
         // handle of this form = container for fbox
@@ -187,7 +188,15 @@ namespace p2aStarter
                         bitmapNeedle.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                         break; // = 1
                     case 2:
-                        MessageBox.Show("#002");
+                        // Print -------
+                        Image bitmapPrint = Snap.Bildausschnitt(frmBox.get_WidthOfBox() - 1, frmBox.get_HeightOfBox() - 1, x + 1, y + 1);
+                        Visible = false;
+                        frmBox.Visible = false;
+                        PrintDocument printDocument = new PrintDocument();
+                        printDocument.PrintPage += (sender, e) => e.Graphics.DrawImage(bitmapPrint, e.MarginBounds.Location);
+                        PrintDialog printDialog = new PrintDialog();
+                        printDialog.Document = printDocument;
+                        if (printDialog.ShowDialog() == DialogResult.OK) printDocument.Print();
                         break; // = 2;
                 }// end switch
                 // -------------------------

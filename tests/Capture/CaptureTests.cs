@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -65,10 +66,7 @@ namespace Tests.Capture
             {
                 DataGridView grid = (DataGridView)Ui.Get(main, "grid");
                 int rows = grid.Rows.Count;
-                Form known = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(40, 40), Size = new Size(60, 40), BackColor = Color.Red, TopMost = true, ShowInTaskbar = false };
-                known.Controls.Add(new Panel { Location = new Point(30, 0), Size = new Size(30, 40), BackColor = Color.Blue });
-                known.Show();
-                Ui.PumpUntil(() => false, 300);
+                Form known = Known();
                 List<Timer> drivers = acts.Select(a => Ui.OnForm(a.Item1, a.Item2)).ToList();
                 Ui.Call(main, handler, null, EventArgs.Empty);
                 Ui.PumpUntil(() => main.Visible && grid.Rows.Count > rows, 10000);
@@ -81,9 +79,23 @@ namespace Tests.Capture
             return added;
         }
 
+        // The known picture, shown.
+        private static Form Known()
+        {
+            Form known = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(40, 40), Size = new Size(60, 40), BackColor = Color.Red, TopMost = true, ShowInTaskbar = false };
+            known.Controls.Add(new Panel { Location = new Point(30, 0), Size = new Size(30, 40), BackColor = Color.Blue });
+            known.Show();
+            Ui.PumpUntil(() => false, 300);
+            return known;
+        }
+
         // A box dragged from just above and left of the known picture to its bottom right corner.
+        // The overlay is moved off the picture first: without a compositor it hides the picture,
+        // which (of this process) cannot repaint while the capture runs.
         private static void Drag(Form overlay)
         {
+            overlay.Location = new Point(300, 300);
+            Ui.PumpUntil(() => false, 300);
             Ui.Call(overlay, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 39, 39, 0));
             Ui.Call(overlay, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 100, 80, 0));
             Ui.Call(overlay, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 100, 80, 0));
@@ -140,6 +152,59 @@ namespace Tests.Capture
                 }));
             Assert.Equal(file, added);
             AssertKnown(file);
+        }
+
+        private bool morePages;
+
+        // Capture > Selection2Printer with a box dragged over the known picture, the print dialog
+        // answered with the given button. Under Mono a print needs an installed printer, even through
+        // the framework's PreviewPrintController, so the print is stopped at its start, where the
+        // document draws its page onto a picture as a print controller has it drawn. Returns the
+        // page, or null when nothing was printed.
+        private Bitmap PrintSelection(string button)
+        {
+            Bitmap page = null;
+            Ui.Run(() =>
+            {
+                Form known = Known();
+                using (Ui.OnForm("frmScreenCloneClass", Drag))
+                using (Ui.OnForm("DialogForm", f =>
+                {
+                    PrintDocument document = ((PrintDialog)Ui.Get(f, "owner")).Document;
+                    document.BeginPrint += (s, e) =>
+                    {
+                        page = new Bitmap(850, 1100);
+                        using (Graphics g = Graphics.FromImage(page))
+                        {
+                            g.Clear(Color.White);
+                            PrintPageEventArgs p = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                            Ui.Call(document, "OnPrintPage", p);
+                            morePages = p.HasMorePages;
+                        }
+                        e.Cancel = true;
+                    };
+                    f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                }))
+                {
+                    Ui.Call(main, "contextSelection2Printer_Click", null, EventArgs.Empty);
+                    Ui.PumpUntil(() => main.Visible, 10000);
+                }
+                known.Close();
+            });
+            return page;
+        }
+
+        [Fact]
+        public void SelectionToPrinterPrintsTheRegionOnOnePage()
+        {
+            Assert.Null(PrintSelection("Cancel"));
+            using (Bitmap page = PrintSelection("OK"))
+            {
+                Assert.False(morePages);
+                for (int x = 0; x < 61; x++)
+                    for (int y = 0; y < 41; y++)
+                        Assert.Equal((x == 60 || y == 40 ? Color.White : x < 30 ? Color.Red : Color.Blue).ToArgb(), page.GetPixel(100 + x, 100 + y).ToArgb());
+            }
         }
 
         [Fact]
