@@ -13,8 +13,8 @@ namespace Tests.Picture2avi
     {
         // Program.Main runs as at a first start without license.key: the dialogs it opens on the way
         // (key dialog, messages) are closed, and the main window is ended once it shows with Load
-        // through and the capture in its list, alone (forms other tests left open do not count). Mono runs timer ticks inside GetMessage: a Close
-        // there destroys the main window before Run's closing check, the WM_QUIT posted on its
+        // through and the capture in its list, alone (forms other tests left open do not count).
+        // Mono runs timer ticks inside GetMessage: a Close there destroys the main window before Run's closing check, the WM_QUIT posted on its
         // destruction has no window and is dropped, and Run waits for it for ever. ExitThread posts
         // WM_QUIT to the live window instead (past the deadline, to whichever loop runs then).
         [Fact]
@@ -52,8 +52,9 @@ namespace Tests.Picture2avi
                         DataGridView grid = (DataGridView)Ui.Get(forms[0], "grid");
                         if (grid.Rows.Count > 0) added = grid[1, 0].Value.ToString();
                     }
-                    if (alone && added != null) closer.Stop();
-                    if ((alone && added != null) || DateTime.Now > end) Application.ExitThread();
+                    bool done = alone && added != null;
+                    if (done) closer.Stop();
+                    if (done || DateTime.Now > end) Application.ExitThread();
                 };
                 closer.Start();
                 try { typeof(frmTClip).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }); }
