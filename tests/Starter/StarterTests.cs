@@ -67,6 +67,8 @@ namespace Tests.Starter
                 // The box's top row and left column are left out.
                 Assert.Equal(new Size(49, 29), img.Size);
             }
+            // No main window of a later test is to add it.
+            File.Delete(capture);
         }
 
         [Fact]
