@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace CodecCheck
@@ -45,7 +46,14 @@ namespace CodecCheck
             psi.Verb = "OPEN";
             for (int n = 0; n < arguments.Length; n++)
             {
-                psi.Arguments += arguments[n] + " ";
+                // Each argument reaches the tool whole: one with a space or a quote goes in quotes,
+                // its quotes and the backslashes before them (or before the closing quote) escaped.
+                string arg = arguments[n];
+                if (arg.Length == 0 || arg.IndexOfAny(new char[] { ' ', '\t', '"' }) >= 0)
+                {
+                    arg = "\"" + Regex.Replace(Regex.Replace(arg, @"(\\*)""", @"$1$1\"""), @"(\\+)$", "$1$1") + "\"";
+                }
+                psi.Arguments += arg + " ";
             }
             // arguments[0] exists because this timer is only enabled when arguments were given.
             // Without /C the form stays fully transparent.

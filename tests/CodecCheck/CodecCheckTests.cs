@@ -38,5 +38,29 @@ namespace Tests.CodecCheck
             }
             Assert.Equal("True", File.ReadAllText(output));
         }
+
+        // An argument with a space (a path) reaches the tool whole.
+        [Fact]
+        public void PassesArgumentsWithSpacesWhole()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "codec check " + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (System.Drawing.Bitmap red = new System.Drawing.Bitmap(32, 24)) red.Save(Path.Combine(dir, "red picture.png"));
+                File.WriteAllText(Path.Combine(dir, "my list.txt"), Path.Combine(dir, "red picture.png") + ";3\n");
+                string programs = AppDomain.CurrentDomain.BaseDirectory;
+                ProcessStartInfo start = new ProcessStartInfo(Path.Combine(programs, "CodecCheck.exe"), "\"" + Path.Combine(dir, "my list.txt") + "\" \"" + Path.Combine(dir, "my clip.avi") + "\" /REG") { UseShellExecute = false };
+                using (Process codecCheck = Process.Start(start))
+                {
+                    Assert.True(codecCheck.WaitForExit(30000));
+                }
+                Assert.True(new FileInfo(Path.Combine(dir, "my clip.avi")).Length > 0);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
