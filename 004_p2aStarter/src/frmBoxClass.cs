@@ -103,7 +103,7 @@ namespace p2aStarter
 
         private void DrawBox(int mx, int my)
         {
-            // A new Graphics is created on every drag update and is not disposed here.
+            // A new Graphics is created on every drag update and disposed at its end.
             g = this.CreateGraphics();
             pa.X = rx;
             pa.Y = ry;
@@ -154,6 +154,7 @@ namespace p2aStarter
             pb.X = rx;
             pb.Y = my;
             g.DrawLine(pn, pa, pb);
+            g.Dispose();
         }
 
         private void frmBoxClass_Load(object sender, EventArgs e)

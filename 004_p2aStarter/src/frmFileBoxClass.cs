@@ -65,6 +65,16 @@ namespace p2aStarter
             }
         }
 
+        // the picture goes with the form
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && pBox.Image != null)
+            {
+                pBox.Image.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// layout of the form
         /// </summary>

@@ -177,6 +177,7 @@ namespace p2aStarter
                         frmBox.Visible = false;
 
                         Box.ShowDialog();
+                        Box.Dispose();
                         break;
                     case 1:
                         //Needle -------
@@ -186,6 +187,7 @@ namespace p2aStarter
                         // Written next to the executable. frmStarter uses this mode for
                         // /CAPTUREPART.
                         bitmapNeedle.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                        bitmapNeedle.Dispose();
                         break; // = 1
                     case 2:
                         // Print -------
@@ -197,6 +199,7 @@ namespace p2aStarter
                         PrintDialog printDialog = new PrintDialog();
                         printDialog.Document = printDocument;
                         if (printDialog.ShowDialog() == DialogResult.OK) printDocument.Print();
+                        bitmapPrint.Dispose();
                         break; // = 2;
                 }// end switch
                 // -------------------------

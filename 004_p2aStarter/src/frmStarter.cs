@@ -127,11 +127,13 @@ namespace p2aStarter
             startInfo.Arguments = Properties.Settings.Default.Args ?? "";
 
             //start it
-            Process pr = Process.Start(startInfo);
-            //bugfix, look after
-            if (!pr.Responding)
+            using (Process pr = Process.Start(startInfo))
             {
-                pr.Close();
+                //bugfix, look after
+                if (!pr.Responding)
+                {
+                    pr.Close();
+                }
             }
         }
 
