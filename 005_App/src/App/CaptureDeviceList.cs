@@ -8,6 +8,7 @@ namespace App
         {
             string name = StringCodec.DecodeString("").PadRight(100);
             string version = StringCodec.DecodeString("").PadRight(100);
+            devices.Clear();
             for (short index = 0; index < 10; index++)
             {
                 if (capGetDriverDescriptionA(index, ref name, 100, ref version, 100))
