@@ -172,7 +172,7 @@ namespace App
         {
             string file = StringCodec.DecodeString("");
             Microsoft.Win32.RegistryKey regFile = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(file, false);
-            Object regPath = regFile.GetValue(null, null);
+            Object regPath = regFile == null ? null : regFile.GetValue(null, null);
             return ExtractCommandPath((string)regPath);
         }
         private string ExtractCommandPath(string file)
@@ -180,6 +180,10 @@ namespace App
             char c = ' ';
             int sDele = 0;
 
+            if (string.IsNullOrEmpty(file))
+            {
+                return "";
+            }
             if (file[0] == '"')
             {
                 c = '"';
@@ -247,16 +251,16 @@ namespace App
 
                 string[] beforeDir = System.IO.Directory.GetDirectories(file);
                 //删除文件
+                //1级
+                string[] rootFile = System.IO.Directory.GetFiles(file);
+                foreach (string file_1 in rootFile) //根级目录文件
+                {
+                    System.IO.File.Delete(file_1);
+                }
                 for (int i = 0; i < beforeDir.Length; i++)
                 {
                     //根
                     string[] root = System.IO.Directory.GetFiles(beforeDir[i]);
-                    //1级
-                    string[] rootFile = System.IO.Directory.GetFiles(file);
-                    foreach (string file_1 in rootFile) //根级目录文件
-                    {
-                        System.IO.File.Delete(file_1);
-                    }
 
                     if (father == true)
                     {
