@@ -81,8 +81,7 @@ namespace App
 
 		private void btnBrowse1_Click(object sender, EventArgs e)
 		{
-			diaFolder.ShowDialog();
-			if (diaFolder.SelectedPath != "")
+			if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
 			{
 				txtPathSShot.Text = diaFolder.SelectedPath;
 			}
@@ -90,8 +89,7 @@ namespace App
 
 		private void btnBrowse2_Click(object sender, EventArgs e)
 		{
-			diaFolder.ShowDialog();
-			if (diaFolder.SelectedPath != "")
+			if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
 			{
 				txtPathSShotFull.Text = diaFolder.SelectedPath;
 			}
@@ -99,8 +97,7 @@ namespace App
 
 		private void btnBrowse3_Click(object sender, EventArgs e)
 		{
-			diaFolder.ShowDialog();
-			if (diaFolder.SelectedPath != "")
+			if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
 			{
 				txtPathWebcam.Text = diaFolder.SelectedPath;
 			}
@@ -108,8 +105,7 @@ namespace App
 
 		private void btnBrowse4_Click(object sender, EventArgs e)
 		{
-			diaFolder.ShowDialog();
-			if (diaFolder.SelectedPath != "")
+			if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
 			{
 				txtScan.Text = diaFolder.SelectedPath;
 			}
