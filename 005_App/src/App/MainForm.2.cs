@@ -299,7 +299,7 @@ namespace App
                             }
                             catch (NullReferenceException nre)
                             {
-
+                                throw nre;
                             }
                             catch (Exception innerEx)
                             {
@@ -399,7 +399,7 @@ namespace App
                             }
                             catch (NullReferenceException nre)
                             {
-
+                                throw nre;
                             }
                             catch (Exception innerEx)
                             {
@@ -488,6 +488,7 @@ namespace App
                 
                 f1c2.SetFrameNumberText(defFNoText);
                 f1c2.ShowDialog();
+                f1c2.Dispose();
                 defFNoText = AppSettings.Default.framecnt;
                 if (AppSettings.Default.doNothing)
                 {
