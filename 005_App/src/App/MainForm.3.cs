@@ -363,12 +363,13 @@ namespace App
     private void LoadFileIntoGrid(string my_file)
     {
       bool flag = false;
+      StreamReader reader = null;
             this.Cursor = Cursors.WaitCursor;
       try
       {
         this.grid.Rows.Clear();
         this.filename = my_file;
-        if (Path.GetExtension(this.filename).ToUpper() != StringCodec.DecodeString("@őɗ") | Path.GetExtension(this.filename).ToUpper() != StringCodec.DecodeString("WŚɕ"))
+        if (Path.GetExtension(this.filename).ToUpper() != StringCodec.DecodeString("@őɗ") & Path.GetExtension(this.filename).ToUpper() != StringCodec.DecodeString("WŚɕ"))
         {
           System.Guid guid = Guid.NewGuid();
           this.myNewGUIDdir = guid.ToString() + StringCodec.DecodeString("+Űɦͯѱ");
@@ -396,7 +397,7 @@ namespace App
         }
         AppSettings.Default.defCSVPath = this.TextOP.GetTextBeforeLastBracket(my_file);
         AppSettings.Default.Save();
-        StreamReader reader = File.OpenText(this.filename);
+        reader = File.OpenText(this.filename);
         string input = reader.ReadLine();
         char[] separator = new char[2] { ';', ',' };
         while (input != null)
@@ -404,6 +405,11 @@ namespace App
           string[] strArray = input.Split(separator);
           if (strArray.Length == 0)
             MessageBox.Show(StringCodec.DecodeString("Project got corrupted"));
+          if (strArray[0].Length < 2)
+          {
+            input = reader.ReadLine();
+            continue;
+          }
           if (strArray[0].Substring(0, 2) == StringCodec.DecodeString(")Ī"))
           {
             AppSettings.Default.audio = strArray[0].Replace(StringCodec.DecodeString(@")Ī"), StringCodec.DecodeString(@""));
@@ -448,8 +454,8 @@ namespace App
             }
             try
             {
-              if (this.grid[1, 0].Value.ToString().Substring(0, 1) != StringCodec.DecodeString("\u007F"))
-                this.btnExtra.Image = Image.FromStream((Stream) new MemoryStream(File.ReadAllBytes(this.grid[1, 0].Value.ToString())));
+              if (this.grid[1, this.grid.Rows.Count - 1].Value.ToString().Substring(0, 1) != StringCodec.DecodeString("\u007F"))
+                this.btnExtra.Image = Image.FromStream((Stream) new MemoryStream(File.ReadAllBytes(this.grid[1, this.grid.Rows.Count - 1].Value.ToString())));
             }
             catch (ArgumentException ex)
             {
@@ -471,6 +477,8 @@ namespace App
       }
       catch (Exception ex)
       {
+        if (reader != null)
+          reader.Close();
         if (AppSettings.Default.Lang == StringCodec.DecodeString("gů"))
           MessageBox.Show(StringCodec.DecodeString("(INVALID PROJECT) ") + ex.ToString(), StringCodec.DecodeString("ERROR"));
         else
