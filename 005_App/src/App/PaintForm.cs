@@ -147,7 +147,6 @@ namespace App
 
 		public void OpenImageFile()
 		{
-			SetEditingEnabled(true);
 			System.IO.Directory.GetCurrentDirectory();
 			try
 			{
@@ -159,6 +158,7 @@ namespace App
 					return;
 				}
 				SetImage((Bitmap)Image.FromFile(openFileDialog.FileName));
+				SetEditingEnabled(true);
 			}
 			catch (Exception)
 			{
@@ -182,9 +182,10 @@ namespace App
 				changedImg.Save(saveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
 				return;
 			case 2:
+			case 3:
 				changedImg.Save(saveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 				return;
-			case 3:
+			case 4:
 				changedImg.Save(saveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
 				break;
 			}
