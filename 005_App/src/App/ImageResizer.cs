@@ -63,6 +63,7 @@ namespace App
 
                 case 2:
 
+                    bitmap.Dispose();
                     bitmap = OriginalAR(bmp, 0, width, height);
                     break;
             }

@@ -47,6 +47,7 @@ namespace App
                                 }
                             }
                         }
+                        Extractor.Dispose();
                         break;
                     }
                 case MenuChoice.JOINAVI:

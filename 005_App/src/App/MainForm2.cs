@@ -135,10 +135,12 @@ namespace App
                 {
                     processStartInfo.Arguments = processStartInfo.Arguments + StringCodec.DecodeString("ýūũŧ") + AppSettings.Default.audio;
                 }
-                Process process = Process.Start(processStartInfo);
-                if (!process.Responding)
+                using (Process process = Process.Start(processStartInfo))
                 {
-                    process.Close();
+                    if (!process.Responding)
+                    {
+                        process.Close();
+                    }
                 }
                 base.Close();
             }

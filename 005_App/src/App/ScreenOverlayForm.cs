@@ -144,6 +144,7 @@ namespace App
             this.endPoint.X = this.startX;
             this.endPoint.Y = y;
             this.graphics.DrawLine(this.pen, this.startPoint, this.endPoint);
+            this.graphics.Dispose();
         }
         private void ScreenOverlayForm_Load(object sender, System.EventArgs e)
         {
