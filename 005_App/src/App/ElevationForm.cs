@@ -46,6 +46,7 @@ namespace App
             catch (System.Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(StringCodec.DecodeString("") + ex.ToString());
+                return result;
             }
             try
             {
@@ -79,6 +80,7 @@ namespace App
             catch (System.Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(StringCodec.DecodeString("") + ex.ToString());
+                return;
             }
             try
             {
