@@ -143,7 +143,7 @@ namespace App
             {
                 try
                 {
-                    this.txtSec.Text =Convert.ToString( Convert.ToDouble(txtFNo.Text) * fRate);
+                    this.txtSec.Text =Convert.ToString(Math.Floor(Convert.ToDouble(txtFNo.Text) * fRate));
                     dNum = (Convert.ToDouble(txtFNo.Text) * fRate - Convert.ToDouble(txtSec.Text)) * 1000;
 
                     if (dNum < 0.0) dNum += 1000;
