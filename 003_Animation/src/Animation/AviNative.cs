@@ -9,10 +9,10 @@ namespace Animation
 		public static extern void AVIFileInit();
 
 		[DllImport("avifil32.dll")]
-		public static extern int AVIFileOpenW(ref int ppfile, [MarshalAs(UnmanagedType.LPWStr)] string szFile, int uMode, int pclsidHandler);
+		public static extern int AVIFileOpenW(ref IntPtr ppfile, [MarshalAs(UnmanagedType.LPWStr)] string szFile, int uMode, int pclsidHandler);
 
 		[DllImport("avifil32.dll")]
-		public static extern int AVIFileCreateStream(int pfile, out IntPtr ppavi, ref AviStreamInfo psi);
+		public static extern int AVIFileCreateStream(IntPtr pfile, out IntPtr ppavi, ref AviStreamInfo psi);
 
 		[DllImport("avifil32.dll")]
 		public static extern int AVIMakeCompressedStream(out IntPtr ppsCompressed, IntPtr ppsSource, ref AviCompressOptions lpOptions, int pclsidHandler);
@@ -31,7 +31,7 @@ namespace Animation
 		public static extern int AVIStreamRelease(IntPtr pavi);
 
 		[DllImport("avifil32.dll")]
-		public static extern int AVIFileRelease(int pfile);
+		public static extern int AVIFileRelease(IntPtr pfile);
 
 		[DllImport("avifil32.dll")]
 		public static extern void AVIFileExit();

@@ -4,7 +4,7 @@ namespace Animation {
     using System.Drawing.Imaging;
 
     public class AviRecorder {
-        private int fileHandle;
+        private IntPtr fileHandle;
         private IntPtr stream;
         private IntPtr compressedStream;
         private uint frameRate;
@@ -74,18 +74,18 @@ namespace Animation {
         }
 
         public void Close() {
-            if (((IntPtr)this.stream).ToInt32() != 0)
+            if (this.stream != IntPtr.Zero)
             {
                 AviNative.AVIStreamRelease(this.stream);
             }
-            if (((IntPtr)this.compressedStream).ToInt32() != 0)
+            if (this.compressedStream != IntPtr.Zero)
             {
                 IntPtr compressed = this.compressedStream;
                 AviNative.AVIStreamRelease(compressed);
             }
-            if (this.fileHandle != 0)
+            if (this.fileHandle != IntPtr.Zero)
             {
-                int pfile = this.fileHandle;
+                IntPtr pfile = this.fileHandle;
                 AviNative.AVIFileRelease(pfile);
             }
             AviNative.AVIFileExit();

@@ -30,7 +30,7 @@ namespace Animation
         [DllImport("avifil32.dll", EntryPoint = "AVIStreamInfo")]
         public static extern int vh(IntPtr stream, ref ImageHeader info, int size);
         [DllImport("avifil32.dll", EntryPoint = "AVIStreamLength")]
-        public static extern int vg(int stream);
+        public static extern int vg(IntPtr stream);
         [DllImport("avifil32.dll", EntryPoint = "AVIStreamRead")]
         public static extern int wd(IntPtr stream, int start, int samples, IntPtr buffer, int size, int bytes, int samplesRead);
         [DllImport("winmm.dll", EntryPoint = "mmioStringToFOURCCA")]

@@ -122,7 +122,7 @@ namespace Animation {
 		{
 			header = ReadHeader();
 			deviceInfo = ReadInfo();
-			size = NativeMethods.vg(handle.ToInt32()) * header.xo;
+			size = NativeMethods.vg(handle) * header.xo;
 			System.IntPtr buffer;
 			buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
 			System.Int32 status = NativeMethods.wd(handle, 0, size, buffer, size, 0, 0);
