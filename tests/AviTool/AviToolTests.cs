@@ -3,7 +3,10 @@ extern alias AviTool;
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using AviTool::Animation;
 using AviTool::App.DocumentTools;
@@ -68,6 +71,16 @@ namespace Tests.AviTool
             return result;
         }
 
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] target, int size);
+
+        // Whether this process still holds the file open.
+        private static bool Held(string path)
+        {
+            byte[] target = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Any(fd => Encoding.UTF8.GetString(target, 0, Math.Max(readlink(fd, target, target.Length), 0)) == path);
+        }
+
         private static string Names(Color[] colors)
         {
             return string.Join(" ", Array.ConvertAll(colors, c => c.R > 128 ? "r" : c.G > 128 ? "g" : "b"));
@@ -122,6 +135,7 @@ namespace Tests.AviTool
             Assert.EndsWith("：6", lines[1]);
             Assert.EndsWith("：24", lines[2]);
             Assert.EndsWith("：{Width=32, Height=24}", lines[3]);
+            Assert.False(Held(avi));
         }
 
         [Fact]

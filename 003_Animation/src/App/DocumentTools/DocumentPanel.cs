@@ -75,10 +75,12 @@ namespace App.DocumentTools
         streamInfoTextBox.Text += "\r\n BMP HEIGHT、WIDTH、BITCOUNT" + "\r\n" + "                  " + bi.Height.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Width.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Depth.ToString();
+        bi.Close();
       }
       catch {
         streamInfoTextBox.Text += "\r\nBMP出力エラー";
       }
+      cl1.Close();
     }
     //--------------------------------------------------------------------------------
     /// <summary>
