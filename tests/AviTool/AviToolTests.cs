@@ -251,6 +251,7 @@ namespace Tests.AviTool
                 Click(editor, "ClearButton_Click");
                 Save(editor, saved);
             });
+            Assert.False(Held(avi));
             Assert.Equal("r b b", Names(Read(saved).Item3));
         }
 
