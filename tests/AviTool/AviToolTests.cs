@@ -278,6 +278,21 @@ namespace Tests.AviTool
             Assert.Equal("b g g b r r g g b b", Names(video.Item3));
         }
 
+        // Combine on the first tab and Load Filelist in the editor do nothing while their lists are empty.
+        [Fact]
+        public void EmptyListsAddNoFrames()
+        {
+            string avi = Avi("empty.avi", 24), saved = Path.Combine(dir, "same.avi");
+            WithTool((form, panel, editor) =>
+            {
+                using (Ui.OnForm("RateDialog", f => f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK)))) Click(panel, "tb_btn_sconbine4_Click");
+                Import(form, editor, avi);
+                Click(editor, "LoadListButton_Click");
+                Save(editor, saved);
+            });
+            Assert.Equal("r r g g b b", Names(Read(saved).Item3));
+        }
+
         // "Add ..." appends full paths; paths longer than the box is wide, one more character each,
         // so some line wraps where Mono's TextBox.Lines once failed.
         [Fact]

@@ -116,7 +116,7 @@ namespace App.DocumentTools
       App.Dialogs.RateDialog f = new App.Dialogs.RateDialog();
       DialogResult dr = f.ShowDialog();
 
-      if ( dr == DialogResult.OK )
+      if ( dr == DialogResult.OK && frameListTextBox.Lines.Length > 0 )
       {
         string fn2;
 
@@ -149,7 +149,7 @@ namespace App.DocumentTools
       App.Dialogs.RateDialog f = new App.Dialogs.RateDialog();
       DialogResult dr = f.ShowDialog();
 
-      if ( dr == DialogResult.OK )
+      if ( dr == DialogResult.OK && frameListTextBox.Lines.Length > 0 )
       {
         string fn2;
 
@@ -179,6 +179,7 @@ namespace App.DocumentTools
     //--------------------------------------------------------------------------------
     private void tb_btn_reconbine1_Click(object sender, System.EventArgs e)
     {
+      if ( frameListTextBox.Lines.Length == 0 ) return;
       Bitmap bmp1 = (Bitmap)Image.FromFile( frameListTextBox.Lines[0] );
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
       Document cl2 = cl1.hf();

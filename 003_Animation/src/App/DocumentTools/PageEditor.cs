@@ -160,6 +160,7 @@ namespace App.DocumentTools
 
         private void LoadListButton_Click(object sender, EventArgs e)
         {
+            if (this.bitmapListTextBox.Lines.Length == 0) return;
             string text1 = System.IO.Path.GetTempFileName() + ".inc";
             DocumentFile bitmaps1 = new DocumentFile(text1, false);
             Bitmap bitmap1 = (Bitmap) Bitmap.FromFile(this.bitmapListTextBox.Lines[0].Trim());
