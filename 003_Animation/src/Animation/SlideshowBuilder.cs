@@ -399,6 +399,7 @@ namespace Animation {
 			}
 			catch (ArgumentException ex2)
 			{
+				result = false;
 				Console.WriteLine("ERROR: CreateAVIWithSound: Argument Error: " + ex2.ToString());
 			}
 			catch (AccessViolationException)
