@@ -472,6 +472,7 @@ namespace Animation {
 			}
 			catch (Exception)
 			{
+				writer.Close();
 				result = false;
 			}
 			try
