@@ -74,6 +74,7 @@ namespace Animation {
                 //unlock image pixel buffers
                 bitmap.UnlockBits(bitD1);
                 bitBuffer.UnlockBits(bitD2);
+                bitBuffer.Dispose();
 
             } catch(Exception e) {
                 throw e;
