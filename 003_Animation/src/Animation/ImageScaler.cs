@@ -26,10 +26,12 @@ namespace Animation
                 }
                 if (this.mode == 2)
                 {
+                    bitmap.Dispose();
                     bitmap = FitBitmap(source, 0, width, height);
                 }
                 if (this.mode == 1)
                 {
+                    bitmap.Dispose();
                     bitmap = FitBitmap(source, 0, width, height);
                 }
                 return bitmap;
