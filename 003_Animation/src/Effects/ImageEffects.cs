@@ -43,7 +43,7 @@ namespace Effects
         public static Image ApplyBorder(Image source, int borderWidth, Color borderColor)
         {
             Bitmap bitmap = new Bitmap(source);
-            Graphics graphics = Graphics.FromImage(source);
+            Graphics graphics = Graphics.FromImage(bitmap);
             Bitmap bitmap2 = new Bitmap(source.Width, source.Height, graphics);
             Bitmap bitmap3 = new Bitmap(source.Width, source.Height, graphics);
             graphics.Dispose();
