@@ -58,6 +58,9 @@ namespace Effects
             graphics3.Clear(borderColor);
             graphics3.DrawImage(bitmap2, new RectangleF((float) borderWidth, (float) borderWidth, (float) (bitmap2.Width - (2 * borderWidth)), (float) (bitmap2.Height - (2 * borderWidth))));
             bitmap2.Dispose();
+            graphics2.Dispose();
+            graphics3.Dispose();
+            bitmap.Dispose();
             return bitmap3;
         }
     }
