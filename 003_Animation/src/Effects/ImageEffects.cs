@@ -37,6 +37,8 @@ namespace Effects
             pts[2] = new PointF(x, (height * 3f) / 4f);
             graphics2.DrawImage(bitmap, pts, new RectangleF(0f, (height * 3f) / 4f, width, height * 0.25f), GraphicsUnit.Pixel);
             graphics2.Dispose();
+            bitmap.Dispose();
+            image.Dispose();
             return bitmap2;
         }
 
