@@ -29,6 +29,7 @@ namespace Animation {
                 BitmapData bitmapdata = bitmap.LockBits(new Rectangle(0, 0, frameWidth, frameHeight), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
                 stride = (uint)bitmapdata.Stride;
                 bitmap.UnlockBits(bitmapdata);
+                bitmap.Dispose();
                 AviNative.AVIFileInit();
                 result = AviNative.AVIFileOpenW(ref fileHandle, fileName, 4097, 0);
                 if (result != 0)
