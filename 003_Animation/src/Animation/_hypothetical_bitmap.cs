@@ -128,6 +128,7 @@ namespace Animation {
 			System.Int32 status = NativeMethods.wd(handle, 0, size, buffer, size, 0, 0);
 			if (status != 0)
 			{
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
 				System.String message;
 				message = StringDecoder.abk("PHRAS0E_524") + status.ToString();
 				System.Exception exception = new System.Exception(message);
