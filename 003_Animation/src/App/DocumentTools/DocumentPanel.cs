@@ -101,7 +101,7 @@ namespace App.DocumentTools
         cl2.en( i, bs + i.ToString() );
 
         operationLogTextBox.Text += i + "\r\n";
-        frameListTextBox.Text += bs + i;
+        frameListTextBox.Text += bs + i + "\r\n";
       }
       cl2.ep();
       cl1.Close();
