@@ -3,7 +3,10 @@ extern alias AviTool;
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using AviTool::Animation;
 using AviTool::App.DocumentTools;
@@ -68,6 +71,16 @@ namespace Tests.AviTool
             return result;
         }
 
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] target, int size);
+
+        // Whether this process still holds the file open.
+        private static bool Held(string path)
+        {
+            byte[] target = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Any(fd => Encoding.UTF8.GetString(target, 0, Math.Max(readlink(fd, target, target.Length), 0)) == path);
+        }
+
         private static string Names(Color[] colors)
         {
             return string.Join(" ", Array.ConvertAll(colors, c => c.R > 128 ? "r" : c.G > 128 ? "g" : "b"));
@@ -122,6 +135,7 @@ namespace Tests.AviTool
             Assert.EndsWith("：6", lines[1]);
             Assert.EndsWith("：24", lines[2]);
             Assert.EndsWith("：{Width=32, Height=24}", lines[3]);
+            Assert.False(Held(avi));
         }
 
         [Fact]
@@ -237,6 +251,7 @@ namespace Tests.AviTool
                 Click(editor, "ClearButton_Click");
                 Save(editor, saved);
             });
+            Assert.False(Held(avi));
             Assert.Equal("r b b", Names(Read(saved).Item3));
         }
 
@@ -261,6 +276,21 @@ namespace Tests.AviTool
             Tuple<int, double, Color[]> video = Read(saved);
             Assert.Equal(12.0, video.Item2);
             Assert.Equal("b g g b r r g g b b", Names(video.Item3));
+        }
+
+        // Combine on the first tab and Load Filelist in the editor do nothing while their lists are empty.
+        [Fact]
+        public void EmptyListsAddNoFrames()
+        {
+            string avi = Avi("empty.avi", 24), saved = Path.Combine(dir, "same.avi");
+            WithTool((form, panel, editor) =>
+            {
+                using (Ui.OnForm("RateDialog", f => f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK)))) Click(panel, "tb_btn_sconbine4_Click");
+                Import(form, editor, avi);
+                Click(editor, "LoadListButton_Click");
+                Save(editor, saved);
+            });
+            Assert.Equal("r r g g b b", Names(Read(saved).Item3));
         }
 
         // "Add ..." appends full paths; paths longer than the box is wide, one more character each,

@@ -4,7 +4,7 @@ namespace Animation {
     using System.Drawing.Imaging;
 
     public class AviRecorder {
-        private int fileHandle;
+        private IntPtr fileHandle;
         private IntPtr stream;
         private IntPtr compressedStream;
         private uint frameRate;
@@ -29,6 +29,7 @@ namespace Animation {
                 BitmapData bitmapdata = bitmap.LockBits(new Rectangle(0, 0, frameWidth, frameHeight), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
                 stride = (uint)bitmapdata.Stride;
                 bitmap.UnlockBits(bitmapdata);
+                bitmap.Dispose();
                 AviNative.AVIFileInit();
                 result = AviNative.AVIFileOpenW(ref fileHandle, fileName, 4097, 0);
                 if (result != 0)
@@ -74,18 +75,18 @@ namespace Animation {
         }
 
         public void Close() {
-            if (((IntPtr)this.stream).ToInt32() != 0)
+            if (this.stream != IntPtr.Zero)
             {
                 AviNative.AVIStreamRelease(this.stream);
             }
-            if (((IntPtr)this.compressedStream).ToInt32() != 0)
+            if (this.compressedStream != IntPtr.Zero)
             {
                 IntPtr compressed = this.compressedStream;
                 AviNative.AVIStreamRelease(compressed);
             }
-            if (this.fileHandle != 0)
+            if (this.fileHandle != IntPtr.Zero)
             {
-                int pfile = this.fileHandle;
+                IntPtr pfile = this.fileHandle;
                 AviNative.AVIFileRelease(pfile);
             }
             AviNative.AVIFileExit();

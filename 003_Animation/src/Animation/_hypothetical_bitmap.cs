@@ -122,12 +122,13 @@ namespace Animation {
 		{
 			header = ReadHeader();
 			deviceInfo = ReadInfo();
-			size = NativeMethods.vg(handle.ToInt32()) * header.xo;
+			size = NativeMethods.vg(handle) * header.xo;
 			System.IntPtr buffer;
 			buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
 			System.Int32 status = NativeMethods.wd(handle, 0, size, buffer, size, 0, 0);
 			if (status != 0)
 			{
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
 				System.String message;
 				message = StringDecoder.abk("PHRAS0E_524") + status.ToString();
 				System.Exception exception = new System.Exception(message);

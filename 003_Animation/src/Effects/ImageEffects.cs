@@ -37,13 +37,15 @@ namespace Effects
             pts[2] = new PointF(x, (height * 3f) / 4f);
             graphics2.DrawImage(bitmap, pts, new RectangleF(0f, (height * 3f) / 4f, width, height * 0.25f), GraphicsUnit.Pixel);
             graphics2.Dispose();
+            bitmap.Dispose();
+            image.Dispose();
             return bitmap2;
         }
 
         public static Image ApplyBorder(Image source, int borderWidth, Color borderColor)
         {
             Bitmap bitmap = new Bitmap(source);
-            Graphics graphics = Graphics.FromImage(source);
+            Graphics graphics = Graphics.FromImage(bitmap);
             Bitmap bitmap2 = new Bitmap(source.Width, source.Height, graphics);
             Bitmap bitmap3 = new Bitmap(source.Width, source.Height, graphics);
             graphics.Dispose();
@@ -58,6 +60,9 @@ namespace Effects
             graphics3.Clear(borderColor);
             graphics3.DrawImage(bitmap2, new RectangleF((float) borderWidth, (float) borderWidth, (float) (bitmap2.Width - (2 * borderWidth)), (float) (bitmap2.Height - (2 * borderWidth))));
             bitmap2.Dispose();
+            graphics2.Dispose();
+            graphics3.Dispose();
+            bitmap.Dispose();
             return bitmap3;
         }
     }

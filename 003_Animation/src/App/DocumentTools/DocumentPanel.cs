@@ -75,10 +75,12 @@ namespace App.DocumentTools
         streamInfoTextBox.Text += "\r\n BMP HEIGHT、WIDTH、BITCOUNT" + "\r\n" + "                  " + bi.Height.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Width.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Depth.ToString();
+        bi.Close();
       }
       catch {
         streamInfoTextBox.Text += "\r\nBMP出力エラー";
       }
+      cl1.Close();
     }
     //--------------------------------------------------------------------------------
     /// <summary>
@@ -99,7 +101,7 @@ namespace App.DocumentTools
         cl2.en( i, bs + i.ToString() );
 
         operationLogTextBox.Text += i + "\r\n";
-        frameListTextBox.Text += bs + i;
+        frameListTextBox.Text += bs + i + "\r\n";
       }
       cl2.ep();
       cl1.Close();
@@ -114,7 +116,7 @@ namespace App.DocumentTools
       App.Dialogs.RateDialog f = new App.Dialogs.RateDialog();
       DialogResult dr = f.ShowDialog();
 
-      if ( dr == DialogResult.OK )
+      if ( dr == DialogResult.OK && frameListTextBox.Lines.Length > 0 )
       {
         string fn2;
 
@@ -147,7 +149,7 @@ namespace App.DocumentTools
       App.Dialogs.RateDialog f = new App.Dialogs.RateDialog();
       DialogResult dr = f.ShowDialog();
 
-      if ( dr == DialogResult.OK )
+      if ( dr == DialogResult.OK && frameListTextBox.Lines.Length > 0 )
       {
         string fn2;
 
@@ -177,6 +179,7 @@ namespace App.DocumentTools
     //--------------------------------------------------------------------------------
     private void tb_btn_reconbine1_Click(object sender, System.EventArgs e)
     {
+      if ( frameListTextBox.Lines.Length == 0 ) return;
       Bitmap bmp1 = (Bitmap)Image.FromFile( frameListTextBox.Lines[0] );
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
       Document cl2 = cl1.hf();

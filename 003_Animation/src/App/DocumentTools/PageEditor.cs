@@ -138,6 +138,7 @@ namespace App.DocumentTools
             int num3 = (int) this.minimumDistanceUpDown.Value;
             IntPtr num4 = this.document.Resample(num, num2);
             this.document.InsertFrames(num4, 0, num3, num2);
+            NativeMethods.vv(num4);
         }
 
         private void StretchButton_Click(object sender, EventArgs e)
@@ -147,17 +148,19 @@ namespace App.DocumentTools
             int num3 = (int)this.minimumDistanceUpDown.Value;
             IntPtr num4 = this.document.Stretch(num, num2);
             this.document.InsertFrames(num4, 0, num3, num2);
+            NativeMethods.vv(num4);
         }
 
         private void ClearButton_Click(object sender, EventArgs e)
         {
             int num =(int) this.frameStartUpDown.Value;
             int num2 = (1 + ((int)this.frameEndUpDown.Value)) - num;
-            this.document.Stretch(num, num2);
+            NativeMethods.vv(this.document.Stretch(num, num2));
         }
 
         private void LoadListButton_Click(object sender, EventArgs e)
         {
+            if (this.bitmapListTextBox.Lines.Length == 0) return;
             string text1 = System.IO.Path.GetTempFileName() + ".inc";
             DocumentFile bitmaps1 = new DocumentFile(text1, false);
             Bitmap bitmap1 = (Bitmap) Bitmap.FromFile(this.bitmapListTextBox.Lines[0].Trim());
