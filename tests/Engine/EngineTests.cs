@@ -222,6 +222,15 @@ namespace Tests.Engine
             Assert.Equal(1, Run("make2any.exe", List("@red.png;3\n"), Path.Combine(dir, "out.avi"), "/F:XVID", "/REG"));
         }
 
+        // A list entry that is no picture stops the build, and /O's output.txt says so.
+        [Fact]
+        public void EntryThatIsNoPictureFailsTheBuild()
+        {
+            File.WriteAllText(Path.Combine(dir, "text.png"), "no picture");
+            Run("make2any.exe", List("@red.png;3\n@text.png;3\n"), Path.Combine(dir, "out.avi"), "/O", "/REG");
+            Assert.Equal("False", Result("output.txt"));
+        }
+
         [Fact]
         public void AutomaticCodecFallsBackToWhatTheWriterTakes()
         {

@@ -892,6 +892,7 @@ namespace App.Imaging
 				}
 				catch (ArgumentException ex2)
 				{
+					result = false;
 					Console.WriteLine(StringDecoder.Decode("©ʤȨͪѾԂڀܤ۳ޝޯሞঽధ") + ex2.ToString());
 				}
 				catch (AccessViolationException)
