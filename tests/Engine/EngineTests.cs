@@ -216,6 +216,16 @@ namespace Tests.Engine
             }
         }
 
+        // /S with GIF output: a GIF for each entry, named after it.
+        [Fact]
+        public void GifOptionWithOneFilePerEntryWritesAGifForEachEntry()
+        {
+            Assert.Equal(0, Run("make2any.exe", List("@red.png;300\n@blue.png;200\n"), Path.Combine(dir, "anim"), "/F:" + Hidden("*ńɋ͇"), "/S", "/W:64", "/H:48", "/REG"));
+            foreach (string entry in new[] { "red", "blue" })
+                using (Image image = Image.FromFile(Directory.GetFiles(dir, "anim*" + entry + "*").Single()))
+                    Assert.Equal(ImageFormat.Gif, image.RawFormat);
+        }
+
         [Fact]
         public void RefusedCodecFailsTheBuild()
         {

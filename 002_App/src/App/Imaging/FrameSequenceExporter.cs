@@ -215,8 +215,12 @@ namespace App.Imaging
 								}), codecId, 24U, width, height);
 							}
 						}
-						if (codec == StringDecoder.Decode("*ńɋ͇") & frameCount == 0)
+						if (codec == StringDecoder.Decode("*ńɋ͇") & (frameCount == 0 | filePerEntry))
 						{
+							if (i > 0)
+							{
+								recorder.Finish();
+							}
 							recorder.SetRepeat(repeatCount);
 							if (quality <= 20)
 							{
