@@ -636,8 +636,14 @@ namespace App.Imaging
 						}
 						if (isEffect)
 						{
-							previous = processor.Resize((Bitmap)previous, width, height);
-							next = processor.Resize((Bitmap)next, width, height);
+							using (Image decoded = previous)
+							{
+								previous = processor.Resize((Bitmap)decoded, width, height);
+							}
+							using (Image decoded = next)
+							{
+								next = processor.Resize((Bitmap)decoded, width, height);
+							}
 						}
 						if (isEffect)
 						{
@@ -762,10 +768,15 @@ namespace App.Imaging
 						}
 						else
 						{
+							frame.Dispose();
 							frame = new Bitmap(image);
+							image.Dispose();
 							if (frame.Width != width || frame.Height != height)
 							{
-								frame = processor.Resize(frame, width, height);
+								using (Bitmap original = frame)
+								{
+									frame = processor.Resize(original, width, height);
+								}
 							}
 							if (addBorder)
 							{
@@ -797,7 +808,11 @@ namespace App.Imaging
 						{
 							if (isEffect)
 							{
-								frame = new Bitmap(animation.GetFrame(j - 1));
+								frame.Dispose();
+								using (Image animated = animation.GetFrame(j - 1))
+								{
+									frame = new Bitmap(animated);
+								}
 								if (frame.Width != width || frame.Height != height)
 								{
 									frame = processor.Resize(frame, width, height);
