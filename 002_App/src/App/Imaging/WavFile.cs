@@ -246,9 +246,9 @@ namespace App.Imaging
           // then the sample is restored from the buffer.
           delta = System.Convert.ToInt16(((sample * percent) / 100));
           if(amplify) // 増幅のとき
-            sample += delta;
+            sample = System.Convert.ToInt16(sample + delta);
           else
-            sample -= delta;
+            sample = System.Convert.ToInt16(sample - delta);
         } catch {
           sample = ReadSample(ref data, index);
         }
