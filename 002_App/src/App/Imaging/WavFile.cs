@@ -309,11 +309,15 @@ namespace App.Imaging
 
         short mixed = 0;
         int sum = sample + mixSample;
-        // If the sum falls outside the 16-bit range, the mixed sample is left at zero rather than
-        // clamped. A loud overlap therefore drops out to zero.
+        // If the sum falls outside the 16-bit range, the mixed sample is clamped to the nearest
+        // limit.
         if( sum >= -32768 && sum <= 32767 )
         {
           mixed = System.Convert.ToInt16( sample + mixSample );
+        }
+        else
+        {
+          mixed = ( sum > 0 ) ? short.MaxValue : short.MinValue;
         }
         
         byte[] bytes = ToSampleBytes( mixed );
