@@ -409,6 +409,7 @@ namespace App.Imaging
 
       // 書き込み
       header.DataSize = trimmed.Length;
+      header.RiffSize = trimmed.Length + 36;
       header.WriteHeader( fileName );
       AppendData( fileName, ref trimmed );
 
