@@ -449,9 +449,9 @@ namespace App.Imaging
 
         // 新しいヘッダの生成
         output.DataSize = first.DataSize + second.DataSize; 
-        // Each RiffSize already counts its own 36 header bytes, so this sum overstates the output
-        // by 36. For example, two 100-byte data files give 272 rather than 236.
-        output.RiffSize = first.RiffSize + second.RiffSize; 
+        // The first RiffSize already counts the 36 header bytes, so only the second file's data is
+        // added. For example, two 100-byte data files give 236.
+        output.RiffSize = first.RiffSize + second.DataSize; 
         output.BitsPerSample = first.BitsPerSample; 
         output.Channels = first.Channels; 
         output.SampleRate = first.SampleRate;
