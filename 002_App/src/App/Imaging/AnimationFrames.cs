@@ -130,7 +130,7 @@ namespace App.Imaging
                                PixelFormat.Format24bppRgb);
 
                     // Decrease alpha by a listed amount
-                    fade -= fadeDiff;
+                    fade = Math.Max(fade - fadeDiff, 0);
 
                     if (f == MaxFrames - 2)
                     {
