@@ -443,6 +443,7 @@ namespace App.Imaging
                                             Console.Write(StringDecoder.Decode("/"));
                                             Image image = exporter.ue(frameIndex);
                                             image.Save(outputName + StringDecoder.Decode("^") + frameIndex.ToString() + StringDecoder.Decode("*ųɬͦ"), System.Drawing.Imaging.ImageFormat.Png);
+                                            image.Dispose();
                                             frameIndex++;
                                         }
                                         Console.WriteLine("Command of extracting: done!");
