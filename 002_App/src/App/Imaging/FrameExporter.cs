@@ -481,6 +481,7 @@ namespace App.Imaging
                                         }
                                         catch (Exception)
                                         {
+                                            reader.Close();
                                             Console.WriteLine("no subtitle track to convert");
                                         }
                                         break;
