@@ -54,7 +54,7 @@ namespace ImageFilters
         public static Image AddBorder(Image image, int borderWidth, Color borderColor)
         {
             Bitmap source = new Bitmap(image);
-            Graphics imageGraphics = Graphics.FromImage(image);
+            Graphics imageGraphics = Graphics.FromImage(source);
             Bitmap copy = new Bitmap(image.Width, image.Height, imageGraphics);
             Bitmap result = new Bitmap(image.Width, image.Height, imageGraphics);
             imageGraphics.Dispose();
