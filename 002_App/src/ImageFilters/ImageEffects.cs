@@ -13,6 +13,7 @@ namespace ImageFilters
             Graphics blankGraphics = Graphics.FromImage(blank);
             Bitmap result = new Bitmap(blank.Width, blank.Height, blankGraphics);
             blankGraphics.Dispose();
+            blank.Dispose();
             Graphics graphics = Graphics.FromImage(result);
             if (blackBackground)
                 graphics.Clear(Color.Black);
@@ -48,6 +49,7 @@ namespace ImageFilters
             graphics.DrawImage(source, destination, new RectangleF(0, height * 3 / 4, width, height * 1 / 4), GraphicsUnit.Pixel);
 
             graphics.Dispose();
+            source.Dispose();
             return result;
         }
 
@@ -76,7 +78,10 @@ namespace ImageFilters
             // or negative.
             resultGraphics.DrawImage(copy, new RectangleF(borderWidth, borderWidth, copy.Width - 2 * borderWidth, copy.Height - 2 * borderWidth));
 
+            copyGraphics.Dispose();
+            resultGraphics.Dispose();
             copy.Dispose();
+            source.Dispose();
             return result;
         }
     }
