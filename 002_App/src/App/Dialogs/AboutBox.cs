@@ -463,6 +463,7 @@ namespace App.Imaging
                 System.Drawing.Imaging.BitmapData d = b.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                 stride = (uint)d.Stride;
                 b.UnlockBits(d);
+                b.Dispose();
 
                 AviFileNative.AVIFileInit();
                 result = AviFileNative.AVIFileOpenW(ref file, fileName, 4097, 0);
