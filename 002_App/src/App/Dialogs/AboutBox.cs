@@ -560,6 +560,7 @@ namespace App.Imaging
                 {
 
                     result = AviFileNative.AVIFileCreateStream(file, out stream, ref streamInfo);
+                    if (result != 0) Succeeded = false;
 
                 }
                 catch (Exception ex)
@@ -584,6 +585,7 @@ namespace App.Imaging
                     options.Value07 = new System.IntPtr(0);
                     options.Value09 = new System.IntPtr(0);
                     result = AviFileNative.AVIMakeCompressedStream(out compressedStream, stream, ref options, 0);
+                    if (result != 0) Succeeded = false;
                     DibHeader header = default(DibHeader);
                     header.Size = 40u;
                     header.Width = (int)width;
@@ -592,6 +594,7 @@ namespace App.Imaging
                     header.BitCount = 24;
                     header.ImageSize = stride * height;
                     result = AviFileNative.AVIStreamSetFormat(compressedStream, 0, ref header, 40);
+                    if (result != 0) Succeeded = false;
 
                 }
                 catch (Exception)
