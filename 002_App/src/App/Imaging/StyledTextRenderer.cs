@@ -53,6 +53,7 @@ namespace App.Imaging
                 for (int i = 0; i < sizes.Length; i++)
                 {
                     if (fixedSize != 0) sizes[i] = fixedSize;
+                    if (font != null) font.Dispose();
                     font = new Font(fontName, (float)sizes[i], fontStyle);
                     textSize = graphics.MeasureString(text, font);
                     // Если строка помещается в изображение, выходим
@@ -70,6 +71,11 @@ namespace App.Imaging
                 var result = new Bitmap(canvas);
                 image = result;
                 graphics.Dispose();
+                canvas.Dispose();
+                shadowBrush.Dispose();
+                textBrush.Dispose();
+                format.Dispose();
+                font.Dispose();
             }
             catch (Exception)
             {
