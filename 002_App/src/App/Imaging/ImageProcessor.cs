@@ -28,6 +28,7 @@ namespace App.Imaging {
                     }
                 }
                 else {
+                    res.Dispose();
                     if ((resizeMode == 2)) {
                         res = ResizeFit(source, 0, w, h);
                     }
