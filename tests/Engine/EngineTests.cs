@@ -216,10 +216,29 @@ namespace Tests.Engine
             }
         }
 
+        // /S with GIF output: a GIF for each entry, named after it.
+        [Fact]
+        public void GifOptionWithOneFilePerEntryWritesAGifForEachEntry()
+        {
+            Assert.Equal(0, Run("make2any.exe", List("@red.png;300\n@blue.png;200\n"), Path.Combine(dir, "anim"), "/F:" + Hidden("*ńɋ͇"), "/S", "/W:64", "/H:48", "/REG"));
+            foreach (string entry in new[] { "red", "blue" })
+                using (Image image = Image.FromFile(Directory.GetFiles(dir, "anim*" + entry + "*").Single()))
+                    Assert.Equal(ImageFormat.Gif, image.RawFormat);
+        }
+
         [Fact]
         public void RefusedCodecFailsTheBuild()
         {
             Assert.Equal(1, Run("make2any.exe", List("@red.png;3\n"), Path.Combine(dir, "out.avi"), "/F:XVID", "/REG"));
+        }
+
+        // A list entry that is no picture stops the build, and /O's output.txt says so.
+        [Fact]
+        public void EntryThatIsNoPictureFailsTheBuild()
+        {
+            File.WriteAllText(Path.Combine(dir, "text.png"), "no picture");
+            Run("make2any.exe", List("@red.png;3\n@text.png;3\n"), Path.Combine(dir, "out.avi"), "/O", "/REG");
+            Assert.Equal("False", Result("output.txt"));
         }
 
         [Fact]

@@ -13,6 +13,7 @@ namespace ImageFilters
             Graphics blankGraphics = Graphics.FromImage(blank);
             Bitmap result = new Bitmap(blank.Width, blank.Height, blankGraphics);
             blankGraphics.Dispose();
+            blank.Dispose();
             Graphics graphics = Graphics.FromImage(result);
             if (blackBackground)
                 graphics.Clear(Color.Black);
@@ -48,13 +49,14 @@ namespace ImageFilters
             graphics.DrawImage(source, destination, new RectangleF(0, height * 3 / 4, width, height * 1 / 4), GraphicsUnit.Pixel);
 
             graphics.Dispose();
+            source.Dispose();
             return result;
         }
 
         public static Image AddBorder(Image image, int borderWidth, Color borderColor)
         {
             Bitmap source = new Bitmap(image);
-            Graphics imageGraphics = Graphics.FromImage(image);
+            Graphics imageGraphics = Graphics.FromImage(source);
             Bitmap copy = new Bitmap(image.Width, image.Height, imageGraphics);
             Bitmap result = new Bitmap(image.Width, image.Height, imageGraphics);
             imageGraphics.Dispose();
@@ -76,7 +78,10 @@ namespace ImageFilters
             // or negative.
             resultGraphics.DrawImage(copy, new RectangleF(borderWidth, borderWidth, copy.Width - 2 * borderWidth, copy.Height - 2 * borderWidth));
 
+            copyGraphics.Dispose();
+            resultGraphics.Dispose();
             copy.Dispose();
+            source.Dispose();
             return result;
         }
     }

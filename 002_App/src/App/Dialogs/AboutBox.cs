@@ -463,6 +463,7 @@ namespace App.Imaging
                 System.Drawing.Imaging.BitmapData d = b.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                 stride = (uint)d.Stride;
                 b.UnlockBits(d);
+                b.Dispose();
 
                 AviFileNative.AVIFileInit();
                 result = AviFileNative.AVIFileOpenW(ref file, fileName, 4097, 0);
@@ -559,6 +560,7 @@ namespace App.Imaging
                 {
 
                     result = AviFileNative.AVIFileCreateStream(file, out stream, ref streamInfo);
+                    if (result != 0) Succeeded = false;
 
                 }
                 catch (Exception ex)
@@ -583,6 +585,7 @@ namespace App.Imaging
                     options.Value07 = new System.IntPtr(0);
                     options.Value09 = new System.IntPtr(0);
                     result = AviFileNative.AVIMakeCompressedStream(out compressedStream, stream, ref options, 0);
+                    if (result != 0) Succeeded = false;
                     DibHeader header = default(DibHeader);
                     header.Size = 40u;
                     header.Width = (int)width;
@@ -591,6 +594,7 @@ namespace App.Imaging
                     header.BitCount = 24;
                     header.ImageSize = stride * height;
                     result = AviFileNative.AVIStreamSetFormat(compressedStream, 0, ref header, 40);
+                    if (result != 0) Succeeded = false;
 
                 }
                 catch (Exception)

@@ -215,8 +215,12 @@ namespace App.Imaging
 								}), codecId, 24U, width, height);
 							}
 						}
-						if (codec == StringDecoder.Decode("*ńɋ͇") & frameCount == 0)
+						if (codec == StringDecoder.Decode("*ńɋ͇") & (frameCount == 0 | filePerEntry))
 						{
+							if (i > 0)
+							{
+								recorder.Finish();
+							}
 							recorder.SetRepeat(repeatCount);
 							if (quality <= 20)
 							{
@@ -632,8 +636,14 @@ namespace App.Imaging
 						}
 						if (isEffect)
 						{
-							previous = processor.Resize((Bitmap)previous, width, height);
-							next = processor.Resize((Bitmap)next, width, height);
+							using (Image decoded = previous)
+							{
+								previous = processor.Resize((Bitmap)decoded, width, height);
+							}
+							using (Image decoded = next)
+							{
+								next = processor.Resize((Bitmap)decoded, width, height);
+							}
 						}
 						if (isEffect)
 						{
@@ -758,10 +768,15 @@ namespace App.Imaging
 						}
 						else
 						{
+							frame.Dispose();
 							frame = new Bitmap(image);
+							image.Dispose();
 							if (frame.Width != width || frame.Height != height)
 							{
-								frame = processor.Resize(frame, width, height);
+								using (Bitmap original = frame)
+								{
+									frame = processor.Resize(original, width, height);
+								}
 							}
 							if (addBorder)
 							{
@@ -793,7 +808,11 @@ namespace App.Imaging
 						{
 							if (isEffect)
 							{
-								frame = new Bitmap(animation.GetFrame(j - 1));
+								frame.Dispose();
+								using (Image animated = animation.GetFrame(j - 1))
+								{
+									frame = new Bitmap(animated);
+								}
 								if (frame.Width != width || frame.Height != height)
 								{
 									frame = processor.Resize(frame, width, height);
@@ -892,6 +911,7 @@ namespace App.Imaging
 				}
 				catch (ArgumentException ex2)
 				{
+					result = false;
 					Console.WriteLine(StringDecoder.Decode("©ʤȨͪѾԂڀܤ۳ޝޯሞঽధ") + ex2.ToString());
 				}
 				catch (AccessViolationException)

@@ -246,9 +246,9 @@ namespace App.Imaging
           // then the sample is restored from the buffer.
           delta = System.Convert.ToInt16(((sample * percent) / 100));
           if(amplify) // 増幅のとき
-            sample += delta;
+            sample = System.Convert.ToInt16(sample + delta);
           else
-            sample -= delta;
+            sample = System.Convert.ToInt16(sample - delta);
         } catch {
           sample = ReadSample(ref data, index);
         }
@@ -309,11 +309,15 @@ namespace App.Imaging
 
         short mixed = 0;
         int sum = sample + mixSample;
-        // If the sum falls outside the 16-bit range, the mixed sample is left at zero rather than
-        // clamped. A loud overlap therefore drops out to zero.
+        // If the sum falls outside the 16-bit range, the mixed sample is clamped to the nearest
+        // limit.
         if( sum >= -32768 && sum <= 32767 )
         {
           mixed = System.Convert.ToInt16( sample + mixSample );
+        }
+        else
+        {
+          mixed = ( sum > 0 ) ? short.MaxValue : short.MinValue;
         }
         
         byte[] bytes = ToSampleBytes( mixed );
@@ -405,6 +409,7 @@ namespace App.Imaging
 
       // 書き込み
       header.DataSize = trimmed.Length;
+      header.RiffSize = trimmed.Length + 36;
       header.WriteHeader( fileName );
       AppendData( fileName, ref trimmed );
 
@@ -444,9 +449,9 @@ namespace App.Imaging
 
         // 新しいヘッダの生成
         output.DataSize = first.DataSize + second.DataSize; 
-        // Each RiffSize already counts its own 36 header bytes, so this sum overstates the output
-        // by 36. For example, two 100-byte data files give 272 rather than 236.
-        output.RiffSize = first.RiffSize + second.RiffSize; 
+        // The first RiffSize already counts the 36 header bytes, so only the second file's data is
+        // added. For example, two 100-byte data files give 236.
+        output.RiffSize = first.RiffSize + second.DataSize; 
         output.BitsPerSample = first.BitsPerSample; 
         output.Channels = first.Channels; 
         output.SampleRate = first.SampleRate;
