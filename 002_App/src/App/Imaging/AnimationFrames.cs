@@ -631,10 +631,10 @@ namespace App.Imaging
         {
             switch (side)
             {
-                case Selector.PushDown: IciqLeft(false); break;
-                case Selector.PushUp: IciqLeft(true); break;
-                case Selector.PushRight: IciqHorizontal(false); break;
-                case Selector.PushLeft: IciqHorizontal(true); break;
+                case Selector.Left: IciqLeft(false); break;
+                case Selector.Right: IciqLeft(true); break;
+                case Selector.Bottom: IciqHorizontal(false); break;
+                case Selector.Top: IciqHorizontal(true); break;
 
                 case Selector.AngleRight: IciqAngle(side); break;
                 case Selector.AngleLeft: IciqAngle(side); break;
