@@ -418,9 +418,9 @@ namespace App.Imaging
         [DllImport("avifil32.dll")]
         public static extern void AVIFileInit();
         [DllImport("avifil32.dll")]
-        public static extern int AVIFileOpenW(ref int file, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string fileName, int mode, int handler);
+        public static extern int AVIFileOpenW(ref IntPtr file, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string fileName, int mode, int handler);
         [DllImport("avifil32.dll")]
-        public static extern int AVIFileCreateStream(int file, out IntPtr stream, ref GlyphWidthTable streamInfo);
+        public static extern int AVIFileCreateStream(IntPtr file, out IntPtr stream, ref GlyphWidthTable streamInfo);
         [DllImport("avifil32.dll")]
         public static extern int AVIMakeCompressedStream(out IntPtr compressedStream, IntPtr stream, ref NativeMemoryInfo options, int handler);
         [DllImport("avifil32.dll")]
@@ -432,7 +432,7 @@ namespace App.Imaging
         [DllImport("avifil32.dll")]
         public static extern int AVIStreamRelease(IntPtr stream);
         [DllImport("avifil32.dll")]
-        public static extern int AVIFileRelease(int file);
+        public static extern int AVIFileRelease(IntPtr file);
         [DllImport("avifil32.dll")]
         public static extern void AVIFileExit();
     }
@@ -441,7 +441,7 @@ namespace App.Imaging
     {
         public bool Succeeded = true;
         public String ErrorMessage = StringDecoder.Decode("");
-        int file;
+        IntPtr file;
         IntPtr stream;
         IntPtr compressedStream;
         uint frameRate;
@@ -524,17 +524,17 @@ namespace App.Imaging
 
         public void Close()
         {
-            if (stream.ToInt32() != 0)
+            if (stream != IntPtr.Zero)
             {
                 AviFileNative.AVIStreamRelease(stream);
             }
 
-            if (compressedStream.ToInt32() != 0)
+            if (compressedStream != IntPtr.Zero)
             {
                 AviFileNative.AVIStreamRelease(compressedStream);
             }
 
-            if (file != 0)
+            if (file != IntPtr.Zero)
             {
                 AviFileNative.AVIFileRelease(file);
             }
