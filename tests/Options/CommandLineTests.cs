@@ -62,6 +62,33 @@ namespace Tests.Options
             Assert.Equal(new[] { "Please save the filelist first!\n(Click on the big '2' button)" }, told);
         }
 
+        // OK with the tab's text for a list saved with a space in its folder and name copies the
+        // list to out.tmp beside the program for the builder, each time it is pressed (starting
+        // the builder, which is not beside the test host, ends with a message).
+        [Fact]
+        public void GoCopiesTheSavedListForTheBuilderEachTime()
+        {
+            string list = Path.Combine(dir, "my show.csv"), copy = Path.Combine(Application.StartupPath, "out.tmp");
+            List<string> copied = new List<string>();
+            Ui.Run(() =>
+            {
+                frmTClip main = new frmTClip();
+                object box = Ui.Get(main, "ribTextBox");
+                box.GetType().GetProperty("Text").SetValue(box, Ui.Call(Activator.CreateInstance(typeof(frmTClip).Assembly.GetType("Picture2avi.ArgsClass")), "getCommaCmdArgs", list));
+                File.Delete(copy);
+                using (Ui.OnForm("MessageBox", m => m.Close()))
+                    foreach (string rows in new[] { "~FADE;20\r\n", "~CIRCLE;20\r\n~FADE;20\r\n" })
+                    {
+                        File.WriteAllText(list, rows);
+                        Ui.Call(main, "ribbtnOK_Click", null, EventArgs.Empty);
+                        copied.Add(File.Exists(copy) ? File.ReadAllText(copy) : null);
+                    }
+                main.Dispose();
+            });
+            File.Delete(copy);
+            Assert.Equal(new[] { "~FADE;20\r\n", "~CIRCLE;20\r\n~FADE;20\r\n" }, copied);
+        }
+
         // Run from the output folder: AVIgenerate.exe and its licence are copied and the command
         // window (cmd.exe's stand-in) runs the tool there, which prints its usage.
         [Fact]

@@ -274,7 +274,7 @@ namespace Picture2avi
 					}
 				} else if ((firstarg.Length > 1)) {
 					//the second make-program is allowed to overwrite the temporary.csv file:
-					File.Copy(firstarg[0].Replace("\"", "").Replace(",", ""), _parentDirectory + "\\out.tmp", true);
+					File.Copy(firstarg[0].Replace("\"", "").Replace(",", " "), _parentDirectory + "\\out.tmp", true);
 					
 					
 					// The line count of the copied list goes to CreateVideo.exe as its second
@@ -285,6 +285,7 @@ namespace Picture2avi
 						sr2.ReadLine();
 						documentRows++;
 					}
+					sr2.Close();
 					
 					// Argument order is showInfo, row count, language and list path, then the user
 					// options and finally /REG. Spaces in the program folder are written as commas
