@@ -11,15 +11,16 @@ namespace Tests.Video
     public class VideoTests
     {
         // The Video button's path: the settings dialog stores the user's choices, from which the
-        // program builds CreateVideo's switches (shown in the command-line box). Starting
-        // CreateVideo needs the program's folder, which under the test host is not bin/: the
-        // message that ends the try is closed.
+        // program builds CreateVideo's switches (shown in the command-line box; a space in the
+        // audio path is written as a comma, as CreateVideo reads it, so the path stays one
+        // switch). Starting CreateVideo needs the program's folder, which under the test host is
+        // not bin/: the message that ends the try is closed.
         [Fact]
         public void VideoButtonBuildsTheSwitchesFromTheSettingsDialog()
         {
-            string[] names = { "defOutPath", "defWidth", "defHeight", "custom_str", "defCompression", "Num9", "Bool6", "single_pic", "with_border", "mirror", "DoAudio", "Scan", "custom" };
+            string[] names = { "defOutPath", "defWidth", "defHeight", "custom_str", "defCompression", "Num9", "Bool6", "single_pic", "with_border", "mirror", "DoAudio", "audio", "Scan", "custom" };
             object[] old = names.Select(n => Settings.Default[n]).ToArray();
-            string output = Path.Combine(Path.GetTempPath(), "my clip.avi");
+            string output = Path.Combine(Path.GetTempPath(), "my clip.avi"), audio = Path.Combine(Path.GetTempPath(), "my song.wav");
             string command = null;
             int dialogs = 0;
             try
@@ -37,9 +38,10 @@ namespace Tests.Video
                         ((NumericUpDown)Ui.Get(f, "numWidth")).Value = 160;
                         ((NumericUpDown)Ui.Get(f, "numHeight")).Value = 120;
                         ((ComboBox)Ui.Get(f, "cmbCodec")).Text = "DIB";
+                        ((TextBox)Ui.Get(f, "txtAudio")).Text = audio;
                         foreach (string box in new[] { "chkAspect", "chkInvert", "chkSingle", "chkBorder", "chkMirror", "chkAudio" })
                         {
-                            ((CheckBox)Ui.Get(f, box)).Checked = box == "chkAspect" || box == "chkSingle";
+                            ((CheckBox)Ui.Get(f, box)).Checked = box == "chkAspect" || box == "chkSingle" || box == "chkAudio";
                         }
                         ((Button)Ui.Get(f, "btnOK")).PerformClick();
                     });
@@ -57,7 +59,7 @@ namespace Tests.Video
                 Settings.Default.Save();
             }
             Assert.Equal(1, dialogs);
-            Assert.Equal("\"unknown.csv\";\"" + output + "\";/F:DIB;/H:120;/W:160;/A;/S", command);
+            Assert.Equal("\"unknown.csv\";\"" + output + "\";/F:DIB;/H:120;/W:160;/A;/S;/WAV:" + audio.Replace(' ', ','), command);
         }
     }
 }

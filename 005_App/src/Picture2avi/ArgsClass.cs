@@ -38,7 +38,9 @@ namespace Picture2avi
 
             if (Properties.Settings.Default.DoAudio)
             {
-                arg += " /WAV:" + Properties.Settings.Default.audio;
+                // Spaces in the audio path become commas, as in the other paths, so the path
+                // stays one argument.
+                arg += " /WAV:" + Properties.Settings.Default.audio.Replace(" ", ",");
             }
 
             return arg;
