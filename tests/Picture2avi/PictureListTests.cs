@@ -246,6 +246,7 @@ namespace Tests.Picture2avi
             Settings.Default.DoAudio = false;
         }
 
+        // A refused list is closed again: the rows read up to the error can be saved over it.
         [Fact]
         public void AListWithAnEmptyLineOrAMissingPictureIsRefused()
         {
@@ -260,6 +261,9 @@ namespace Tests.Picture2avi
                     ((OpenFileDialog)Ui.Get(f, "dialogOpen")).FileName = list;
                     List<string> told = Answering(DialogResult.OK, () => Ui.Call(f, "dialogOpen_FileOk", null, new System.ComponentModel.CancelEventArgs()));
                     Assert.StartsWith("Can't read file! ", told.Single());
+                    ((SaveFileDialog)Ui.Get(f, "dialogSave")).FileName = list;
+                    Ui.Call(f, "dialogSave_FileOk", null, new System.ComponentModel.CancelEventArgs());
+                    Assert.Equal(Column(grid, 1).Select(p => p + ";20"), File.ReadAllLines(list));
                 }
             });
         }

@@ -42,6 +42,7 @@ namespace Picture2avi
         private void dialogOpen_FileOk(Object sender, CancelEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            StreamReader inpt = null;
             try
             {
                 // The list is cleared before reading, so a read error leaves only the rows read up
@@ -53,7 +54,7 @@ namespace Picture2avi
                 Properties.Settings.Default.defCSVPath = TextOP.convertFullPathToSinglePath(dialogOpen.FileName);
                 Properties.Settings.Default.Save();
 
-                StreamReader inpt = File.OpenText(filename);
+                inpt = File.OpenText(filename);
                 string temp = inpt.ReadLine();
 
 
@@ -152,6 +153,11 @@ namespace Picture2avi
                 {
                     MessageBox.Show(Properties.Settings.Default.txt103 + ex.ToString(), Properties.Settings.Default.txt104);
                 }
+            }
+            finally
+            {
+                // Closed after a read error too.
+                if (inpt != null) inpt.Close();
             }
             // Runs after success and failure alike. The preview stays only while chkExtra is
             // checked.
