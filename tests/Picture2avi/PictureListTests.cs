@@ -125,9 +125,11 @@ namespace Tests.Picture2avi
             });
         }
 
+        // With no row selected, pasted files and rows go to the end of the list.
         [Fact]
         public void RowsAreRemovedCutCopiedAndPastedThroughTheClipboard()
         {
+            string red = Picture("red.png", 8);
             WithForm((f, grid) =>
             {
                 Rows(f, "~FADE", "~CIRCLE", "~PUSHLEFTTORIGHT");
@@ -143,6 +145,14 @@ namespace Tests.Picture2avi
                 Select(grid, 0);
                 Ui.Call(f, "btnRemove_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "~PUSHLEFTTORIGHT", "~FADE" }, Column(grid, 1));
+                grid.ClearSelection();
+                Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { red });
+                List<string> told = Answering(DialogResult.OK, () => Ui.Call(f, "btnClipPaste_Click", null, EventArgs.Empty));
+                grid.ClearSelection();
+                Clipboard.SetText("Files;~CIRCLE;20");
+                told.AddRange(Answering(DialogResult.OK, () => Ui.Call(f, "btnClipPaste_Click", null, EventArgs.Empty)));
+                Assert.Empty(told);
+                Assert.Equal(new[] { "~PUSHLEFTTORIGHT", "~FADE", red, "~CIRCLE" }, Column(grid, 1));
             });
         }
 

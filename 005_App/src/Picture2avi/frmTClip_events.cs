@@ -936,9 +936,9 @@ namespace Picture2avi
 
                 string[] dd = new string[1];
                 dd[0] = "";
-                // When the list has rows, pasted entries go in at the first selected row's index.
+                // When a row is selected, pasted entries go in at the first selected row's index.
                 // Otherwise -1 is passed.
-                if (grid.Rows.Count > 0)
+                if (grid.SelectedRows.Count > 0)
                 {
                     //we have to paste, what would be cuted paragraph
                     addarray(files, dd, grid.SelectedRows[0].Index);
@@ -979,7 +979,7 @@ namespace Picture2avi
                                 compAr[m] = lines[i + 1];
                                 m++;
                             }
-                            if (grid.Rows.Count > 0)
+                            if (grid.SelectedRows.Count > 0)
                             {
                                 //we have to paste, what would be cuted paragraph
                                 addarray(filesAr, compAr, grid.SelectedRows[0].Index);
