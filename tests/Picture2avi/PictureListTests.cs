@@ -87,6 +87,7 @@ namespace Tests.Picture2avi
             Assert.Equal(dir, Settings.Default.defAddPicPath);
         }
 
+        // The folder dialog cancelled a second time adds nothing.
         [Fact]
         public void AFolderAndADroppedFileAddTheirPictures()
         {
@@ -98,7 +99,8 @@ namespace Tests.Picture2avi
             WithForm((f, grid) =>
             {
                 ((FolderBrowserDialog)Ui.Get(f, "diaFolder")).SelectedPath = folder;
-                using (Ui.OnForm("DialogForm", d => d.Close())) Ui.Call(f, "addFolderMenuItem_Click", null, EventArgs.Empty);
+                foreach (string button in new[] { "OK", "Cancel" })
+                    using (Ui.OnForm("DialogForm", d => d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick())) Ui.Call(f, "addFolderMenuItem_Click", null, EventArgs.Empty);
                 Ui.Call(f, "kGrid_DragDrop", grid, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped }), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Equal(new[] { "a.PNG", "b.jpg", "dropped.png" }, Column(grid, 0).Take(2).OrderBy(n => n).Concat(Column(grid, 0).Skip(2)));
             });

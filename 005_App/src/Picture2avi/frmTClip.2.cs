@@ -41,8 +41,7 @@ namespace Picture2avi
 			} else {
 				diaFolder.Description = Properties.Settings.Default.txt117;
 			}
-			diaFolder.ShowDialog();
-			if ((!(diaFolder.SelectedPath == ""))) {
+			if ((diaFolder.ShowDialog() == DialogResult.OK) && (!(diaFolder.SelectedPath == ""))) {
 				try {
 					Cursor = Cursors.WaitCursor;
 					ArrayList tmpAL_Files = new ArrayList();
