@@ -75,9 +75,8 @@ namespace Picture2avi
         private void btnBrowse1_Click(object sender, EventArgs e)
         {
             // diaFolder is shared by all four browse buttons, so SelectedPath keeps the folder
-            // last picked in any of them. An empty path leaves the text box as it is.
-            diaFolder.ShowDialog();
-            if (diaFolder.SelectedPath != "")
+            // last picked in any of them. Cancel or an empty path leaves the text box as it is.
+            if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
             {
                 txtPathSShot.Text = diaFolder.SelectedPath;
             }
@@ -85,8 +84,7 @@ namespace Picture2avi
 
         private void btnBrowse2_Click(object sender, EventArgs e)
         {
-            diaFolder.ShowDialog();
-            if (diaFolder.SelectedPath != "")
+            if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
             {
                 txtPathSShotFull.Text = diaFolder.SelectedPath;
             }
@@ -94,8 +92,7 @@ namespace Picture2avi
 
         private void btnBrowse3_Click(object sender, EventArgs e)
         {
-            diaFolder.ShowDialog();
-            if (diaFolder.SelectedPath != "")
+            if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
             {
                 txtPathWebcam.Text = diaFolder.SelectedPath;
             }
@@ -103,8 +100,7 @@ namespace Picture2avi
 
         private void btnBrowse4_Click(object sender, EventArgs e)
         {
-            diaFolder.ShowDialog();
-            if (diaFolder.SelectedPath != "")
+            if (diaFolder.ShowDialog() == DialogResult.OK && diaFolder.SelectedPath != "")
             {
                 txtScan.Text = diaFolder.SelectedPath;
             }
