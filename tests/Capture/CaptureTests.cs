@@ -207,6 +207,41 @@ namespace Tests.Capture
             }
         }
 
+        // With a file where the screenshot folder should be, the starter's capture.tmp and a full
+        // screen capture are refused with the file write message; the capture.tmp is dropped and
+        // the window comes back.
+        [Fact]
+        public void CapturesIntoAFolderThatCannotBeMadeAreRefusedWithAMessage()
+        {
+            string shots = Settings.Default.PfadSShotFull, capture = Path.Combine(Application.StartupPath, "capture.tmp");
+            List<string> told = new List<string>();
+            if (Directory.Exists(MainWindow.Dir)) Directory.Delete(MainWindow.Dir, true);
+            Directory.CreateDirectory(MainWindow.Dir);
+            File.WriteAllText(Settings.Default.PfadSShotFull = Path.Combine(MainWindow.Dir, "shots"), "");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    DataGridView grid = (DataGridView)Ui.Get(main, "grid");
+                    int rows = grid.Rows.Count;
+                    using (Ui.OnForm("MessageBox", m => { told.Add((string)Ui.Get(m, "msgbox_text")); m.Close(); }))
+                    {
+                        using (Bitmap b = new Bitmap(4, 4)) b.Save(capture, System.Drawing.Imaging.ImageFormat.Png);
+                        Ui.PumpUntil(() => !File.Exists(capture), 5000);
+                        Ui.Call(main, "contextFullscreenCapture_Click", null, EventArgs.Empty);
+                        Assert.True(Ui.PumpUntil(() => main.Visible && told.Count == 2, 10000));
+                    }
+                    Assert.Equal(rows, grid.Rows.Count);
+                });
+            }
+            finally
+            {
+                File.Delete(capture);
+                Settings.Default.PfadSShotFull = shots;
+            }
+            Assert.Equal(new[] { "File write error, please check file write path!", "File write error, please check file write path!" }, told);
+        }
+
         [Fact]
         public void WebcamPictureIsAdded()
         {

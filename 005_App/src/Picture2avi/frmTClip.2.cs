@@ -559,10 +559,14 @@ namespace Picture2avi
 			Grabber gr = new Grabber();
 			Image currentScreen = gr.Bildschirm();
 			string tmpfilename = (Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" + DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png");
-			Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
-			// Through a FileStream, so the backslash path works under Mono too.
-			using (FileStream fs = File.Create(tmpfilename)) currentScreen.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
-			addOneFile(tmpfilename);
+			try {
+				Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
+				// Through a FileStream, so the backslash path works under Mono too.
+				using (FileStream fs = File.Create(tmpfilename)) currentScreen.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+				addOneFile(tmpfilename);
+			} catch (Exception) {
+				MessageBox.Show("File write error, please check file write path!", "Error:");
+			}
 			
 			Visible = true;
 			Cursor = Cursors.Arrow;

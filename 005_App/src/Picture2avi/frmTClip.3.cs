@@ -22,7 +22,7 @@ namespace Picture2avi
         /// <summary>
         /// Polls the startup folder for marker files left by other processes. Each marker is
         /// checked on every tick, so a marker that could not be handled is tried again on the next
-        /// tick.
+        /// tick; only a capture that cannot be written to the screenshot folder is dropped.
         /// </summary>
         private void timChecker_Tick(object sender, EventArgs e)
         {
@@ -38,9 +38,19 @@ namespace Picture2avi
                 string date = Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" +  DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png";
                 // Moving rather than copying removes capture.tmp, so the next tick does not import
                 // the same capture a second time. The folder is made first: nothing else creates it.
-                Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
-                File.Move(Application.StartupPath + "\\capture.tmp", date);
-                addOneFile(date);
+                // A folder that cannot be made or written drops the capture with the file write
+                // message, so the next tick does not fail on it again.
+                try
+                {
+                    Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
+                    File.Move(Application.StartupPath + "\\capture.tmp", date);
+                    addOneFile(date);
+                }
+                catch (Exception)
+                {
+                    File.Delete(Application.StartupPath + "\\capture.tmp");
+                    MessageBox.Show("File write error, please check file write path!", "Error:");
+                }
             }
             if (File.Exists(Application.StartupPath + "\\capture.dat"))
             {
