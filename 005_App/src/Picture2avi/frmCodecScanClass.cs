@@ -56,6 +56,8 @@ namespace Picture2avi
             catch (Exception ex)
             {
                 MessageBox.Show("Process error (Codec check):" + ex.ToString());
+                // output.txt may hold an earlier check's answer.
+                return codeccheckstatus;
             }
             try
             {
@@ -63,8 +65,14 @@ namespace Picture2avi
                 SR = new System.IO.StreamReader(applicationpath.Replace(",", " ") + "\\output.txt");
                 // An empty file gives null, which converts to false; text other than True or False
                 // throws and is caught below, also leaving false.
-                codeccheckstatus = Convert.ToBoolean(SR.ReadLine());
-                SR.Close();
+                try
+                {
+                    codeccheckstatus = Convert.ToBoolean(SR.ReadLine());
+                }
+                finally
+                {
+                    SR.Close();
+                }
             }
             catch (Exception ex)
             {
