@@ -47,9 +47,8 @@ namespace Picture2avi
             RECT rect;
 					
             GetWindowRect(zf, out rect);
-            // Returns null when either edge is zero, which includes a window lying flush against
-            // the left edge at x = 0.
-            if ( rect.Right != 0 &&  rect.Left != 0) 
+            // Returns null for an empty rectangle, as GetWindowRect leaves it when it fails.
+            if ( rect.Right > rect.Left &&  rect.Bottom > rect.Top) 
             {			
                 return Bildausschnitt(rect.Right - rect.Left, rect.Bottom - rect.Top,rect.Left,rect.Top);
             }
