@@ -87,6 +87,7 @@ namespace Tests.Picture2avi
             Assert.Equal(dir, Settings.Default.defAddPicPath);
         }
 
+        // The folder dialog cancelled a second time adds nothing.
         [Fact]
         public void AFolderAndADroppedFileAddTheirPictures()
         {
@@ -98,7 +99,8 @@ namespace Tests.Picture2avi
             WithForm((f, grid) =>
             {
                 ((FolderBrowserDialog)Ui.Get(f, "diaFolder")).SelectedPath = folder;
-                using (Ui.OnForm("DialogForm", d => d.Close())) Ui.Call(f, "addFolderMenuItem_Click", null, EventArgs.Empty);
+                foreach (string button in new[] { "OK", "Cancel" })
+                    using (Ui.OnForm("DialogForm", d => d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick())) Ui.Call(f, "addFolderMenuItem_Click", null, EventArgs.Empty);
                 Ui.Call(f, "kGrid_DragDrop", grid, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped }), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Equal(new[] { "a.PNG", "b.jpg", "dropped.png" }, Column(grid, 0).Take(2).OrderBy(n => n).Concat(Column(grid, 0).Skip(2)));
             });
@@ -125,9 +127,11 @@ namespace Tests.Picture2avi
             });
         }
 
+        // With no row selected, pasted files and rows go to the end of the list.
         [Fact]
         public void RowsAreRemovedCutCopiedAndPastedThroughTheClipboard()
         {
+            string red = Picture("red.png", 8);
             WithForm((f, grid) =>
             {
                 Rows(f, "~FADE", "~CIRCLE", "~PUSHLEFTTORIGHT");
@@ -143,6 +147,14 @@ namespace Tests.Picture2avi
                 Select(grid, 0);
                 Ui.Call(f, "btnRemove_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "~PUSHLEFTTORIGHT", "~FADE" }, Column(grid, 1));
+                grid.ClearSelection();
+                Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { red });
+                List<string> told = Answering(DialogResult.OK, () => Ui.Call(f, "btnClipPaste_Click", null, EventArgs.Empty));
+                grid.ClearSelection();
+                Clipboard.SetText("Files;~CIRCLE;20");
+                told.AddRange(Answering(DialogResult.OK, () => Ui.Call(f, "btnClipPaste_Click", null, EventArgs.Empty)));
+                Assert.Empty(told);
+                Assert.Equal(new[] { "~PUSHLEFTTORIGHT", "~FADE", red, "~CIRCLE" }, Column(grid, 1));
             });
         }
 
@@ -246,6 +258,7 @@ namespace Tests.Picture2avi
             Settings.Default.DoAudio = false;
         }
 
+        // A refused list is closed again: the rows read up to the error can be saved over it.
         [Fact]
         public void AListWithAnEmptyLineOrAMissingPictureIsRefused()
         {
@@ -260,6 +273,9 @@ namespace Tests.Picture2avi
                     ((OpenFileDialog)Ui.Get(f, "dialogOpen")).FileName = list;
                     List<string> told = Answering(DialogResult.OK, () => Ui.Call(f, "dialogOpen_FileOk", null, new System.ComponentModel.CancelEventArgs()));
                     Assert.StartsWith("Can't read file! ", told.Single());
+                    ((SaveFileDialog)Ui.Get(f, "dialogSave")).FileName = list;
+                    Ui.Call(f, "dialogSave_FileOk", null, new System.ComponentModel.CancelEventArgs());
+                    Assert.Equal(Column(grid, 1).Select(p => p + ";20"), File.ReadAllLines(list));
                 }
             });
         }

@@ -41,8 +41,7 @@ namespace Picture2avi
 			} else {
 				diaFolder.Description = Properties.Settings.Default.txt117;
 			}
-			diaFolder.ShowDialog();
-			if ((!(diaFolder.SelectedPath == ""))) {
+			if ((diaFolder.ShowDialog() == DialogResult.OK) && (!(diaFolder.SelectedPath == ""))) {
 				try {
 					Cursor = Cursors.WaitCursor;
 					ArrayList tmpAL_Files = new ArrayList();
@@ -274,7 +273,7 @@ namespace Picture2avi
 					}
 				} else if ((firstarg.Length > 1)) {
 					//the second make-program is allowed to overwrite the temporary.csv file:
-					File.Copy(firstarg[0].Replace("\"", "").Replace(",", ""), _parentDirectory + "\\out.tmp", true);
+					File.Copy(firstarg[0].Replace("\"", "").Replace(",", " "), _parentDirectory + "\\out.tmp", true);
 					
 					
 					// The line count of the copied list goes to CreateVideo.exe as its second
@@ -285,6 +284,7 @@ namespace Picture2avi
 						sr2.ReadLine();
 						documentRows++;
 					}
+					sr2.Close();
 					
 					// Argument order is showInfo, row count, language and list path, then the user
 					// options and finally /REG. Spaces in the program folder are written as commas
@@ -559,10 +559,14 @@ namespace Picture2avi
 			Grabber gr = new Grabber();
 			Image currentScreen = gr.Bildschirm();
 			string tmpfilename = (Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" + DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png");
-			Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
-			// Through a FileStream, so the backslash path works under Mono too.
-			using (FileStream fs = File.Create(tmpfilename)) currentScreen.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
-			addOneFile(tmpfilename);
+			try {
+				Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
+				// Through a FileStream, so the backslash path works under Mono too.
+				using (FileStream fs = File.Create(tmpfilename)) currentScreen.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+				addOneFile(tmpfilename);
+			} catch (Exception) {
+				MessageBox.Show("File write error, please check file write path!", "Error:");
+			}
 			
 			Visible = true;
 			Cursor = Cursors.Arrow;

@@ -42,6 +42,7 @@ namespace Picture2avi
         private void dialogOpen_FileOk(Object sender, CancelEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            StreamReader inpt = null;
             try
             {
                 // The list is cleared before reading, so a read error leaves only the rows read up
@@ -53,7 +54,7 @@ namespace Picture2avi
                 Properties.Settings.Default.defCSVPath = TextOP.convertFullPathToSinglePath(dialogOpen.FileName);
                 Properties.Settings.Default.Save();
 
-                StreamReader inpt = File.OpenText(filename);
+                inpt = File.OpenText(filename);
                 string temp = inpt.ReadLine();
 
 
@@ -152,6 +153,11 @@ namespace Picture2avi
                 {
                     MessageBox.Show(Properties.Settings.Default.txt103 + ex.ToString(), Properties.Settings.Default.txt104);
                 }
+            }
+            finally
+            {
+                // Closed after a read error too.
+                if (inpt != null) inpt.Close();
             }
             // Runs after success and failure alike. The preview stays only while chkExtra is
             // checked.
@@ -930,9 +936,9 @@ namespace Picture2avi
 
                 string[] dd = new string[1];
                 dd[0] = "";
-                // When the list has rows, pasted entries go in at the first selected row's index.
+                // When a row is selected, pasted entries go in at the first selected row's index.
                 // Otherwise -1 is passed.
-                if (grid.Rows.Count > 0)
+                if (grid.SelectedRows.Count > 0)
                 {
                     //we have to paste, what would be cuted paragraph
                     addarray(files, dd, grid.SelectedRows[0].Index);
@@ -973,7 +979,7 @@ namespace Picture2avi
                                 compAr[m] = lines[i + 1];
                                 m++;
                             }
-                            if (grid.Rows.Count > 0)
+                            if (grid.SelectedRows.Count > 0)
                             {
                                 //we have to paste, what would be cuted paragraph
                                 addarray(filesAr, compAr, grid.SelectedRows[0].Index);
