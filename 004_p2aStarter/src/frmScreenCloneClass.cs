@@ -381,8 +381,9 @@ namespace p2aStarter
             RECT rect; 
             GetWindowRect(aktFensterhandle, out rect);
 
-            // Callers must handle null, which is returned whenever Left or Right is 0.
-            if (rect.Right != 0 && rect.Left != 0)
+            // Callers must handle null, which is returned for an empty rectangle, as GetWindowRect
+            // leaves it when it fails.
+            if (rect.Right > rect.Left && rect.Bottom > rect.Top)
                 return Bildausschnitt(rect.Right - rect.Left, rect.Bottom - rect.Top, rect.Left, rect.Top);
             else
                 return null;

@@ -51,8 +51,14 @@ namespace App
             try
             {
                 System.IO.StreamReader reader = new System.IO.StreamReader(directory.Replace(StringCodec.DecodeString("-"), StringCodec.DecodeString("!")) + StringCodec.DecodeString(""));
-                result = System.Convert.ToBoolean(reader.ReadLine());
-                reader.Close();
+                try
+                {
+                    result = System.Convert.ToBoolean(reader.ReadLine());
+                }
+                finally
+                {
+                    reader.Close();
+                }
             }
             catch (System.Exception ex)
             {
