@@ -113,12 +113,11 @@ namespace Picture2avi
 				} else {
 					start.Verb = "OPEN";
 				}
-				ArgsClass a = new ArgsClass();
-				ProcessStartInfo argument = start;
+				ArgsClass args = new ArgsClass();
 				// Arguments are positional: showInfo, row count, language, temp file path, output
 				// path, /F:checkthis, then the extra arguments. Spaces in paths become commas so
 				// each path stays one token, e.g. "C:\My Apps" gives "C:\My,Apps\out.tmp".
-				argument.Arguments = Properties.Settings.Default.showInfo + " " + data.Rows.Count.ToString() + " " + Properties.Settings.Default.Lang + " " + Path.Combine(path, "out.tmp").Replace(" ", ",") + " " + Properties.Settings.Default.defOutPath.Replace(" ", ",") + " /F:" + checkthis + a.getArguments();
+				start.Arguments = Properties.Settings.Default.showInfo + " " + data.Rows.Count.ToString() + " " + Properties.Settings.Default.Lang + " " + Path.Combine(path, "out.tmp").Replace(" ", ",") + " " + Properties.Settings.Default.defOutPath.Replace(" ", ",") + " /F:" + checkthis + args.getArguments();
 				if (full) {
 					start.Arguments += " /REG";
 				}
