@@ -11,10 +11,10 @@ namespace Picture2avi
 {
 	class GUIOperationsClass
 	{
-		public void test(DataGridView ddf)
+		public void test(DataGridView grid)
 		{
-			MessageBox.Show(ddf.Rows.Count.ToString());
-			ddf.Rows.Add(1);
+			MessageBox.Show(grid.Rows.Count.ToString());
+			grid.Rows.Add(1);
 		}
 	}
 }
