@@ -42,11 +42,11 @@ namespace Picture2avi
 
         public  System.Drawing.Bitmap AktivesFenster()
         {
-            IntPtr zf;		
-            zf = GetForegroundWindow();
+            IntPtr aktFensterHandle;		
+            aktFensterHandle = GetForegroundWindow();
             RECT rect;
 					
-            GetWindowRect(zf, out rect);
+            GetWindowRect(aktFensterHandle, out rect);
             // Returns null for an empty rectangle, as GetWindowRect leaves it when it fails.
             if ( rect.Right > rect.Left &&  rect.Bottom > rect.Top) 
             {			
@@ -75,23 +75,23 @@ namespace Picture2avi
             System.Drawing.Bitmap dktopbmp = new System.Drawing.Bitmap(nwidth, nheight);
 			
 
-            System.Drawing.Graphics g2 = System.Drawing.Graphics.FromHwnd(GetDesktopWindow());
+            System.Drawing.Graphics desktopGr = System.Drawing.Graphics.FromHwnd(GetDesktopWindow());
 			
 			
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(dktopbmp);
+            System.Drawing.Graphics bmGraphics = System.Drawing.Graphics.FromImage(dktopbmp);
 			
 			
-            IntPtr dc3 = g.GetHdc();
+            IntPtr bmDC = bmGraphics.GetHdc();
            
-            IntPtr dc1 = g2.GetHdc();
+            IntPtr desktopDC = desktopGr.GetHdc();
         
 
-            BitBlt(dc3, 0, 0, nwidth, nheight, dc1,x,y, 13369376); // make screenshot
+            BitBlt(bmDC, 0, 0, nwidth, nheight, desktopDC,x,y, 13369376); // make screenshot
             // Each HDC goes back to its Graphics before that Graphics is disposed.
-            g2.ReleaseHdc(dc1);
-            g.ReleaseHdc(dc3);
-            g2.Dispose();		
-            g.Dispose();
+            desktopGr.ReleaseHdc(desktopDC);
+            bmGraphics.ReleaseHdc(bmDC);
+            desktopGr.Dispose();		
+            bmGraphics.Dispose();
 			
             return dktopbmp;
         }	
