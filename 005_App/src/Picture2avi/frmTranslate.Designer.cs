@@ -32,7 +32,7 @@ namespace Picture2avi
             this.kryptonManager = new ComponentFactory.Krypton.Toolkit.KryptonManager(this.components);
             this.tGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.colEnglish = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colGerman = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colReference = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colOther = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lblInfo = new System.Windows.Forms.Label();
             this.panel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
@@ -53,7 +53,7 @@ namespace Picture2avi
             this.tGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.tGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colEnglish,
-            this.colGerman,
+            this.colReference,
             this.colOther});
             this.tGrid.Location = new System.Drawing.Point(12, 39);
             this.tGrid.Name = "tGrid";
@@ -69,12 +69,12 @@ namespace Picture2avi
             this.colEnglish.ReadOnly = true;
             this.colEnglish.Visible = false;
             // 
-            // colGerman
+            // colReference
             // 
-            this.colGerman.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colGerman.HeaderText = "English (reference language)";
-            this.colGerman.Name = "colGerman";
-            this.colGerman.ReadOnly = true;
+            this.colReference.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colReference.HeaderText = "English (reference language)";
+            this.colReference.Name = "colReference";
+            this.colReference.ReadOnly = true;
             // 
             // colOther
             // 
@@ -231,7 +231,7 @@ namespace Picture2avi
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lblInfo2;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnSendMe;
         private System.Windows.Forms.DataGridViewTextBoxColumn colEnglish;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colGerman;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colReference;
         private System.Windows.Forms.DataGridViewTextBoxColumn colOther;
     }
 }
