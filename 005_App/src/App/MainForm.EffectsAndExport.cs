@@ -11,14 +11,12 @@ namespace App
 {
 	public partial class MainForm : KryptonForm
 	{
-		private string GetTransitionEffect(string g)
+		private string GetTransitionEffect(string command)
 		{
 			string result = StringCodec.DecodeString("");
 			try
 			{
-				string text = g;
-				string text2 = text;
-				if (text != null)
+				if (command != null)
 				{
 					Dictionary<string, int> dictionary = LookupTables.NameIndex;
 					if (dictionary == null)
@@ -88,7 +86,7 @@ namespace App
 						dictionary = (LookupTables.NameIndex = dictionary2);
 					}
 					int num;
-					if (dictionary.TryGetValue(text2, out num))
+					if (dictionary.TryGetValue(command, out num))
 					{
 						switch (num)
 						{
@@ -288,76 +286,76 @@ namespace App
 			return result;
 		}
 
-		private void OnEmptyHandlerOne(object g, EventArgs z)
+		private void OnEmptyHandlerOne(object sender, EventArgs e)
 		{
 		}
 
-		private void OnRefreshClick(object g, EventArgs z)
+		private void OnRefreshClick(object sender, EventArgs e)
 		{
 			ShowAddPicturesDialog();
 		}
 
-		private void OnDisableExportClick(object g, EventArgs z)
+		private void OnDisableExportClick(object sender, EventArgs e)
 		{
 			CutSelectedToClipboard(false);
 		}
 
-		private void OnEmptyHandlerTwo(object g, EventArgs z)
+		private void OnEmptyHandlerTwo(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerThree(object g, EventArgs z)
+		private void OnEmptyHandlerThree(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerFour(object g, EventArgs z)
+		private void OnEmptyHandlerFour(object sender, EventArgs e)
 		{
 		}
 
-		private void OnOpenWebsiteClick(object g, EventArgs z)
+		private void OnOpenWebsiteClick(object sender, EventArgs e)
 		{
 			Process.Start(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
 		}
 
-		private void OnEmptyHandlerFive(object g, EventArgs z)
+		private void OnEmptyHandlerFive(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerSix(object g, EventArgs z)
+		private void OnEmptyHandlerSix(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerSeven(object g, EventArgs z)
+		private void OnEmptyHandlerSeven(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerEight(object g, EventArgs z)
+		private void OnEmptyHandlerEight(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerNine(object g, EventArgs z)
+		private void OnEmptyHandlerNine(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerTen(object g, EventArgs z)
+		private void OnEmptyHandlerTen(object sender, EventArgs e)
 		{
 		}
 
-		private void OnFormClosingHandler(object g, CancelEventArgs z)
+		private void OnFormClosingHandler(object sender, CancelEventArgs e)
 		{
 		}
 
-		private void OnRefreshMenuClick(object g, EventArgs z)
-		{
-			ShowAddPicturesDialog();
-		}
-
-		private void OnRefreshToolClick(object g, EventArgs z)
+		private void OnRefreshMenuClick(object sender, EventArgs e)
 		{
 			ShowAddPicturesDialog();
 		}
 
-		private void OnOpenLinkOneClick(object g, EventArgs z)
+		private void OnRefreshToolClick(object sender, EventArgs e)
+		{
+			ShowAddPicturesDialog();
+		}
+
+		private void OnOpenLinkOneClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -369,7 +367,7 @@ namespace App
 			}
 		}
 
-		private void OnOpenLinkTwoClick(object g, EventArgs z)
+		private void OnOpenLinkTwoClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -381,7 +379,7 @@ namespace App
 			}
 		}
 
-		private void OnOpenLinkThreeClick(object g, EventArgs z)
+		private void OnOpenLinkThreeClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -393,18 +391,18 @@ namespace App
 			}
 		}
 
-		private void OnRebuildClick(object g, EventArgs z)
+		private void OnRebuildClick(object sender, EventArgs e)
 		{
 			ShowHelpForm();
 		}
 
-		private void OnOpenOptionsClick(object g, EventArgs z)
+		private void OnOpenOptionsClick(object sender, EventArgs e)
 		{
 			OptionsForm optionsForm = new OptionsForm();
 			optionsForm.ShowDialog();
 		}
 
-		private void OnOpenHelpClick(object g, EventArgs z)
+		private void OnOpenHelpClick(object sender, EventArgs e)
 		{
 			if (AppSettings.Default.DeutscheVersion)
 			{
@@ -430,7 +428,7 @@ namespace App
 			}
 		}
 
-		private void OnEmptyHandlerEleven(object g, EventArgs z)
+		private void OnEmptyHandlerEleven(object sender, EventArgs e)
 		{
 		}
 
@@ -607,12 +605,12 @@ namespace App
 			}
 		}
 
-		private void OnExportClick(object g, EventArgs z)
+		private void OnExportClick(object sender, EventArgs e)
 		{
 			RunExportJob();
 		}
 
-		private void OnNewSessionClick(object g, EventArgs z)
+		private void OnNewSessionClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -646,7 +644,7 @@ namespace App
 			}
 		}
 
-		private void OnBrowseCsvClick(object g, EventArgs z)
+		private void OnBrowseCsvClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -678,7 +676,7 @@ namespace App
 			}
 		}
 
-		private void OnSaveArchiveClick(object g, EventArgs z)
+		private void OnSaveArchiveClick(object sender, EventArgs e)
 		{
 			try
 			{

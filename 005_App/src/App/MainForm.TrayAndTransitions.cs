@@ -12,11 +12,11 @@ namespace App
 {
     public partial class MainForm : KryptonForm
     {
-        private void RestoreOnTrayClick(object g, MouseEventArgs z)
+        private void RestoreOnTrayClick(object sender, MouseEventArgs e)
         {
             try
             {
-                if (z.Button == MouseButtons.Left)
+                if (e.Button == MouseButtons.Left)
                 {
                     this.Visible = true;
                 }
@@ -27,15 +27,15 @@ namespace App
             }
         }
 
-        protected override void WndProc(ref Message g)
+        protected override void WndProc(ref Message m)
         {
             try
             {
-                if (g.Msg == WindowMessages.WM_SHOWME)
+                if (m.Msg == WindowMessages.WM_SHOWME)
                 {
                     this.RestoreWindow();
                 }
-                base.WndProc(ref g);
+                base.WndProc(ref m);
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ namespace App
             }
         }
 
-        private void HandleScreenshotCapture(object g, EventArgs z)
+        private void HandleScreenshotCapture(object sender, EventArgs e)
         {
             try
             {
@@ -108,15 +108,15 @@ namespace App
             }
         }
 
-        private void OnFormClosingIgnored(object g, CancelEventArgs z)
+        private void OnFormClosingIgnored(object sender, CancelEventArgs e)
         {
         }
 
-        private void OnBeforeCloseNoOp(object g, CancelEventArgs z)
+        private void OnBeforeCloseNoOp(object sender, CancelEventArgs e)
         {
         }
 
-        private void ExitApplication(object g, MouseEventArgs z)
+        private void ExitApplication(object sender, MouseEventArgs e)
         {
             try
             {
@@ -130,7 +130,7 @@ namespace App
             }
         }
 
-        private void OpenHelpLink(object g, EventArgs z)
+        private void OpenHelpLink(object sender, EventArgs e)
         {
             try
             {
@@ -142,7 +142,7 @@ namespace App
             }
         }
 
-        private void OpenSupportLink(object g, EventArgs z)
+        private void OpenSupportLink(object sender, EventArgs e)
         {
             try
             {
@@ -154,11 +154,11 @@ namespace App
             }
         }
 
-        private void OnSettingChangedNoOp(object g, PropertyChangedEventArgs z)
+        private void OnSettingChangedNoOp(object sender, PropertyChangedEventArgs e)
         {
         }
 
-        private void BuildGalleryDropMenu(object g, GalleryDropMenuEventArgs z)
+        private void BuildGalleryDropMenu(object sender, GalleryDropMenuEventArgs e)
         {
             try
             {
@@ -180,11 +180,11 @@ namespace App
                 indeterminateItem.CheckState = CheckState.Indeterminate;
                 kryptonContextMenuItems2.Items.Add(secondItem);
                 kryptonContextMenuItems2.Items.Add(indeterminateItem);
-                z.KryptonContextMenu.Items.Insert(0, new KryptonContextMenuSeparator());
-                z.KryptonContextMenu.Items.Insert(0, kryptonContextMenuItems);
-                z.KryptonContextMenu.Items.Insert(0, kryptonContextMenuHeading);
-                z.KryptonContextMenu.Items.Add(new KryptonContextMenuSeparator());
-                z.KryptonContextMenu.Items.Add(kryptonContextMenuItems2);
+                e.KryptonContextMenu.Items.Insert(0, new KryptonContextMenuSeparator());
+                e.KryptonContextMenu.Items.Insert(0, kryptonContextMenuItems);
+                e.KryptonContextMenu.Items.Insert(0, kryptonContextMenuHeading);
+                e.KryptonContextMenu.Items.Add(new KryptonContextMenuSeparator());
+                e.KryptonContextMenu.Items.Add(kryptonContextMenuItems2);
             }
             catch (Exception ex)
             {
@@ -192,12 +192,12 @@ namespace App
             }
         }
 
-        private void ApplyCircleTransition(object g, EventArgs z)
+        private void ApplyCircleTransition(object sender, EventArgs e)
         {
             this.ApplyTransition(StringCodec.DecodeString(""), this.constCIRCLE);
         }
 
-        private void SelectPanoramaTransition(object g, EventArgs z)
+        private void SelectPanoramaTransition(object sender, EventArgs e)
         {
 
             bool left = this.isPro;
@@ -212,39 +212,27 @@ namespace App
             }
         }
 
-        private void OnReservedOne(object g, EventArgs z)
+        private void OnReservedOne(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedTwo(object g, EventArgs z)
+        private void OnReservedTwo(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedThree(object g, EventArgs z)
+        private void OnReservedThree(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedFour(object g, EventArgs z)
+        private void OnReservedFour(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedFive(object g, EventArgs z)
+        private void OnReservedFive(object sender, EventArgs e)
         {
         }
 
-        private void OpenTutorialLink(object g, EventArgs z)
-        {
-            try
-            {
-                Process.Start(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
-            }
-            catch (Exception)
-            {
-                Process.Start(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
-            }
-        }
-
-        private void OpenForumLink(object g, EventArgs z)
+        private void OpenTutorialLink(object sender, EventArgs e)
         {
             try
             {
@@ -256,7 +244,7 @@ namespace App
             }
         }
 
-        private void OpenDocsLink(object g, EventArgs z)
+        private void OpenForumLink(object sender, EventArgs e)
         {
             try
             {
@@ -268,7 +256,19 @@ namespace App
             }
         }
 
-        private void OpenLinkByLanguage(object g, EventArgs z)
+        private void OpenDocsLink(object sender, EventArgs e)
+        {
+            try
+            {
+                Process.Start(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
+            }
+            catch (Exception)
+            {
+                Process.Start(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
+            }
+        }
+
+        private void OpenLinkByLanguage(object sender, EventArgs e)
         {
 
             bool left = AppSettings.Default.Lang == StringCodec.DecodeString("");
@@ -296,7 +296,7 @@ namespace App
             }
         }
 
-        private void SelectRectTransition(object g, EventArgs z)
+        private void SelectRectTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -310,7 +310,7 @@ namespace App
             }
         }
 
-        private void SelectTwirlMicroTransition(object g, EventArgs z)
+        private void SelectTwirlMicroTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -324,7 +324,7 @@ namespace App
             }
         }
 
-        private void SelectTwirlOverTransition(object g, EventArgs z)
+        private void SelectTwirlOverTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -338,11 +338,11 @@ namespace App
             }
         }
 
-        private void OnReservedSix(object g, EventArgs z)
+        private void OnReservedSix(object sender, EventArgs e)
         {
         }
 
-        private void SelectBlindsTransition(object g, EventArgs z)
+        private void SelectBlindsTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -357,7 +357,7 @@ namespace App
 
         }
 
-        private void SelectPanoramaAlternate(object g, EventArgs z)
+        private void SelectPanoramaAlternate(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -371,7 +371,7 @@ namespace App
             }
         }
 
-        private void SelectSplitTransition(object g, EventArgs z)
+        private void SelectSplitTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -385,7 +385,7 @@ namespace App
             }
         }
 
-        private void SelectCloudTransition(object g, EventArgs z)
+        private void SelectCloudTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -399,11 +399,11 @@ namespace App
             }
         }
 
-        private void OnReservedSeven(object g, EventArgs z)
+        private void OnReservedSeven(object sender, EventArgs e)
         {
         }
 
-        private void SelectDissolveTransition(object g, EventArgs z)
+        private void SelectDissolveTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -417,7 +417,7 @@ namespace App
             }
         }
 
-        private void SelectWaterTransition(object g, EventArgs z)
+        private void SelectWaterTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -431,15 +431,15 @@ namespace App
             }
         }
 
-        private void OnReservedEight(object g, EventArgs z)
+        private void OnReservedEight(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedNine(object g, EventArgs z)
+        private void OnReservedNine(object sender, EventArgs e)
         {
         }
 
-        private void SelectRectTransitionAlt(object g, EventArgs z)
+        private void SelectRectTransitionAlt(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -453,24 +453,24 @@ namespace App
             }
         }
 
-        private void ApplyCircleTransitionAlt(object g, EventArgs z)
+        private void ApplyCircleTransitionAlt(object sender, EventArgs e)
         {
             this.ApplyTransition(StringCodec.DecodeString(""), this.constCIRCLE);
         }
 
-        private void OnReservedTen(object g, EventArgs z)
+        private void OnReservedTen(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedEleven(object g, EventArgs z)
+        private void OnReservedEleven(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedTwelve(object g, EventArgs z)
+        private void OnReservedTwelve(object sender, EventArgs e)
         {
         }
 
-        private void SelectWaveTransition(object g, EventArgs z)
+        private void SelectWaveTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -484,7 +484,7 @@ namespace App
             }
         }
 
-        private void SelectSplitQuadTransition(object g, EventArgs z)
+        private void SelectSplitQuadTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -498,7 +498,7 @@ namespace App
             }
         }
 
-        private void SelectSplitHorizontalTransition(object g, EventArgs z)
+        private void SelectSplitHorizontalTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -512,7 +512,7 @@ namespace App
             }
         }
 
-        private void SelectSlideDiagLRTransition(object g, EventArgs z)
+        private void SelectSlideDiagLRTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -526,7 +526,7 @@ namespace App
             }
         }
 
-        private void SelectSlideDiagRLTransition(object g, EventArgs z)
+        private void SelectSlideDiagRLTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -540,7 +540,7 @@ namespace App
             }
         }
 
-        private void SelectSlideDiagTBTransition(object g, EventArgs z)
+        private void SelectSlideDiagTBTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -554,7 +554,7 @@ namespace App
             }
         }
 
-        private void SelectSlideDiagBTTransition(object g, EventArgs z)
+        private void SelectSlideDiagBTTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -568,7 +568,7 @@ namespace App
             }
         }
 
-        private void SelectPanoramaVerticalTransition(object g, EventArgs z)
+        private void SelectPanoramaVerticalTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -582,7 +582,7 @@ namespace App
             }
         }
 
-        private void SelectPanoramaHorizontalTransition(object g, EventArgs z)
+        private void SelectPanoramaHorizontalTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -596,7 +596,7 @@ namespace App
             }
         }
 
-        private void SelectEllipseTransition(object g, EventArgs z)
+        private void SelectEllipseTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -610,11 +610,11 @@ namespace App
             }
         }
 
-        private void OnReservedThirteen(object g, EventArgs z)
+        private void OnReservedThirteen(object sender, EventArgs e)
         {
         }
 
-        private void SelectRcrTransition(object g, EventArgs z)
+        private void SelectRcrTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -628,7 +628,7 @@ namespace App
             }
         }
 
-        private void SelectTwirlInTransition(object g, EventArgs z)
+        private void SelectTwirlInTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -642,15 +642,15 @@ namespace App
             }
         }
 
-        private void OnReservedFourteen(object g, EventArgs z)
+        private void OnReservedFourteen(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedFifteen(object g, EventArgs z)
+        private void OnReservedFifteen(object sender, EventArgs e)
         {
         }
 
-        private void SelectSwirlTransition(object g, EventArgs z)
+        private void SelectSwirlTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -664,7 +664,7 @@ namespace App
             }
         }
 
-        private void SelectSwirlGridTransition(object g, EventArgs z)
+        private void SelectSwirlGridTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -678,11 +678,11 @@ namespace App
             }
         }
 
-        private void OnReservedSixteen(object g, EventArgs z)
+        private void OnReservedSixteen(object sender, EventArgs e)
         {
         }
 
-        private void SelectPixelTransition(object g, EventArgs z)
+        private void SelectPixelTransition(object sender, EventArgs e)
         {
             bool left = this.isPro;
             if (!left)
@@ -696,15 +696,15 @@ namespace App
             }
         }
 
-        private void OnReservedSeventeen(object g, EventArgs z)
+        private void OnReservedSeventeen(object sender, EventArgs e)
         {
         }
 
-        private void OnReservedEighteen(object g, EventArgs z)
+        private void OnReservedEighteen(object sender, EventArgs e)
         {
         }
 
-        private void ShowGrid(object g, EventArgs z)
+        private void ShowGrid(object sender, EventArgs e)
         {
             try
             {
