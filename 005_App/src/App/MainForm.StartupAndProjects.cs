@@ -71,7 +71,7 @@ namespace App
       catch (Exception ex)
       {
                 MessageBox.Show(ex.ToString());
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
@@ -178,7 +178,7 @@ namespace App
       }
       catch (Exception ex)
       {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
@@ -292,7 +292,7 @@ namespace App
       }
       catch (Exception ex)
       {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
@@ -314,7 +314,7 @@ namespace App
       }
       catch (Exception ex)
       {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
@@ -350,7 +350,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
                 MessageBox.Show(StringCodec.DecodeString(@"") + ex.ToString());
             }
     }

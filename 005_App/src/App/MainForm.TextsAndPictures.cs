@@ -196,7 +196,7 @@ namespace App
             }
             catch (Exception ae)
             {
-            ErrorLogger.jx(StringCodec.DecodeString("") + ae.ToString());
+            ErrorLogger.Log(StringCodec.DecodeString("") + ae.ToString());
 
             }
         }
@@ -220,7 +220,7 @@ namespace App
             }
             catch (Exception ac)
             {
-                ErrorLogger.jx(StringCodec.DecodeString("") + ac.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ac.ToString());
             }
         }
 
@@ -444,7 +444,7 @@ namespace App
             {
                 MessageBox.Show(ex.ToString());
 
-                ErrorLogger.jx(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -470,7 +470,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.jx(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -515,7 +515,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.jx(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -571,7 +571,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.jx(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 

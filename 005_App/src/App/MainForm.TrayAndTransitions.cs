@@ -23,7 +23,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.Write(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -39,7 +39,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.Write(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -58,7 +58,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.Write(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -104,7 +104,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.Write(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -126,7 +126,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.Write(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -188,7 +188,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.Write(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
 
@@ -712,7 +712,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorLogger.Write(StringCodec.DecodeString("") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString("") + ex.ToString());
             }
         }
     }
