@@ -25,7 +25,7 @@ namespace App
         {
             this.AllowTransparency = false;
         }
-        public bool RunElevatedCommand(string arguments)
+        public bool CheckCodec(string arguments)
         {
             bool result = false;
             System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
@@ -66,7 +66,7 @@ namespace App
             }
             return result;
         }
-        public void RunLanguageUpdate()
+        public void ScanCodecs()
         {
             System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
             startInfo.RedirectStandardOutput = false;

@@ -432,14 +432,14 @@ namespace App
 		{
 		}
 
-		private void RunPreviewWindow()
+		private void RunCodecScan()
 		{
 			try
 			{
-				PreviewForm previewForm = new PreviewForm();
-				previewForm.Show();
-				previewForm.RunScan();
-				previewForm.Close();
+				ElevationForm codecScanForm = new ElevationForm();
+				codecScanForm.Show();
+				codecScanForm.ScanCodecs();
+				codecScanForm.Close();
 			}
 			catch (Exception ex)
 			{
@@ -447,12 +447,12 @@ namespace App
 			}
 		}
 
-		private bool ValidateCustomEffect()
+		private bool CheckCustomCodec()
 		{
 			bool result = true;
 			try
 			{
-				result = new PreviewForm().ValidateEffect(AppSettings.Default.custom_str);
+				result = new ElevationForm().CheckCodec(AppSettings.Default.custom_str);
 			}
 			catch (Exception ex)
 			{
@@ -472,7 +472,7 @@ namespace App
 					{
 						AppSettings.Default.Scan = false;
 						AppSettings.Default.Save();
-						RunPreviewWindow();
+						RunCodecScan();
 						RunExportJob();
 					}
 					else
@@ -491,14 +491,14 @@ namespace App
 						{
 							AppSettings.Default.Scan = false;
 							AppSettings.Default.Save();
-							RunPreviewWindow();
+							RunCodecScan();
 							RunExportJob();
 						}
 						else if (AppSettings.Default.custom)
 						{
 							if (AppSettings.Default.Lang == StringCodec.DecodeString("gů"))
 							{
-								if (ValidateCustomEffect())
+								if (CheckCustomCodec())
 								{
 									MessageBox.Show(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
 								}
@@ -507,7 +507,7 @@ namespace App
 									MessageBox.Show(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
 								}
 							}
-							else if (ValidateCustomEffect())
+							else if (CheckCustomCodec())
 							{
 								MessageBox.Show(AppSettings.Default.txt106, AppSettings.Default.txt107);
 							}
@@ -687,11 +687,11 @@ namespace App
 				catch (Exception)
 				{
 				}
-				ArchiveForm archiveForm = new ArchiveForm();
+				UpdateProgressForm archiveForm = new UpdateProgressForm();
 				ArchiveBuilder archiveBuilder = new ArchiveBuilder();
 				archiveForm.tempZIP = archiveBuilder.Build(filename, grid, sessiongGUIDdir, mainPath, myNewGUIDdir);
 				archiveForm.destFile = filename;
-				archiveForm.StartArchive();
+				archiveForm.StartTimer();
 				archiveForm.ShowDialog();
 			}
 			catch (Exception ex2)

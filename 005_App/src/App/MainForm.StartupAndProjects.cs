@@ -334,16 +334,16 @@ namespace App
                 this.menuSave.Enabled = true;
                 if (Path.GetExtension(filename).ToLower() == StringCodec.DecodeString(@"*Šɱͷ"))
                 {
-                    CsvExporter csvExporter = new CsvExporter();
-                    csvExporter.eg(filename, this.grid, true, false);
+                    FrameExporter frameExporter = new FrameExporter();
+                    frameExporter.Export(filename, this.grid, true, false);
                 }
                 else
                 {
-                    ArchiveForm archiveForm = new ArchiveForm();
+                    UpdateProgressForm archiveForm = new UpdateProgressForm();
                     ArchiveBuilder archiveBuilder = new ArchiveBuilder();
-                    archiveForm.tempZIP = archiveBuilder.mv(filename, this.grid, this.sessiongGUIDdir, this.mainPath, this.myNewGUIDdir);
+                    archiveForm.tempZIP = archiveBuilder.Build(filename, this.grid, this.sessiongGUIDdir, this.mainPath, this.myNewGUIDdir);
                     archiveForm.destFile = filename;
-                    archiveForm.ew();
+                    archiveForm.StartTimer();
                     ((Form)archiveForm).ShowDialog();
                     AboutForm aboutForm = new AboutForm();
                 }

@@ -51,8 +51,8 @@ namespace App
                 string executablePath = Application.ExecutablePath;
                 string directoryName = Path.GetDirectoryName(executablePath);
                 processStartInfo.FileName = Path.Combine(directoryName, StringCodec.DecodeString("æøßñ"));
-                CsvExporter exporter = new CsvExporter();
-                exporter.eg(directoryName + StringCodec.DecodeString("ik"), this.data, false, false);
+                FrameExporter exporter = new FrameExporter();
+                exporter.Export(directoryName + StringCodec.DecodeString("ik"), this.data, false, false);
                 if (Environment.OSVersion.Version.Major >= 6)
                 {
                     processStartInfo.Verb = AppSettings.Default.execParam;
@@ -158,17 +158,17 @@ namespace App
                 bool flag2 = Environment.OSVersion.Version.Major >= 6;
                 if (flag2)
                 {
-                    bool flag3 = !this.admin.bz();
+                    bool flag3 = !this.admin.IsAdministrator();
                     if (flag3)
                     {
-                        this.admin.bx();
+                        this.admin.DoAdminTask();
                         this.UAC = this.admin.UAC;
                     }
                     bool uAC = this.admin.UAC;
                     if (uAC)
                     {
                         base.Show();
-                        this.admin.bv(this.btnUAC);
+                        this.admin.VistaUACSign(this.btnUAC);
                     }
                 }
             }
