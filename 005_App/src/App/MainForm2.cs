@@ -61,13 +61,12 @@ namespace App
                 {
                     processStartInfo.Verb = StringCodec.DecodeString("Kœɇ\u034F");
                 }
-                bool flag = false;
-                bool flag2 = this.checkthis.ToUpper() == StringCodec.DecodeString("*ŌɅ͗");
-                if (flag2)
+                bool theora = false;
+                if (this.checkthis.ToUpper() == StringCodec.DecodeString("*ŌɅ͗"))
                 {
                     this.checkthis = StringCodec.DecodeString("*œɌ͆");
                     AppSettings.Default.theoraOutputPath = directoryName + StringCodec.DecodeString("\\f");
-                    flag = true;
+                    theora = true;
                 }
                 ArgumentBuilder builder = new ArgumentBuilder();
                 processStartInfo.Arguments = string.Concat(new object[]
@@ -85,7 +84,7 @@ namespace App
                     this.checkthis,
                     builder.cl()
                 });
-                if (flag)
+                if (theora)
                 {
                     processStartInfo.Arguments += StringCodec.DecodeString("\u0008028F");
                 }
@@ -95,17 +94,13 @@ namespace App
                 }
                 if (this.checkthis.ToUpper() == StringCodec.DecodeString("*ńɋ͇"))
                 {
-                    ProcessStartInfo processStartInfo2 = processStartInfo;
-                    processStartInfo2.Arguments = processStartInfo2.Arguments + StringCodec.DecodeString("ii") + AppSettings.Default.gifdelay.ToString();
-                    ProcessStartInfo processStartInfo3 = processStartInfo;
-                    processStartInfo3.Arguments = processStartInfo3.Arguments + StringCodec.DecodeString("ii") + AppSettings.Default.gifrepeat.ToString();
-                    ProcessStartInfo processStartInfo4 = processStartInfo;
-                    processStartInfo4.Arguments = processStartInfo4.Arguments + StringCodec.DecodeString("ii") + AppSettings.Default.gifquality.ToString();
+                    processStartInfo.Arguments = processStartInfo.Arguments + StringCodec.DecodeString("ii") + AppSettings.Default.gifdelay.ToString();
+                    processStartInfo.Arguments = processStartInfo.Arguments + StringCodec.DecodeString("ii") + AppSettings.Default.gifrepeat.ToString();
+                    processStartInfo.Arguments = processStartInfo.Arguments + StringCodec.DecodeString("ii") + AppSettings.Default.gifquality.ToString();
                 }
-                ProcessStartInfo processStartInfo5 = processStartInfo;
-                processStartInfo5.Arguments = string.Concat(new object[]
+                processStartInfo.Arguments = string.Concat(new object[]
                 {
-                    processStartInfo5.Arguments,
+                    processStartInfo.Arguments,
                     StringCodec.DecodeString("$ĬɊ̻"),
                     AppSettings.Default.defHeight,
                     StringCodec.DecodeString("$Ĭɕ̻"),
@@ -152,20 +147,16 @@ namespace App
 
         public void ElevateIfNeeded()
         {
-            bool flag = AppSettings.Default.execParam.ToUpper() == StringCodec.DecodeString("Wőɍ̓ђ");
-            if (flag)
+            if (AppSettings.Default.execParam.ToUpper() == StringCodec.DecodeString("Wőɍ̓ђ"))
             {
-                bool flag2 = Environment.OSVersion.Version.Major >= 6;
-                if (flag2)
+                if (Environment.OSVersion.Version.Major >= 6)
                 {
-                    bool flag3 = !this.admin.IsAdministrator();
-                    if (flag3)
+                    if (!this.admin.IsAdministrator())
                     {
                         this.admin.DoAdminTask();
                         this.UAC = this.admin.UAC;
                     }
-                    bool uAC = this.admin.UAC;
-                    if (uAC)
+                    if (this.admin.UAC)
                     {
                         base.Show();
                         this.admin.VistaUACSign(this.btnUAC);
@@ -179,10 +170,9 @@ namespace App
             base.Close();
         }
 
-        private void HELP_Load(object sender, EventArgs e)
+        private void MainForm2_Load(object sender, EventArgs e)
         {
-            bool flag = AppSettings.Default.Lang == StringCodec.DecodeString("gů");
-            if (flag)
+            if (AppSettings.Default.Lang == StringCodec.DecodeString("gů"))
             {
                 this.lblInfo.Text = StringCodec.DecodeString("\nĵȹͻЊ\u0530ػܣࠣध\u0A31ୡళധู\u0F6Fသᄿሣ፫ᐧᔦᘬᜲᠪ᥏ᩦᬠᰰᴤḡὋ⁛⅋≕⍟\u245F╖☖❒⡎⥐⨖⬓ⱀⵔ⹁⽚ぇㅟ㉉㍘㐠㕈㙌㝊㡏㥋㩗㭗㱐㵀㹔㽰䁬䄽䉬䍩䑳䕯䙱䝻䡿䥲䩱䭠䰼䴛乹佡倮兢剾卯呯啻嘨坳塩夥婶孶屬崯");
             }
@@ -194,7 +184,7 @@ namespace App
             }
         }
 
-        private void faq_Click(object sender, EventArgs e)
+        private void btnUAC_Click(object sender, EventArgs e)
         {
             this.admin.blackbox = true;
             this.StartConversion();
@@ -224,7 +214,7 @@ namespace App
             this.btnUAC.TabIndex = 0;
             this.btnUAC.Text = StringCodec.DecodeString("©¤©ͨà");
             this.btnUAC.UseVisualStyleBackColor = true;
-            this.btnUAC.Click += this.faq_Click;
+            this.btnUAC.Click += this.btnUAC_Click;
             this.lblInfo.Location = new Point(17, 6);
             this.lblInfo.Name = StringCodec.DecodeString("CGAÕIEKA");
             this.lblInfo.PaletteMode = PaletteMode.Office2010Silver;
@@ -248,7 +238,7 @@ namespace App
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = StringCodec.DecodeString("ÿĹŚŨÜŎµŨŃ");
-            base.Load += this.HELP_Load;
+            base.Load += this.MainForm2_Load;
             base.ResumeLayout(false);
             base.PerformLayout();
         }
