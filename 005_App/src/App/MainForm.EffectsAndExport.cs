@@ -528,7 +528,7 @@ namespace App
 								try
 								{
 									MainForm2 converter = new MainForm2();
-									string destinationFile = TextOP.GetFolder(AppSettings.Default.defOutPath) + StringCodec.DecodeString("]");
+									string destinationFile = TextOP.GetTextBeforeLastBracket(AppSettings.Default.defOutPath) + StringCodec.DecodeString("]");
 									if (!Directory.Exists(destinationFile) & destinationFile.Length < 3)
 									{
 										AppSettings.Default.defOutPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + StringCodec.DecodeString("]") + AppSettings.Default.defOutPath;

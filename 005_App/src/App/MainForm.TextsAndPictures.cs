@@ -252,18 +252,18 @@ namespace App
                 //add to the end of the reference list 
                 if (atIndex == -1)
                 {
-                    for (int labc0 = 0; labc0 < pictureFileNames.Length; ++labc0)
+                    for (int i = 0; i < pictureFileNames.Length; ++i)
                     {
                         grid.Rows.Add(1);
 
                         //0 column - show picture name on screen
-                        grid[0, grid.Rows.Count - 1].Value = TextOP.abc(pictureFileNames[labc0]);
+                        grid[0, grid.Rows.Count - 1].Value = TextOP.GetSafeFileBaseName(pictureFileNames[i]);
 
-                        fn = TextOP.abb(pictureFileNames[labc0]);
+                        fn = TextOP.BuildUniqueFileName(pictureFileNames[i]);
 
                         try
                         {
-                            System.IO.File.Copy(pictureFileNames[labc0], myNewGUIDdir + StringCodec.DecodeString("]") + fn);
+                            System.IO.File.Copy(pictureFileNames[i], myNewGUIDdir + StringCodec.DecodeString("]") + fn);
                             //1 col - path of the copy of the original picture  
                             grid[1, grid.Rows.Count - 1].Value = myNewGUIDdir + StringCodec.DecodeString("]") + fn;
                             //4 - only the file name (no path) of the copy we made
@@ -271,11 +271,11 @@ namespace App
                         }
                         catch (Exception)
                         {
-                            if ((pictureFileNames[labc0].Substring(0, 1) == StringCodec.DecodeString("\u007F")))//video file - original is our copy 
+                            if ((pictureFileNames[i].Substring(0, 1) == StringCodec.DecodeString("\u007F")))//video file - original is our copy 
                             {
-                                grid[1, grid.Rows.Count - 1].Value = pictureFileNames[labc0];
+                                grid[1, grid.Rows.Count - 1].Value = pictureFileNames[i];
                                 //0 col
-                                grid[0, grid.Rows.Count - 1].Value = GetTransitionEffect(pictureFileNames[labc0]);
+                                grid[0, grid.Rows.Count - 1].Value = GetTransitionEffect(pictureFileNames[i]);
                             }
                         }
 
@@ -285,7 +285,7 @@ namespace App
                         }
                         else
                         {
-                            grid[2, grid.Rows.Count - 1].Value = framecnts[labc0];
+                            grid[2, grid.Rows.Count - 1].Value = framecnts[i];
                         }
 
                         try
@@ -335,20 +335,20 @@ namespace App
                     //When we are here, we have to INSERT the selected files (pictureFileNames elements)at and after the selected row 
                     string fileNameLenStr = StringCodec.DecodeString("");
 
-                    for (int labc0 = pictureFileNames.Length - 1; labc0 > -1; --labc0)
+                    for (int i = pictureFileNames.Length - 1; i > -1; --i)
                     {
                         //Reverse loop here is because I add the new items with a hardcoded Index here. 
                         //I mean if I would not do that, the last row user selected would be the last - after the insert
                         grid.Rows.Insert(atIndex + 1,new object[] { });
 
                         //0 column - show picture name on screen
-                        grid[0, atIndex+1].Value = TextOP.abc(pictureFileNames[labc0]);
+                        grid[0, atIndex+1].Value = TextOP.GetSafeFileBaseName(pictureFileNames[i]);
 
-                        fn = TextOP.abb(pictureFileNames[labc0]);
+                        fn = TextOP.BuildUniqueFileName(pictureFileNames[i]);
 
                         try
                         {
-                            System.IO.File.Copy(pictureFileNames[labc0], myNewGUIDdir + StringCodec.DecodeString("]") + fn);
+                            System.IO.File.Copy(pictureFileNames[i], myNewGUIDdir + StringCodec.DecodeString("]") + fn);
                             //1 col - path of the copy of the original picture  
                             grid[1, atIndex + 1].Value = myNewGUIDdir + StringCodec.DecodeString("]") + fn;
                             //4 - only the file name (no path) of the copy we made
@@ -356,11 +356,11 @@ namespace App
                         }
                         catch (Exception)
                         {
-                            if ((pictureFileNames[labc0].Substring(0, 1) == StringCodec.DecodeString("\u007F")))//video file - original is our copy 
+                            if ((pictureFileNames[i].Substring(0, 1) == StringCodec.DecodeString("\u007F")))//video file - original is our copy 
                             { 
-                            grid[1, atIndex + 1].Value = pictureFileNames[labc0];
+                            grid[1, atIndex + 1].Value = pictureFileNames[i];
                             //0 col
-                            grid[0, atIndex + 1].Value = GetTransitionEffect(pictureFileNames[labc0]);
+                            grid[0, atIndex + 1].Value = GetTransitionEffect(pictureFileNames[i]);
                             }
                         }
 
@@ -370,21 +370,21 @@ namespace App
                         }
                         else
                         {
-                            grid[2, atIndex + 1].Value = framecnts[labc0];
+                            grid[2, atIndex + 1].Value = framecnts[i];
                         }
 
                         try
                         {
                             try
                             {
-                                string picpu = grid[1, atIndex + 1].Value.ToString();
+                                string picturePath = grid[1, atIndex + 1].Value.ToString();
 
-                                if(picpu==null)
+                                if(picturePath==null)
                                 {
-                                    picpu = StringCodec.DecodeString("");
+                                    picturePath = StringCodec.DecodeString("");
                                 }
 
-                                fileNameLenStr = picpu;
+                                fileNameLenStr = picturePath;
                                 if (fileNameLenStr.Length > 1)
                                 {
                                     if (grid[1, atIndex + 1].Value.ToString().Substring(0, 1) == StringCodec.DecodeString("\u007F"))
@@ -393,7 +393,7 @@ namespace App
                                     }
                                     else
                                     {
-                                        btnExtra.Image = Image.FromStream(new MemoryStream((File.ReadAllBytes(pictureFileNames[labc0]))));
+                                        btnExtra.Image = Image.FromStream(new MemoryStream((File.ReadAllBytes(pictureFileNames[i]))));
                                     }
                                 }
                             }
@@ -458,15 +458,15 @@ namespace App
         {
             try
             {
-                AppSettings.Default.defAddPicPath = TextOP.aau(diaAdd.FileName);
+                AppSettings.Default.defAddPicPath = TextOP.GetTextBeforeLastBracket(diaAdd.FileName);
                 AppSettings.Default.Save();
 
-                string[] as1 = new string[1];
-                as1[0] = StringCodec.DecodeString("");
+                string[] frameCounts = new string[1];
+                frameCounts[0] = StringCodec.DecodeString("");
 
                 //call the file add subroutine
                 //files, frames, insert index 
-                AddFilesToGrid(diaAdd.FileNames, as1, -1);
+                AddFilesToGrid(diaAdd.FileNames, frameCounts, -1);
             }
             catch (Exception ex)
             {
@@ -483,12 +483,12 @@ namespace App
         {
             try
             {
-                FrameCountForm f1c2 = new FrameCountForm();
-                f1c2.isFull = true;
+                FrameCountForm frameCountForm = new FrameCountForm();
+                frameCountForm.isFull = true;
                 
-                f1c2.SetFrameNumberText(defFNoText);
-                f1c2.ShowDialog();
-                f1c2.Dispose();
+                frameCountForm.SetFrameNumberText(defFNoText);
+                frameCountForm.ShowDialog();
+                frameCountForm.Dispose();
                 defFNoText = AppSettings.Default.framecnt;
                 if (AppSettings.Default.doNothing)
                 {
@@ -498,18 +498,18 @@ namespace App
                 {
                     //Change frames for ALL files 
 
-                    for (int labc0 = 0; labc0 < grid.Rows.Count; ++labc0)
+                    for (int i = 0; i < grid.Rows.Count; ++i)
                     {
-                        grid[2, labc0].Value = defFNoText;
+                        grid[2, i].Value = defFNoText;
                     }
                 }
                 else
                 {
                     //Change frames for selected files 
 
-                    for (int labc0 = 0; labc0 < grid.SelectedRows.Count; ++labc0)
+                    for (int i = 0; i < grid.SelectedRows.Count; ++i)
                     {
-                        grid[2, grid.SelectedRows[labc0].Index].Value = defFNoText;
+                        grid[2, grid.SelectedRows[i].Index].Value = defFNoText;
                     }
                 }
             }
