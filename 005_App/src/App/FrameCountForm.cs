@@ -17,9 +17,9 @@ namespace App
             return this.txtFNo.Text;
         }
 
-        public void SetFrameNumberText(string g)
+        public void SetFrameNumberText(string text)
         {
-            this.txtFNo.Text = g;
+            this.txtFNo.Text = text;
         }
 
         public FrameCountForm()

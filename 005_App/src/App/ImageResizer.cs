@@ -19,7 +19,7 @@ namespace App
 
 
         int mode;
-        private static void mz(int breite, int hoehe, int zw, int zh)
+        private static void CalculateFitSize(int breite, int hoehe, int zw, int zh)
         {
             Int32 breiteNeu = breite;
             Int32 hoeheNeu = hoehe;
