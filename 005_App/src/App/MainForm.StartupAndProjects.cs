@@ -12,33 +12,33 @@ namespace App
 {
   public partial class MainForm : KryptonForm
   {
-    private void CutSelectedToClipboard(bool gcut)
+    private void CutSelectedToClipboard(bool cut)
     {
       try
       {
                 this.Cursor = Cursors.WaitCursor;
-                string str1 = StringCodec.DecodeString(@"CŭɯͧѲ");
-                string str2 = StringCodec.DecodeString(@"");
+                string clipboardText = StringCodec.DecodeString(@"CŭɯͧѲ");
+                string copyName = StringCodec.DecodeString(@"");
                 int num = 0;
-                if (gcut)
+                if (cut)
                     Clipboard.Clear();
                 int count = this.grid.SelectedRows.Count;
                 string[] strArray = new string[count];
-                string str3;
+                string cutFolder;
                 Guid guid = Guid.NewGuid();
-                str3 = guid.ToString() + StringCodec.DecodeString(@"*Šɷ͵");
-                str3 = Path.Combine(this.sessiongGUIDdir, str3);
+                cutFolder = guid.ToString() + StringCodec.DecodeString(@"*Šɷ͵");
+                cutFolder = Path.Combine(this.sessiongGUIDdir, cutFolder);
                 for (int index = count - 1; index >= 0; --index)
                 {
-                    str2 = this.grid[4, this.grid.SelectedRows[0].Index].Value + "";
-                    if (!gcut)
+                    copyName = this.grid[4, this.grid.SelectedRows[0].Index].Value + "";
+                    if (!cut)
                     {
-                        if (str2.Length > 1)
+                        if (copyName.Length > 1)
                         {
                             try
                             {
                                 strArray[index] = StringCodec.DecodeString(@":") + this.myNewGUIDdir + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
-                                File.Delete(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + str2);
+                                File.Delete(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + copyName);
                             }
                             catch (Exception ex)
                             {
@@ -49,12 +49,12 @@ namespace App
                     }
                     else
                     {
-                        if (str2.Length > 1)
+                        if (copyName.Length > 1)
                         {
-                            if (!Directory.Exists(str3))
-                                Directory.CreateDirectory(str3);
-                            File.Move(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + str2, str3 + StringCodec.DecodeString(@"]") + str2);
-                            strArray[index] = StringCodec.DecodeString(@":") + str3 + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
+                            if (!Directory.Exists(cutFolder))
+                                Directory.CreateDirectory(cutFolder);
+                            File.Move(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + copyName, cutFolder + StringCodec.DecodeString(@"]") + copyName);
+                            strArray[index] = StringCodec.DecodeString(@":") + cutFolder + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
                         }
                         else
                             strArray[index] = StringCodec.DecodeString(@":") + this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
@@ -63,9 +63,9 @@ namespace App
                 }
                 this.ShowPreviewImage(0);
                 for (; num < strArray.Length; ++num)
-                    str1 += strArray[num];
-                if (gcut)
-                    Clipboard.SetText(str1);
+                    clipboardText += strArray[num];
+                if (cut)
+                    Clipboard.SetText(clipboardText);
                 this.Cursor = Cursors.Default;
       }
       catch (Exception ex)
@@ -184,7 +184,7 @@ namespace App
 
     private void ShowPreviewImage(int index)
     {
-      bool flag = false;
+      bool onlyRow = false;
       try
       {
         if (0 < this.grid.SelectedRows.Count)
@@ -193,7 +193,7 @@ namespace App
           {
             object obj = this.grid[3, this.grid.SelectedRows[0].Index].Value;
             if (this.grid.SelectedRows[0].Index <= 1 && this.grid.RowCount <= 1)
-              flag = true;
+              onlyRow = true;
             if (this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString().Length > 1)
             {
               if (this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString().Substring(0, 1) == StringCodec.DecodeString("\u007F"))
@@ -274,7 +274,7 @@ namespace App
                 else
                   path = this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString();
                 this.btnExtra.Image = Image.FromStream((Stream) new MemoryStream(File.ReadAllBytes(path)));
-                if (flag && this.btnExtra.Image.Width <= 512 & this.btnExtra.Image.Height <= 512)
+                if (onlyRow && this.btnExtra.Image.Width <= 512 & this.btnExtra.Image.Height <= 512)
                 {
                   AppSettings.Default.defWidth = this.btnExtra.Image.Width;
                   AppSettings.Default.defHeight = this.btnExtra.Image.Height;
@@ -362,7 +362,7 @@ namespace App
 
     private void LoadFileIntoGrid(string my_file)
     {
-      bool flag = false;
+      bool fromArchive = false;
       StreamReader reader = null;
             this.Cursor = Cursors.WaitCursor;
       try
@@ -393,7 +393,7 @@ namespace App
               ((IDisposable) zipFile).Dispose();
           }
           this.filename = this.myNewGUIDdir + StringCodec.DecodeString("/VIDEO.MAKER.txt");
-          flag = true;
+          fromArchive = true;
         }
         AppSettings.Default.defCSVPath = this.TextOP.GetTextBeforeLastBracket(my_file);
         AppSettings.Default.Save();
@@ -428,19 +428,19 @@ namespace App
             if (strArray[0].Substring(0, 1) == StringCodec.DecodeString("\u007F"))
             {
               this.grid[0, this.grid.Rows.Count - 1].Value = (object) this.GetTransitionEffect(strArray[0]);
-              if (flag)
+              if (fromArchive)
                 this.grid[1, this.grid.Rows.Count - 1].Value = (object) strArray[0];
             }
             else
             {
               this.grid[0, this.grid.Rows.Count - 1].Value = (object) this.TextOP.GetSafeFileBaseName(strArray[0]);
-              if (flag)
+              if (fromArchive)
               {
                 this.grid[1, this.grid.Rows.Count - 1].Value = (object) (this.myNewGUIDdir + StringCodec.DecodeString("]") + strArray[0]);
                 this.grid[4, this.grid.Rows.Count - 1].Value = (object) this.TextOP.GetTextAfterLastBracket(strArray[0]);
               }
             }
-            if (!flag)
+            if (!fromArchive)
               this.grid[1, this.grid.Rows.Count - 1].Value = (object) strArray[0];
             if (strArray.Length < 2)
               this.grid[2, this.grid.Rows.Count - 1].Value = (object) StringCodec.DecodeString("0ı");
@@ -470,7 +470,7 @@ namespace App
         reader.Close();
 
         this.menuSave.Enabled = true;
-        if (flag)
+        if (fromArchive)
           this.filename = this.TextOP.GetTextAfterLastBracket(my_file);
         this.Text = StringCodec.DecodeString("VIDEOMAKER - NO TITLE - ") + this.filename;
         this.ShowPreviewImage(0);
