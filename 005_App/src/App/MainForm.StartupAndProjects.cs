@@ -78,7 +78,7 @@ namespace App
     private void ShowHelpForm()
     {
       HelpForm helpForm = new HelpForm();
-      ((Form) helpForm).ShowDialog();
+      helpForm.ShowDialog();
     }
 
     private void OnExitClick(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace App
       }
       if (!kill)
         return;
-      ((Form) this).Close();
+      this.Close();
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -198,9 +198,8 @@ namespace App
             {
               if (this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString().Substring(0, 1) == StringCodec.DecodeString("\u007F"))
               {
-                string str = this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString();
-                string key = str;
-                if (str != null)
+                string key = this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString();
+                if (key != null)
                 {
                   Dictionary<string, int> dictionary = LookupTables.KeyIndex;
                   if (dictionary == null)
@@ -226,45 +225,45 @@ namespace App
                     switch (num)
                     {
                       case 0:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade;
+                        this.btnExtra.Image = ImageResources._fade;
                         break;
                       case 1:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushBT;
+                        this.btnExtra.Image = ImageResources._pushBT;
                         break;
                       case 2:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushTB;
+                        this.btnExtra.Image = ImageResources._pushTB;
                         break;
                       case 3:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushLR;
+                        this.btnExtra.Image = ImageResources._pushLR;
                         break;
                       case 4:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushRL;
+                        this.btnExtra.Image = ImageResources._pushRL;
                         break;
                       case 5:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideBL;
+                        this.btnExtra.Image = ImageResources._slideBL;
                         break;
                       case 6:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideBR;
+                        this.btnExtra.Image = ImageResources._slideBR;
                         break;
                       case 7:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideTL;
+                        this.btnExtra.Image = ImageResources._slideTL;
                         break;
                       case 8:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideTR;
+                        this.btnExtra.Image = ImageResources._slideTR;
                         break;
                       case 9:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources.shapes_circle1;
+                        this.btnExtra.Image = ImageResources.shapes_circle1;
                         break;
                       default:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade_pro;
+                        this.btnExtra.Image = ImageResources._fade_pro;
                         break;
                     }
                   }
                   else
-                    this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade_pro;
+                    this.btnExtra.Image = ImageResources._fade_pro;
                 }
                 else
-                  this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade_pro;
+                  this.btnExtra.Image = ImageResources._fade_pro;
               }
               else
               {
@@ -273,7 +272,7 @@ namespace App
                   path = this.myNewGUIDdir + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString();
                 else
                   path = this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString();
-                this.btnExtra.Image = Image.FromStream((Stream) new MemoryStream(File.ReadAllBytes(path)));
+                this.btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 if (onlyRow && this.btnExtra.Image.Width <= 512 & this.btnExtra.Image.Height <= 512)
                 {
                   AppSettings.Default.defWidth = this.btnExtra.Image.Width;
@@ -284,11 +283,11 @@ namespace App
           }
           catch (Exception)
           {
-            this.btnExtra.Image = (Image) null;
+            this.btnExtra.Image = null;
           }
         }
         else
-          this.btnExtra.Image = (Image) null;
+          this.btnExtra.Image = null;
       }
       catch (Exception ex)
       {
@@ -344,7 +343,7 @@ namespace App
                     archiveForm.tempZIP = archiveBuilder.Build(filename, this.grid, this.sessiongGUIDdir, this.mainPath, this.myNewGUIDdir);
                     archiveForm.destFile = filename;
                     archiveForm.StartTimer();
-                    ((Form)archiveForm).ShowDialog();
+                    archiveForm.ShowDialog();
                     AboutForm aboutForm = new AboutForm();
                 }
             }
@@ -390,7 +389,7 @@ namespace App
           finally
           {
             if (zipFile != null)
-              ((IDisposable) zipFile).Dispose();
+              zipFile.Dispose();
           }
           this.filename = this.myNewGUIDdir + StringCodec.DecodeString("/VIDEO.MAKER.txt");
           fromArchive = true;
@@ -427,42 +426,42 @@ namespace App
             this.grid.Rows.Add(1);
             if (strArray[0].Substring(0, 1) == StringCodec.DecodeString("\u007F"))
             {
-              this.grid[0, this.grid.Rows.Count - 1].Value = (object) this.GetTransitionEffect(strArray[0]);
+              this.grid[0, this.grid.Rows.Count - 1].Value = this.GetTransitionEffect(strArray[0]);
               if (fromArchive)
-                this.grid[1, this.grid.Rows.Count - 1].Value = (object) strArray[0];
+                this.grid[1, this.grid.Rows.Count - 1].Value = strArray[0];
             }
             else
             {
-              this.grid[0, this.grid.Rows.Count - 1].Value = (object) this.TextOP.GetSafeFileBaseName(strArray[0]);
+              this.grid[0, this.grid.Rows.Count - 1].Value = this.TextOP.GetSafeFileBaseName(strArray[0]);
               if (fromArchive)
               {
-                this.grid[1, this.grid.Rows.Count - 1].Value = (object) (this.myNewGUIDdir + StringCodec.DecodeString("]") + strArray[0]);
-                this.grid[4, this.grid.Rows.Count - 1].Value = (object) this.TextOP.GetTextAfterLastBracket(strArray[0]);
+                this.grid[1, this.grid.Rows.Count - 1].Value = this.myNewGUIDdir + StringCodec.DecodeString("]") + strArray[0];
+                this.grid[4, this.grid.Rows.Count - 1].Value = this.TextOP.GetTextAfterLastBracket(strArray[0]);
               }
             }
             if (!fromArchive)
-              this.grid[1, this.grid.Rows.Count - 1].Value = (object) strArray[0];
+              this.grid[1, this.grid.Rows.Count - 1].Value = strArray[0];
             if (strArray.Length < 2)
-              this.grid[2, this.grid.Rows.Count - 1].Value = (object) StringCodec.DecodeString("0ı");
+              this.grid[2, this.grid.Rows.Count - 1].Value = StringCodec.DecodeString("0ı");
             else
             {
-              this.grid[2, this.grid.Rows.Count - 1].Value = (object) strArray[1];
+              this.grid[2, this.grid.Rows.Count - 1].Value = strArray[1];
               if (strArray.Length < 3)
-                this.grid[3, this.grid.Rows.Count - 1].Value = (object) StringCodec.DecodeString(@"");
+                this.grid[3, this.grid.Rows.Count - 1].Value = StringCodec.DecodeString(@"");
               else
-                this.grid[3, this.grid.Rows.Count - 1].Value = (object) strArray[2].ToString();
+                this.grid[3, this.grid.Rows.Count - 1].Value = strArray[2];
             }
             try
             {
               if (this.grid[1, this.grid.Rows.Count - 1].Value.ToString().Substring(0, 1) != StringCodec.DecodeString("\u007F"))
-                this.btnExtra.Image = Image.FromStream((Stream) new MemoryStream(File.ReadAllBytes(this.grid[1, this.grid.Rows.Count - 1].Value.ToString())));
+                this.btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(this.grid[1, this.grid.Rows.Count - 1].Value.ToString())));
             }
             catch (ArgumentException ex)
             {
               if (AppSettings.Default.Lang == StringCodec.DecodeString(@"gů"))
-                this.grid[0, this.grid.Rows.Count - 1].Value = (object) (StringCodec.DecodeString(@"(INVALID IMAGE) ") + this.grid[0, this.grid.Rows.Count - 1].Value);
+                this.grid[0, this.grid.Rows.Count - 1].Value = StringCodec.DecodeString(@"(INVALID IMAGE) ") + this.grid[0, this.grid.Rows.Count - 1].Value;
               else
-                this.grid[0, this.grid.Rows.Count - 1].Value = (object) (AppSettings.Default.txt99 + this.grid[0, this.grid.Rows.Count - 1].Value);
+                this.grid[0, this.grid.Rows.Count - 1].Value = AppSettings.Default.txt99 + this.grid[0, this.grid.Rows.Count - 1].Value;
             }
           }
           input = reader.ReadLine();
