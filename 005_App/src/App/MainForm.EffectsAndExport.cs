@@ -477,7 +477,7 @@ namespace App
 					}
 					else
 					{
-						bool flag = false;
+						bool startRequested = false;
 						ConverterForm converterForm = new ConverterForm();
 						converterForm.LoadCodecList();
 						converterForm.SetOutputPath(AppSettings.Default.defOutPath);
@@ -521,8 +521,8 @@ namespace App
 						}
 						else
 						{
-							flag = converterForm.IsStartRequested();
-							if (flag)
+							startRequested = converterForm.IsStartRequested();
+							if (startRequested)
 							{
 								Cursor = Cursors.WaitCursor;
 								try
@@ -614,14 +614,14 @@ namespace App
 		{
 			try
 			{
-				string empty = StringCodec.DecodeString("");
-				string empty2 = StringCodec.DecodeString("");
+				string question = StringCodec.DecodeString("");
+				string caption = StringCodec.DecodeString("");
 				if (AppSettings.Default.Lang != StringCodec.DecodeString("gů"))
 				{
-					empty = AppSettings.Default.txt114;
-					empty2 = AppSettings.Default.txt104;
+					question = AppSettings.Default.txt114;
+					caption = AppSettings.Default.txt104;
 				}
-				DialogResult dialogResult = MessageBox.Show(empty, empty2, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				DialogResult dialogResult = MessageBox.Show(question, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (dialogResult == DialogResult.Yes)
 				{
 					myNewGUIDdir = Guid.NewGuid().ToString() + StringCodec.DecodeString("+Űɦͯѱ");

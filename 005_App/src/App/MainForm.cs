@@ -289,12 +289,12 @@ namespace App
         /// the close reason, never Cancel, so cleanup also runs when a handler has asked to keep
         /// the form open.
         /// </summary>
-        protected override void OnFormClosing(FormClosingEventArgs g)
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
             // Called before the shutdown check so the normal FormClosing event fires whatever the
             // reason for closing.
-            base.OnFormClosing(g);
-            CloseReason closeReason = g.CloseReason;
+            base.OnFormClosing(e);
+            CloseReason closeReason = e.CloseReason;
             // During Windows shutdown the cleanup is skipped entirely and the form closes with
             // nothing tidied up. Any work CleanupAndClose does is therefore not guaranteed to
             // happen when the session ends.
