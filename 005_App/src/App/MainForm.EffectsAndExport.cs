@@ -11,14 +11,12 @@ namespace App
 {
 	public partial class MainForm : KryptonForm
 	{
-		private string GetTransitionEffect(string g)
+		private string GetTransitionEffect(string command)
 		{
 			string result = StringCodec.DecodeString("");
 			try
 			{
-				string text = g;
-				string text2 = text;
-				if (text != null)
+				if (command != null)
 				{
 					Dictionary<string, int> dictionary = LookupTables.NameIndex;
 					if (dictionary == null)
@@ -88,7 +86,7 @@ namespace App
 						dictionary = (LookupTables.NameIndex = dictionary2);
 					}
 					int num;
-					if (dictionary.TryGetValue(text2, out num))
+					if (dictionary.TryGetValue(command, out num))
 					{
 						switch (num)
 						{
@@ -288,76 +286,76 @@ namespace App
 			return result;
 		}
 
-		private void OnEmptyHandlerOne(object g, EventArgs z)
+		private void OnEmptyHandlerOne(object sender, EventArgs e)
 		{
 		}
 
-		private void OnRefreshClick(object g, EventArgs z)
+		private void OnRefreshClick(object sender, EventArgs e)
 		{
 			ShowAddPicturesDialog();
 		}
 
-		private void OnDisableExportClick(object g, EventArgs z)
+		private void OnDisableExportClick(object sender, EventArgs e)
 		{
 			CutSelectedToClipboard(false);
 		}
 
-		private void OnEmptyHandlerTwo(object g, EventArgs z)
+		private void OnEmptyHandlerTwo(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerThree(object g, EventArgs z)
+		private void OnEmptyHandlerThree(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerFour(object g, EventArgs z)
+		private void OnEmptyHandlerFour(object sender, EventArgs e)
 		{
 		}
 
-		private void OnOpenWebsiteClick(object g, EventArgs z)
+		private void OnOpenWebsiteClick(object sender, EventArgs e)
 		{
 			Process.Start(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
 		}
 
-		private void OnEmptyHandlerFive(object g, EventArgs z)
+		private void OnEmptyHandlerFive(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerSix(object g, EventArgs z)
+		private void OnEmptyHandlerSix(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerSeven(object g, EventArgs z)
+		private void OnEmptyHandlerSeven(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerEight(object g, EventArgs z)
+		private void OnEmptyHandlerEight(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerNine(object g, EventArgs z)
+		private void OnEmptyHandlerNine(object sender, EventArgs e)
 		{
 		}
 
-		private void OnEmptyHandlerTen(object g, EventArgs z)
+		private void OnEmptyHandlerTen(object sender, EventArgs e)
 		{
 		}
 
-		private void OnFormClosingHandler(object g, CancelEventArgs z)
+		private void OnFormClosingHandler(object sender, CancelEventArgs e)
 		{
 		}
 
-		private void OnRefreshMenuClick(object g, EventArgs z)
-		{
-			ShowAddPicturesDialog();
-		}
-
-		private void OnRefreshToolClick(object g, EventArgs z)
+		private void OnRefreshMenuClick(object sender, EventArgs e)
 		{
 			ShowAddPicturesDialog();
 		}
 
-		private void OnOpenLinkOneClick(object g, EventArgs z)
+		private void OnRefreshToolClick(object sender, EventArgs e)
+		{
+			ShowAddPicturesDialog();
+		}
+
+		private void OnOpenLinkOneClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -369,7 +367,7 @@ namespace App
 			}
 		}
 
-		private void OnOpenLinkTwoClick(object g, EventArgs z)
+		private void OnOpenLinkTwoClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -381,7 +379,7 @@ namespace App
 			}
 		}
 
-		private void OnOpenLinkThreeClick(object g, EventArgs z)
+		private void OnOpenLinkThreeClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -393,18 +391,18 @@ namespace App
 			}
 		}
 
-		private void OnRebuildClick(object g, EventArgs z)
+		private void OnRebuildClick(object sender, EventArgs e)
 		{
 			ShowHelpForm();
 		}
 
-		private void OnOpenOptionsClick(object g, EventArgs z)
+		private void OnOpenOptionsClick(object sender, EventArgs e)
 		{
 			OptionsForm optionsForm = new OptionsForm();
 			optionsForm.ShowDialog();
 		}
 
-		private void OnOpenHelpClick(object g, EventArgs z)
+		private void OnOpenHelpClick(object sender, EventArgs e)
 		{
 			if (AppSettings.Default.DeutscheVersion)
 			{
@@ -430,18 +428,18 @@ namespace App
 			}
 		}
 
-		private void OnEmptyHandlerEleven(object g, EventArgs z)
+		private void OnEmptyHandlerEleven(object sender, EventArgs e)
 		{
 		}
 
-		private void RunPreviewWindow()
+		private void RunCodecScan()
 		{
 			try
 			{
-				PreviewForm previewForm = new PreviewForm();
-				previewForm.Show();
-				previewForm.RunScan();
-				previewForm.Close();
+				ElevationForm codecScanForm = new ElevationForm();
+				codecScanForm.Show();
+				codecScanForm.ScanCodecs();
+				codecScanForm.Close();
 			}
 			catch (Exception ex)
 			{
@@ -449,12 +447,12 @@ namespace App
 			}
 		}
 
-		private bool ValidateCustomEffect()
+		private bool CheckCustomCodec()
 		{
 			bool result = true;
 			try
 			{
-				result = new PreviewForm().ValidateEffect(AppSettings.Default.custom_str);
+				result = new ElevationForm().CheckCodec(AppSettings.Default.custom_str);
 			}
 			catch (Exception ex)
 			{
@@ -474,12 +472,12 @@ namespace App
 					{
 						AppSettings.Default.Scan = false;
 						AppSettings.Default.Save();
-						RunPreviewWindow();
+						RunCodecScan();
 						RunExportJob();
 					}
 					else
 					{
-						bool flag = false;
+						bool startRequested = false;
 						ConverterForm converterForm = new ConverterForm();
 						converterForm.LoadCodecList();
 						converterForm.SetOutputPath(AppSettings.Default.defOutPath);
@@ -493,14 +491,14 @@ namespace App
 						{
 							AppSettings.Default.Scan = false;
 							AppSettings.Default.Save();
-							RunPreviewWindow();
+							RunCodecScan();
 							RunExportJob();
 						}
 						else if (AppSettings.Default.custom)
 						{
 							if (AppSettings.Default.Lang == StringCodec.DecodeString("gů"))
 							{
-								if (ValidateCustomEffect())
+								if (CheckCustomCodec())
 								{
 									MessageBox.Show(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
 								}
@@ -509,7 +507,7 @@ namespace App
 									MessageBox.Show(StringCodec.DecodeString(""), StringCodec.DecodeString(""));
 								}
 							}
-							else if (ValidateCustomEffect())
+							else if (CheckCustomCodec())
 							{
 								MessageBox.Show(AppSettings.Default.txt106, AppSettings.Default.txt107);
 							}
@@ -523,14 +521,14 @@ namespace App
 						}
 						else
 						{
-							flag = converterForm.IsStartRequested();
-							if (flag)
+							startRequested = converterForm.IsStartRequested();
+							if (startRequested)
 							{
 								Cursor = Cursors.WaitCursor;
 								try
 								{
 									MainForm2 converter = new MainForm2();
-									string destinationFile = TextOP.GetFolder(AppSettings.Default.defOutPath) + StringCodec.DecodeString("]");
+									string destinationFile = TextOP.GetTextBeforeLastBracket(AppSettings.Default.defOutPath) + StringCodec.DecodeString("]");
 									if (!Directory.Exists(destinationFile) & destinationFile.Length < 3)
 									{
 										AppSettings.Default.defOutPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + StringCodec.DecodeString("]") + AppSettings.Default.defOutPath;
@@ -607,23 +605,23 @@ namespace App
 			}
 		}
 
-		private void OnExportClick(object g, EventArgs z)
+		private void OnExportClick(object sender, EventArgs e)
 		{
 			RunExportJob();
 		}
 
-		private void OnNewSessionClick(object g, EventArgs z)
+		private void OnNewSessionClick(object sender, EventArgs e)
 		{
 			try
 			{
-				string empty = StringCodec.DecodeString("");
-				string empty2 = StringCodec.DecodeString("");
+				string question = StringCodec.DecodeString("");
+				string caption = StringCodec.DecodeString("");
 				if (AppSettings.Default.Lang != StringCodec.DecodeString("gů"))
 				{
-					empty = AppSettings.Default.txt114;
-					empty2 = AppSettings.Default.txt104;
+					question = AppSettings.Default.txt114;
+					caption = AppSettings.Default.txt104;
 				}
-				DialogResult dialogResult = MessageBox.Show(empty, empty2, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				DialogResult dialogResult = MessageBox.Show(question, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (dialogResult == DialogResult.Yes)
 				{
 					myNewGUIDdir = Guid.NewGuid().ToString() + StringCodec.DecodeString("+Űɦͯѱ");
@@ -646,7 +644,7 @@ namespace App
 			}
 		}
 
-		private void OnBrowseCsvClick(object g, EventArgs z)
+		private void OnBrowseCsvClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -678,7 +676,7 @@ namespace App
 			}
 		}
 
-		private void OnSaveArchiveClick(object g, EventArgs z)
+		private void OnSaveArchiveClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -689,11 +687,11 @@ namespace App
 				catch (Exception)
 				{
 				}
-				ArchiveForm archiveForm = new ArchiveForm();
+				UpdateProgressForm archiveForm = new UpdateProgressForm();
 				ArchiveBuilder archiveBuilder = new ArchiveBuilder();
 				archiveForm.tempZIP = archiveBuilder.Build(filename, grid, sessiongGUIDdir, mainPath, myNewGUIDdir);
 				archiveForm.destFile = filename;
-				archiveForm.StartArchive();
+				archiveForm.StartTimer();
 				archiveForm.ShowDialog();
 			}
 			catch (Exception ex2)

@@ -12,33 +12,33 @@ namespace App
 {
   public partial class MainForm : KryptonForm
   {
-    private void CutSelectedToClipboard(bool gcut)
+    private void CutSelectedToClipboard(bool cut)
     {
       try
       {
                 this.Cursor = Cursors.WaitCursor;
-                string str1 = StringCodec.DecodeString(@"CŭɯͧѲ");
-                string str2 = StringCodec.DecodeString(@"");
+                string clipboardText = StringCodec.DecodeString(@"CŭɯͧѲ");
+                string copyName = StringCodec.DecodeString(@"");
                 int num = 0;
-                if (gcut)
+                if (cut)
                     Clipboard.Clear();
                 int count = this.grid.SelectedRows.Count;
                 string[] strArray = new string[count];
-                string str3;
+                string cutFolder;
                 Guid guid = Guid.NewGuid();
-                str3 = guid.ToString() + StringCodec.DecodeString(@"*Šɷ͵");
-                str3 = Path.Combine(this.sessiongGUIDdir, str3);
+                cutFolder = guid.ToString() + StringCodec.DecodeString(@"*Šɷ͵");
+                cutFolder = Path.Combine(this.sessiongGUIDdir, cutFolder);
                 for (int index = count - 1; index >= 0; --index)
                 {
-                    str2 = this.grid[4, this.grid.SelectedRows[0].Index].Value + "";
-                    if (!gcut)
+                    copyName = this.grid[4, this.grid.SelectedRows[0].Index].Value + "";
+                    if (!cut)
                     {
-                        if (str2.Length > 1)
+                        if (copyName.Length > 1)
                         {
                             try
                             {
                                 strArray[index] = StringCodec.DecodeString(@":") + this.myNewGUIDdir + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
-                                File.Delete(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + str2);
+                                File.Delete(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + copyName);
                             }
                             catch (Exception ex)
                             {
@@ -49,12 +49,12 @@ namespace App
                     }
                     else
                     {
-                        if (str2.Length > 1)
+                        if (copyName.Length > 1)
                         {
-                            if (!Directory.Exists(str3))
-                                Directory.CreateDirectory(str3);
-                            File.Move(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + str2, str3 + StringCodec.DecodeString(@"]") + str2);
-                            strArray[index] = StringCodec.DecodeString(@":") + str3 + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
+                            if (!Directory.Exists(cutFolder))
+                                Directory.CreateDirectory(cutFolder);
+                            File.Move(this.myNewGUIDdir + StringCodec.DecodeString(@"]") + copyName, cutFolder + StringCodec.DecodeString(@"]") + copyName);
+                            strArray[index] = StringCodec.DecodeString(@":") + cutFolder + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
                         }
                         else
                             strArray[index] = StringCodec.DecodeString(@":") + this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString() + StringCodec.DecodeString(@":") + this.grid[2, this.grid.SelectedRows[0].Index].Value.ToString();
@@ -63,22 +63,22 @@ namespace App
                 }
                 this.ShowPreviewImage(0);
                 for (; num < strArray.Length; ++num)
-                    str1 += strArray[num];
-                if (gcut)
-                    Clipboard.SetText(str1);
+                    clipboardText += strArray[num];
+                if (cut)
+                    Clipboard.SetText(clipboardText);
                 this.Cursor = Cursors.Default;
       }
       catch (Exception ex)
       {
                 MessageBox.Show(ex.ToString());
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
     private void ShowHelpForm()
     {
       HelpForm helpForm = new HelpForm();
-      ((Form) helpForm).ShowDialog();
+      helpForm.ShowDialog();
     }
 
     private void OnExitClick(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace App
       }
       if (!kill)
         return;
-      ((Form) this).Close();
+      this.Close();
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -178,13 +178,13 @@ namespace App
       }
       catch (Exception ex)
       {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
     private void ShowPreviewImage(int index)
     {
-      bool flag = false;
+      bool onlyRow = false;
       try
       {
         if (0 < this.grid.SelectedRows.Count)
@@ -193,14 +193,13 @@ namespace App
           {
             object obj = this.grid[3, this.grid.SelectedRows[0].Index].Value;
             if (this.grid.SelectedRows[0].Index <= 1 && this.grid.RowCount <= 1)
-              flag = true;
+              onlyRow = true;
             if (this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString().Length > 1)
             {
               if (this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString().Substring(0, 1) == StringCodec.DecodeString("\u007F"))
               {
-                string str = this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString();
-                string key = str;
-                if (str != null)
+                string key = this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString();
+                if (key != null)
                 {
                   Dictionary<string, int> dictionary = LookupTables.KeyIndex;
                   if (dictionary == null)
@@ -226,45 +225,45 @@ namespace App
                     switch (num)
                     {
                       case 0:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade;
+                        this.btnExtra.Image = ImageResources._fade;
                         break;
                       case 1:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushBT;
+                        this.btnExtra.Image = ImageResources._pushBT;
                         break;
                       case 2:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushTB;
+                        this.btnExtra.Image = ImageResources._pushTB;
                         break;
                       case 3:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushLR;
+                        this.btnExtra.Image = ImageResources._pushLR;
                         break;
                       case 4:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._pushRL;
+                        this.btnExtra.Image = ImageResources._pushRL;
                         break;
                       case 5:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideBL;
+                        this.btnExtra.Image = ImageResources._slideBL;
                         break;
                       case 6:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideBR;
+                        this.btnExtra.Image = ImageResources._slideBR;
                         break;
                       case 7:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideTL;
+                        this.btnExtra.Image = ImageResources._slideTL;
                         break;
                       case 8:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._slideTR;
+                        this.btnExtra.Image = ImageResources._slideTR;
                         break;
                       case 9:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources.shapes_circle1;
+                        this.btnExtra.Image = ImageResources.shapes_circle1;
                         break;
                       default:
-                        this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade_pro;
+                        this.btnExtra.Image = ImageResources._fade_pro;
                         break;
                     }
                   }
                   else
-                    this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade_pro;
+                    this.btnExtra.Image = ImageResources._fade_pro;
                 }
                 else
-                  this.btnExtra.Image = (Image) global::App.Configuration.ImageResources._fade_pro;
+                  this.btnExtra.Image = ImageResources._fade_pro;
               }
               else
               {
@@ -273,8 +272,8 @@ namespace App
                   path = this.myNewGUIDdir + StringCodec.DecodeString(@"]") + this.grid[4, this.grid.SelectedRows[0].Index].Value.ToString();
                 else
                   path = this.grid[1, this.grid.SelectedRows[0].Index].Value.ToString();
-                this.btnExtra.Image = Image.FromStream((Stream) new MemoryStream(File.ReadAllBytes(path)));
-                if (flag && this.btnExtra.Image.Width <= 512 & this.btnExtra.Image.Height <= 512)
+                this.btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                if (onlyRow && this.btnExtra.Image.Width <= 512 & this.btnExtra.Image.Height <= 512)
                 {
                   AppSettings.Default.defWidth = this.btnExtra.Image.Width;
                   AppSettings.Default.defHeight = this.btnExtra.Image.Height;
@@ -284,15 +283,15 @@ namespace App
           }
           catch (Exception)
           {
-            this.btnExtra.Image = (Image) null;
+            this.btnExtra.Image = null;
           }
         }
         else
-          this.btnExtra.Image = (Image) null;
+          this.btnExtra.Image = null;
       }
       catch (Exception ex)
       {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
@@ -314,7 +313,7 @@ namespace App
       }
       catch (Exception ex)
       {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
       }
     }
 
@@ -334,23 +333,23 @@ namespace App
                 this.menuSave.Enabled = true;
                 if (Path.GetExtension(filename).ToLower() == StringCodec.DecodeString(@"*Šɱͷ"))
                 {
-                    CsvExporter csvExporter = new CsvExporter();
-                    csvExporter.eg(filename, this.grid, true, false);
+                    FrameExporter frameExporter = new FrameExporter();
+                    frameExporter.Export(filename, this.grid, true, false);
                 }
                 else
                 {
-                    ArchiveForm archiveForm = new ArchiveForm();
+                    UpdateProgressForm archiveForm = new UpdateProgressForm();
                     ArchiveBuilder archiveBuilder = new ArchiveBuilder();
-                    archiveForm.tempZIP = archiveBuilder.mv(filename, this.grid, this.sessiongGUIDdir, this.mainPath, this.myNewGUIDdir);
+                    archiveForm.tempZIP = archiveBuilder.Build(filename, this.grid, this.sessiongGUIDdir, this.mainPath, this.myNewGUIDdir);
                     archiveForm.destFile = filename;
-                    archiveForm.ew();
-                    ((Form)archiveForm).ShowDialog();
+                    archiveForm.StartTimer();
+                    archiveForm.ShowDialog();
                     AboutForm aboutForm = new AboutForm();
                 }
             }
             catch (Exception ex)
             {
-                ErrorLogger.jx(StringCodec.DecodeString(@"") + ex.ToString());
+                ErrorLogger.Log(StringCodec.DecodeString(@"") + ex.ToString());
                 MessageBox.Show(StringCodec.DecodeString(@"") + ex.ToString());
             }
     }
@@ -362,7 +361,7 @@ namespace App
 
     private void LoadFileIntoGrid(string my_file)
     {
-      bool flag = false;
+      bool fromArchive = false;
       StreamReader reader = null;
             this.Cursor = Cursors.WaitCursor;
       try
@@ -390,10 +389,10 @@ namespace App
           finally
           {
             if (zipFile != null)
-              ((IDisposable) zipFile).Dispose();
+              zipFile.Dispose();
           }
           this.filename = this.myNewGUIDdir + StringCodec.DecodeString("/VIDEO.MAKER.txt");
-          flag = true;
+          fromArchive = true;
         }
         AppSettings.Default.defCSVPath = this.TextOP.GetTextBeforeLastBracket(my_file);
         AppSettings.Default.Save();
@@ -427,42 +426,42 @@ namespace App
             this.grid.Rows.Add(1);
             if (strArray[0].Substring(0, 1) == StringCodec.DecodeString("\u007F"))
             {
-              this.grid[0, this.grid.Rows.Count - 1].Value = (object) this.GetTransitionEffect(strArray[0]);
-              if (flag)
-                this.grid[1, this.grid.Rows.Count - 1].Value = (object) strArray[0];
+              this.grid[0, this.grid.Rows.Count - 1].Value = this.GetTransitionEffect(strArray[0]);
+              if (fromArchive)
+                this.grid[1, this.grid.Rows.Count - 1].Value = strArray[0];
             }
             else
             {
-              this.grid[0, this.grid.Rows.Count - 1].Value = (object) this.TextOP.GetSafeFileBaseName(strArray[0]);
-              if (flag)
+              this.grid[0, this.grid.Rows.Count - 1].Value = this.TextOP.GetSafeFileBaseName(strArray[0]);
+              if (fromArchive)
               {
-                this.grid[1, this.grid.Rows.Count - 1].Value = (object) (this.myNewGUIDdir + StringCodec.DecodeString("]") + strArray[0]);
-                this.grid[4, this.grid.Rows.Count - 1].Value = (object) this.TextOP.GetTextAfterLastBracket(strArray[0]);
+                this.grid[1, this.grid.Rows.Count - 1].Value = this.myNewGUIDdir + StringCodec.DecodeString("]") + strArray[0];
+                this.grid[4, this.grid.Rows.Count - 1].Value = this.TextOP.GetTextAfterLastBracket(strArray[0]);
               }
             }
-            if (!flag)
-              this.grid[1, this.grid.Rows.Count - 1].Value = (object) strArray[0];
+            if (!fromArchive)
+              this.grid[1, this.grid.Rows.Count - 1].Value = strArray[0];
             if (strArray.Length < 2)
-              this.grid[2, this.grid.Rows.Count - 1].Value = (object) StringCodec.DecodeString("0ı");
+              this.grid[2, this.grid.Rows.Count - 1].Value = StringCodec.DecodeString("0ı");
             else
             {
-              this.grid[2, this.grid.Rows.Count - 1].Value = (object) strArray[1];
+              this.grid[2, this.grid.Rows.Count - 1].Value = strArray[1];
               if (strArray.Length < 3)
-                this.grid[3, this.grid.Rows.Count - 1].Value = (object) StringCodec.DecodeString(@"");
+                this.grid[3, this.grid.Rows.Count - 1].Value = StringCodec.DecodeString(@"");
               else
-                this.grid[3, this.grid.Rows.Count - 1].Value = (object) strArray[2].ToString();
+                this.grid[3, this.grid.Rows.Count - 1].Value = strArray[2];
             }
             try
             {
               if (this.grid[1, this.grid.Rows.Count - 1].Value.ToString().Substring(0, 1) != StringCodec.DecodeString("\u007F"))
-                this.btnExtra.Image = Image.FromStream((Stream) new MemoryStream(File.ReadAllBytes(this.grid[1, this.grid.Rows.Count - 1].Value.ToString())));
+                this.btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(this.grid[1, this.grid.Rows.Count - 1].Value.ToString())));
             }
             catch (ArgumentException ex)
             {
               if (AppSettings.Default.Lang == StringCodec.DecodeString(@"gů"))
-                this.grid[0, this.grid.Rows.Count - 1].Value = (object) (StringCodec.DecodeString(@"(INVALID IMAGE) ") + this.grid[0, this.grid.Rows.Count - 1].Value);
+                this.grid[0, this.grid.Rows.Count - 1].Value = StringCodec.DecodeString(@"(INVALID IMAGE) ") + this.grid[0, this.grid.Rows.Count - 1].Value;
               else
-                this.grid[0, this.grid.Rows.Count - 1].Value = (object) (AppSettings.Default.txt99 + this.grid[0, this.grid.Rows.Count - 1].Value);
+                this.grid[0, this.grid.Rows.Count - 1].Value = AppSettings.Default.txt99 + this.grid[0, this.grid.Rows.Count - 1].Value;
             }
           }
           input = reader.ReadLine();
@@ -470,7 +469,7 @@ namespace App
         reader.Close();
 
         this.menuSave.Enabled = true;
-        if (flag)
+        if (fromArchive)
           this.filename = this.TextOP.GetTextAfterLastBracket(my_file);
         this.Text = StringCodec.DecodeString("VIDEOMAKER - NO TITLE - ") + this.filename;
         this.ShowPreviewImage(0);
