@@ -39,10 +39,10 @@ namespace CodecCheck
             psi.UseShellExecute = false;
             psi.CreateNoWindow = true;
             psi.WorkingDirectory = Environment.CurrentDirectory;
-            string appFolder = Application.ExecutablePath;
-            string appPath = Path.GetDirectoryName(appFolder);
+            string appPath = Application.ExecutablePath;
+            string appDir = Path.GetDirectoryName(appPath);
             // The tool must sit beside this executable.
-            psi.FileName = Path.Combine(appPath, "make2any.exe");
+            psi.FileName = Path.Combine(appDir, "make2any.exe");
             psi.Verb = "OPEN";
             for (int n = 0; n < arguments.Length; n++)
             {
