@@ -46,15 +46,15 @@ namespace p2aStarter
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmStarter_Load(object sender, EventArgs e)
         {
-            caputrePart();
+            capturePart();
         }
 
         /// <summary>
         /// capture a part of the screen if wanted, then go on
         /// </summary>
-        private void caputrePart()
+        private void capturePart()
         {
             // if captureing is wanted..
             if (Properties.Settings.Default.Args.ToUpper() == "/NOCLOSE /CAPTUREPART")
@@ -233,7 +233,7 @@ namespace p2aStarter
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Loading...";
             this.TransparencyKey = Color.MidnightBlue;
-            this.Load += new EventHandler(this.Form1_Load);
+            this.Load += new EventHandler(this.frmStarter_Load);
             this.ResumeLayout(false);
         }
     }//end form
