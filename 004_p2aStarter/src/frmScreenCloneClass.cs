@@ -31,11 +31,11 @@ namespace p2aStarter
         private bool stoped = false;
         // all keys and mouse blocked
         public bool allKeysBlocked = false;
-        // 0 = save; 1 = show Open with; 2 = print
+        // 0 = save; 1 = write capture.tmp for Picture2avi; 2 = print
 
         public int whatToDoWithBox = 0;
         // handle of this form = container for fbox
-        private IntPtr Hnd;
+        private IntPtr ownWindow;
         // is cursor down?
         private bool moving = false;
         //coordinates of mousedown
@@ -108,9 +108,9 @@ namespace p2aStarter
            
             base.Show();
             frmBox.Opacity = 0.6; // 0.25;// 0.35;
-            // Read after base.Show so that Hnd is this form. The watchdog ends the session as soon
+            // Read after base.Show so that ownWindow is this form. The watchdog ends the session as soon
             // as the active window differs from it.
-            Hnd = GetActiveWindow();
+            ownWindow = GetActiveWindow();
             timFcheck.Enabled = true;
 
 
@@ -224,7 +224,7 @@ namespace p2aStarter
             {
                 // Deactivation never captures anything, because gotSomethingToCapture is reset in
                 // aufrufen and set only on mouse-up.
-                if (GetActiveWindow() != Hnd)
+                if (GetActiveWindow() != ownWindow)
                 {
                     allKeysBlocked = false;
                     hideAll();
