@@ -31,11 +31,11 @@ namespace p2aStarter
 
         public String convertFullPathToSingleFilename(String value)
         {
-            int helper = 0;
+            int lastBackslash = 0;
             
             // With no backslash LastIndexOf returns -1, so the whole string is returned.
-            helper = value.LastIndexOf("\\");
-            this.filename = value.Substring(helper + 1, value.Length - helper - 1);
+            lastBackslash = value.LastIndexOf("\\");
+            this.filename = value.Substring(lastBackslash + 1, value.Length - lastBackslash - 1);
 
             return this.filename;
         }
