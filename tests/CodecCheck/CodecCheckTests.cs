@@ -36,6 +36,7 @@ namespace Tests.CodecCheck
             {
                 Assert.True(codecCheck.WaitForExit(30000));
             }
+            for (int i = 0; i < 300 && !(File.Exists(output) && new FileInfo(output).Length > 0); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal("True", File.ReadAllText(output));
         }
 
@@ -55,7 +56,11 @@ namespace Tests.CodecCheck
                 {
                     Assert.True(codecCheck.WaitForExit(30000));
                 }
-                Assert.True(new FileInfo(Path.Combine(dir, "my clip.avi")).Length > 0);
+                // Mono's Process.Responding is always false, so CodecCheck ends at its first tick
+                // and leaves make2any writing: wait for the AVI.
+                FileInfo avi = new FileInfo(Path.Combine(dir, "my clip.avi"));
+                for (int i = 0; i < 300 && !(avi.Exists && avi.Length > 0); i++) { System.Threading.Thread.Sleep(100); avi.Refresh(); }
+                Assert.True(avi.Exists && avi.Length > 0);
             }
             finally
             {
