@@ -146,7 +146,7 @@ namespace Animation
             }
             finally
             {
-                NativeMethods.vv(stream);
+                NativeMethods.AVIStreamRelease(stream);
             }
         }
 
@@ -354,7 +354,7 @@ namespace Animation
             NativeMethods.ExportParams options = new NativeMethods.ExportParams();
             options.yv = (uint)ConversionOptions.VideoStreamType;
             IntPtr stream = handle;
-            NativeMethods.Check(NativeMethods.we(fileName, 0, 0, 1, ref stream, ref options));
+            NativeMethods.Check(NativeMethods.AVISaveV(fileName, 0, 0, 1, ref stream, ref options));
         }
     }
 

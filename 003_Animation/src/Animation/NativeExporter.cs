@@ -37,9 +37,9 @@ namespace Animation {
         {
             if(isClosed)
             {
-                NativeMethods.vv(secondaryHandle);
+                NativeMethods.AVIStreamRelease(secondaryHandle);
             }
-            NativeMethods.vv(Handle);
+            NativeMethods.AVIStreamRelease(Handle);
         }
 
 		public abstract void ExportStream(System.String path);
@@ -78,7 +78,7 @@ namespace Animation {
 			deviceIndex = index;
 			handle = nativeHandle;
 			System.Int32 size = System.Runtime.InteropServices.Marshal.SizeOf(info);
-			NativeMethods.vs(nativeHandle, 0, ref info, ref size);
+			NativeMethods.AVIStreamReadFormat(nativeHandle, 0, ref info, ref size);
 			ReadHeader(nativeHandle);
 		}
 
@@ -86,7 +86,7 @@ namespace Animation {
 		{
 			NativeMethods.ImageHeader header = new NativeMethods.ImageHeader();
 			System.Int32 code;
-			code = NativeMethods.vh(source, ref header, System.Runtime.InteropServices.Marshal.SizeOf(header));
+			code = NativeMethods.AVIStreamInfo(source, ref header, System.Runtime.InteropServices.Marshal.SizeOf(header));
 			System.Int32 status = code;
 			if (status != 0)
 			{
@@ -114,7 +114,7 @@ namespace Animation {
 		{
 			NativeMethods.DeviceInfo result = new NativeMethods.DeviceInfo();
 			System.Int32 size = System.Runtime.InteropServices.Marshal.SizeOf(result);
-			NativeMethods.vs(handle, 0, ref result, ref size);
+			NativeMethods.AVIStreamReadFormat(handle, 0, ref result, ref size);
 			return result;
 		}
 
@@ -122,10 +122,10 @@ namespace Animation {
 		{
 			header = ReadHeader();
 			deviceInfo = ReadInfo();
-			size = NativeMethods.vg(handle) * header.xo;
+			size = NativeMethods.AVIStreamLength(handle) * header.xo;
 			System.IntPtr buffer;
 			buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
-			System.Int32 status = NativeMethods.wd(handle, 0, size, buffer, size, 0, 0);
+			System.Int32 status = NativeMethods.AVIStreamRead(handle, 0, size, buffer, size, 0, 0);
 			if (status != 0)
 			{
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
@@ -140,8 +140,8 @@ namespace Animation {
 		public override void ExportStream(System.String path)
 		{
 			NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-			options.yv = (System.UInt32)NativeMethods.wc(StringDecoder.abk("PHRAS0E_525"), 0);
-			options.yw = (System.UInt32)NativeMethods.wc(StringDecoder.abk("PHRAS0E_526"), 0);
+			options.yv = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_525"), 0);
+			options.yw = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_526"), 0);
 			options.yx = 0;
 			options.yy = 0;
 			options.za = 0;
@@ -151,7 +151,7 @@ namespace Animation {
 			options.zd = new System.IntPtr(0);
 			options.ze = 0;
 			options.zf = 0;
-			NativeMethods.we(path, 0, 0, 1, ref handle, ref options);
+			NativeMethods.AVISaveV(path, 0, 0, 1, ref handle, ref options);
 		}
 	}
 }

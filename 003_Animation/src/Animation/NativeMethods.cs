@@ -23,20 +23,18 @@ namespace Animation
         [StructLayout(LayoutKind.Sequential)]
         public class ExportParams { public uint yv, yw, yx, yy, yz, za; public IntPtr zb; public uint zc; public IntPtr zd; public uint ze, zf; }
 
-        [DllImport("avifil32.dll", EntryPoint = "AVIStreamRelease")]
-        public static extern int vv(IntPtr stream);
-        [DllImport("avifil32.dll", EntryPoint = "AVIStreamReadFormat")]
-        public static extern int vs(IntPtr stream, int position, ref DeviceInfo format, ref int size);
-        [DllImport("avifil32.dll", EntryPoint = "AVIStreamInfo")]
-        public static extern int vh(IntPtr stream, ref ImageHeader info, int size);
-        [DllImport("avifil32.dll", EntryPoint = "AVIStreamLength")]
-        public static extern int vg(IntPtr stream);
-        [DllImport("avifil32.dll", EntryPoint = "AVIStreamRead")]
-        public static extern int wd(IntPtr stream, int start, int samples, IntPtr buffer, int size, int bytes, int samplesRead);
-        [DllImport("winmm.dll", EntryPoint = "mmioStringToFOURCCA")]
-        public static extern int wc(string text, int flags);
-        [DllImport("avifil32.dll", EntryPoint = "AVISaveV")]
-        public static extern int we(string file, int handler, int callback, int streams, ref IntPtr stream, ref ExportParams options);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIStreamRelease(IntPtr stream);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIStreamReadFormat(IntPtr stream, int position, ref DeviceInfo format, ref int size);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIStreamInfo(IntPtr stream, ref ImageHeader info, int size);
+        [DllImport("avifil32.dll")]
+        public static extern int AVIStreamRead(IntPtr stream, int start, int samples, IntPtr buffer, int size, int bytes, int samplesRead);
+        [DllImport("winmm.dll")]
+        public static extern int mmioStringToFOURCCA(string text, int flags);
+        [DllImport("avifil32.dll")]
+        public static extern int AVISaveV(string file, int handler, int callback, int streams, ref IntPtr stream, ref ExportParams options);
 
         [DllImport("avifil32.dll")]
         public static extern void AVIFileInit();

@@ -138,7 +138,7 @@ namespace App.DocumentTools
             int num3 = (int) this.minimumDistanceUpDown.Value;
             IntPtr num4 = this.document.Resample(num, num2);
             this.document.InsertFrames(num4, 0, num3, num2);
-            NativeMethods.vv(num4);
+            NativeMethods.AVIStreamRelease(num4);
         }
 
         private void StretchButton_Click(object sender, EventArgs e)
@@ -148,14 +148,14 @@ namespace App.DocumentTools
             int num3 = (int)this.minimumDistanceUpDown.Value;
             IntPtr num4 = this.document.Stretch(num, num2);
             this.document.InsertFrames(num4, 0, num3, num2);
-            NativeMethods.vv(num4);
+            NativeMethods.AVIStreamRelease(num4);
         }
 
         private void ClearButton_Click(object sender, EventArgs e)
         {
             int num =(int) this.frameStartUpDown.Value;
             int num2 = (1 + ((int)this.frameEndUpDown.Value)) - num;
-            NativeMethods.vv(this.document.Stretch(num, num2));
+            NativeMethods.AVIStreamRelease(this.document.Stretch(num, num2));
         }
 
         private void LoadListButton_Click(object sender, EventArgs e)
