@@ -207,7 +207,7 @@ namespace Animation
             if (compress)
             {
                 NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-                options.yv = (uint)ConversionOptions.VideoStreamType;
+                options.FourCCType = (uint)ConversionOptions.VideoStreamType;
                 NativeMethods.Check(NativeMethods.AVIMakeCompressedStream(out secondaryHandle, handle, options, IntPtr.Zero));
                 isClosed = true;
             }
@@ -352,7 +352,7 @@ namespace Animation
         public override void ExportStream(string fileName)
         {
             NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-            options.yv = (uint)ConversionOptions.VideoStreamType;
+            options.FourCCType = (uint)ConversionOptions.VideoStreamType;
             IntPtr stream = handle;
             NativeMethods.Check(NativeMethods.AVISaveV(fileName, 0, 0, 1, ref stream, ref options));
         }

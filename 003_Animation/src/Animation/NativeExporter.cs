@@ -53,7 +53,7 @@ namespace Animation {
 		{
 			get
 			{
-				return info.wz;
+				return info.BitsPerSample;
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace Animation {
 		{
 			get
 			{
-				return info.ww;
+				return info.SamplesPerSecond;
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace Animation {
 		{
 			get
 			{
-				return info.wv;
+				return info.Channels;
 			}
 		}
 
@@ -122,7 +122,7 @@ namespace Animation {
 		{
 			header = ReadHeader();
 			deviceInfo = ReadInfo();
-			size = NativeMethods.AVIStreamLength(handle) * header.xo;
+			size = NativeMethods.AVIStreamLength(handle) * header.SampleSize;
 			System.IntPtr buffer;
 			buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
 			System.Int32 status = NativeMethods.AVIStreamRead(handle, 0, size, buffer, size, 0, 0);
@@ -140,17 +140,17 @@ namespace Animation {
 		public override void ExportStream(System.String path)
 		{
 			NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-			options.yv = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_525"), 0);
-			options.yw = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_526"), 0);
-			options.yx = 0;
-			options.yy = 0;
-			options.za = 0;
-			options.yz = 0;
-			options.zb = new System.IntPtr(0);
-			options.zc = 0;
-			options.zd = new System.IntPtr(0);
-			options.ze = 0;
-			options.zf = 0;
+			options.FourCCType = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_525"), 0);
+			options.FourCCHandler = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_526"), 0);
+			options.KeyFrameInterval = 0;
+			options.Quality = 0;
+			options.Flags = 0;
+			options.BytesPerSecond = 0;
+			options.FormatPointer = new System.IntPtr(0);
+			options.FormatSize = 0;
+			options.ParametersPointer = new System.IntPtr(0);
+			options.ParametersSize = 0;
+			options.InterleaveInterval = 0;
 			NativeMethods.AVISaveV(path, 0, 0, 1, ref handle, ref options);
 		}
 	}

@@ -8,20 +8,20 @@ namespace Animation
     {
         // WAVEFORMATEX
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct DeviceInfo { public short wu; public short wv; public int ww; public int wx; public short wy; public short wz; public short xa; }
+        public struct DeviceInfo { public short FormatTag; public short Channels; public int SamplesPerSecond; public int AverageBytesPerSecond; public short BlockAlign; public short BitsPerSample; public short ExtraSize; }
 
         // AVISTREAMINFOW
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct ImageHeader
         {
-            public int xb, xc, xd, xe; public short xf, xg; public int xh, xi, xj, xk, xl, xm, xn, xo;
-            public ConversionOptions.NativeRect xp; public int xq, xr;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)] public ushort[] xs;
+            public int FourCCType, FourCCHandler, Flags, Capabilities; public short Priority, Language; public int Scale, Rate, Start, Length, InitialFrames, SuggestedBufferSize, Quality, SampleSize;
+            public ConversionOptions.NativeRect Frame; public int EditCount, FormatChangeCount;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)] public ushort[] Name;
         }
 
         // AVICOMPRESSOPTIONS
         [StructLayout(LayoutKind.Sequential)]
-        public class ExportParams { public uint yv, yw, yx, yy, yz, za; public IntPtr zb; public uint zc; public IntPtr zd; public uint ze, zf; }
+        public class ExportParams { public uint FourCCType, FourCCHandler, KeyFrameInterval, Quality, BytesPerSecond, Flags; public IntPtr FormatPointer; public uint FormatSize; public IntPtr ParametersPointer; public uint ParametersSize, InterleaveInterval; }
 
         [DllImport("avifil32.dll")]
         public static extern int AVIStreamRelease(IntPtr stream);
