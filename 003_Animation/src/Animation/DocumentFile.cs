@@ -208,8 +208,8 @@ namespace Animation
             {
                 NativeMethods.ExportParams options = new NativeMethods.ExportParams();
                 options.FourCCType = (uint)ConversionOptions.VideoStreamType;
-                NativeMethods.Check(NativeMethods.AVIMakeCompressedStream(out secondaryHandle, handle, options, IntPtr.Zero));
-                isClosed = true;
+                NativeMethods.Check(NativeMethods.AVIMakeCompressedStream(out compressedHandle, handle, options, IntPtr.Zero));
+                isCompressed = true;
             }
             ConversionOptions.BitmapInfoHeader format = new ConversionOptions.BitmapInfoHeader();
             format.Size = 40;
@@ -242,7 +242,7 @@ namespace Animation
 
         private int Stride { get { return (width * 3 + 3) & ~3; } }
 
-        private IntPtr Target { get { return isClosed ? secondaryHandle : handle; } }
+        private IntPtr Target { get { return isCompressed ? compressedHandle : handle; } }
 
         public long acc { get { return bytes; } }
         public Size acd { get { return new Size(width, height); } }

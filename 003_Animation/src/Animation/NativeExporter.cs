@@ -6,8 +6,8 @@ namespace Animation {
     {
         protected int deviceIndex;
         protected IntPtr handle;
-        protected IntPtr secondaryHandle;
-        protected bool isClosed;
+        protected IntPtr compressedHandle;
+        protected bool isCompressed;
 
         internal int DeviceIndex
         {
@@ -25,19 +25,19 @@ namespace Animation {
             }
         }
 
-        internal bool IsClosed
+        internal bool IsCompressed
         {
             get
             {
-                return isClosed;
+                return isCompressed;
             }
         }
 
         public virtual void Close()
         {
-            if(isClosed)
+            if(isCompressed)
             {
-                NativeMethods.AVIStreamRelease(secondaryHandle);
+                NativeMethods.AVIStreamRelease(compressedHandle);
             }
             NativeMethods.AVIStreamRelease(Handle);
         }
@@ -100,9 +100,9 @@ namespace Animation {
 
 		public NativeMethods.ImageHeader ReadHeader()
 		{
-			if(isClosed)
+			if(isCompressed)
 			{
-				return ReadHeader(secondaryHandle);
+				return ReadHeader(compressedHandle);
 			}
 			else
 			{
