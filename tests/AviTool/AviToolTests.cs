@@ -47,7 +47,7 @@ namespace Tests.AviTool
             {
                 using (Bitmap frame = Frame(color))
                 {
-                    if (video == null) video = file.hi(false, rate, frame); else video.ek(frame);
+                    if (video == null) video = file.CreateVideoStream(false, rate, frame); else video.ek(frame);
                 }
             }
             file.Close();
@@ -58,7 +58,7 @@ namespace Tests.AviTool
         private static Tuple<int, double, Color[]> Read(string path)
         {
             DocumentFile file = new DocumentFile(path, true);
-            Document video = file.hf();
+            Document video = file.GetDocument();
             video.em();
             Color[] colors = new Color[video.acf];
             for (int i = 0; i < colors.Length; i++)
@@ -196,7 +196,7 @@ namespace Tests.AviTool
         {
             string copy = Path.Combine(dir, "range.avi");
             DocumentFile file = new DocumentFile(Avi("long.avi", 2), true);
-            file.hl(copy, 1, 2).Close();
+            file.CopyRange(copy, 1, 2).Close();
             file.Close();
             Tuple<int, double, Color[]> video = Read(copy);
             Assert.Equal(2.0, video.Item2);

@@ -113,12 +113,12 @@ namespace Tests.Engine
             AppDomain domain = AppDomain.CurrentDomain;
             Assembly engine = Assembly.LoadFrom(Path.Combine(Programs, "make2any.exe"));
             object file = Activator.CreateInstance(engine.GetType("Animation.DocumentFile"), domain.GetData("avi"), true);
-            object video = Call(file, "hf");
+            object video = Call(file, "GetDocument");
             Size size = (Size)Call(video, "acd");
             ArrayList result = new ArrayList { Call(video, "acf"), size.Width, size.Height, true };
             try
             {
-                Call(file, "hg");
+                Call(file, "GetAudioStream");
             }
             catch (TargetInvocationException)
             {

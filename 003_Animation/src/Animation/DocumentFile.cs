@@ -22,7 +22,7 @@ namespace Animation
             NativeMethods.Check(NativeMethods.AVIFileOpenW(out file, fileName, open ? ConversionOptions.OpenReadWrite : ConversionOptions.OpenCreate | ConversionOptions.OpenWrite, IntPtr.Zero));
         }
 
-        public Document hf()
+        public Document GetDocument()
         {
             if (video == null)
             {
@@ -34,43 +34,33 @@ namespace Animation
             return video;
         }
 
-        public Document jp() { return hf(); }
-
-        public Document GetDocument() { return hf(); }
-
-        public NativeExporter hg()
+        public NativeExporter GetAudioStream()
         {
             IntPtr stream;
             NativeMethods.Check(NativeMethods.AVIFileGetStream(file, out stream, ConversionOptions.AudioStreamType, 0));
             return new NativeExporter(0, stream);
         }
 
-        public NativeExporter jq() { return hg(); }
-
         // New video stream at the given rate, starting with the given frame.
-        public Document hi(bool compress, double rate, Bitmap first)
+        public Document CreateVideoStream(bool compress, double rate, Bitmap first)
         {
             video = new Document(file, compress, rate, first);
             return video;
         }
 
-        public void AddFrame(bool compress, int rate, Bitmap first) { hi(compress, rate, first); }
-
         // Puts a picture file in place of one frame.
-        public void hj(string picture, int position)
+        public void ReplaceFrame(string picture, int position)
         {
             using (Bitmap bitmap = new Bitmap(picture))
             {
-                hf().WriteFrame(position, bitmap);
+                GetDocument().WriteFrame(position, bitmap);
             }
         }
 
-        public void jt(string picture, int position) { hj(picture, position); }
-
         // New file with the frames from second start to second end.
-        public DocumentFile hl(string fileName, int start, int end)
+        public DocumentFile CopyRange(string fileName, int start, int end)
         {
-            Document source = hf();
+            Document source = GetDocument();
             DocumentFile target = new DocumentFile(fileName, false);
             source.em();
             int last = Math.Min(source.acf, (int)(end * source.acb));
@@ -78,14 +68,12 @@ namespace Animation
             {
                 using (Bitmap frame = source.eo(i))
                 {
-                    if (target.video == null) target.hi(false, source.acb, frame); else target.video.ek(frame);
+                    if (target.video == null) target.CreateVideoStream(false, source.acb, frame); else target.video.ek(frame);
                 }
             }
             source.ep();
             return target;
         }
-
-        public DocumentFile jv(string fileName, int start, int end) { return hl(fileName, start, end); }
 
         public static void Save(string fileName, Document2 movie) { movie.ExportStream(fileName); }
 
@@ -127,7 +115,7 @@ namespace Animation
             info.SuggestedBufferSize = format.AverageBytesPerSecond;
             if (frame > 0)
             {
-                info.Start = (int)(frame / hf().acb * format.SamplesPerSecond);
+                info.Start = (int)(frame / GetDocument().acb * format.SamplesPerSecond);
             }
             IntPtr stream;
             NativeMethods.Check(NativeMethods.AVIFileCreateStream(file, out stream, ref info));
@@ -340,7 +328,7 @@ namespace Animation
             {
                 using (Bitmap frame = eo(i))
                 {
-                    if (copy == null) copy = target.hi(compress, rate, frame); else copy.ek(frame);
+                    if (copy == null) copy = target.CreateVideoStream(compress, rate, frame); else copy.ek(frame);
                 }
             }
             ep();

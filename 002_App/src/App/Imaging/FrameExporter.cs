@@ -223,10 +223,10 @@ namespace App.Imaging
                                 LogWriter reader = new LogWriter(outputName, true);
                                 try
                                 {
-                                    int countFrames = reader.jp().CountFrames;
+                                    int countFrames = reader.GetDocument().CountFrames;
                                     if (countFrames > startFrame)
                                     {
-                                        reader.jt(inputName, startFrame);
+                                        reader.ReplaceFrame(inputName, startFrame);
                                     }
                                     else
                                     {
@@ -245,7 +245,7 @@ namespace App.Imaging
                         {
                             Console.WriteLine("demo " + inputName);
                             LogWriter demoReader = new LogWriter(inputName, true);
-                            VideoStream stream = demoReader.jp();
+                            VideoStream stream = demoReader.GetDocument();
                             if (duration == 0)
                             {
                                 duration = (int) Math.Floor((double) (((double) stream.CountFrames) / ((double) stream.FrameRate)));
@@ -253,7 +253,7 @@ namespace App.Imaging
                             Console.WriteLine("starting at frame #" + startFrame.ToString() + ", between frames");
                             Console.WriteLine("duration of demonstration = " + duration.ToString() + " seconds.");
                             Console.WriteLine("output file name: " + outputName);
-                            LogWriter demoWriter = demoReader.jv(outputName, startFrame, duration);
+                            LogWriter demoWriter = demoReader.CopyRange(outputName, startFrame, duration);
                             Console.WriteLine("Command of demonstration: done!");
                             demoWriter.Close();
                             demoReader.Close();
@@ -400,7 +400,7 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("extract audio stream from " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
+                                        VideoStream stream = reader.GetDocument();
                                         VideoStream audioStream;
                                         LogWriter writer = stream.lf(outputName, false, out audioStream);
                                         reader.Close();
@@ -412,7 +412,7 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("extract clip stream from " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
+                                        VideoStream stream = reader.GetDocument();
                                         VideoStream clipStream;
                                         LogWriter writer = stream.lf(outputName, true, out clipStream);
                                         reader.Close();
@@ -424,7 +424,7 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("export asb stream from " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
+                                        VideoStream stream = reader.GetDocument();
                                         stream.ExportStream(outputName);
                                         reader.Close();
                                         Console.WriteLine("Command of exporting asb stream: done!");
@@ -453,7 +453,7 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("extract one frame from stream file " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
+                                        VideoStream stream = reader.GetDocument();
                                         stream.lb();
                                         string baseName = outputName;
                                         Console.WriteLine("frames: " + stream.CountFrames.ToString() + "   filter: ");
@@ -473,7 +473,7 @@ namespace App.Imaging
                                         LogWriter reader = new LogWriter(inputName, true);
                                         try
                                         {
-                                            ImageSequence subtitles = reader.jq();
+                                            ImageSequence subtitles = reader.GetAudioStream();
                                             Console.WriteLine("output to " + outputName);
                                             subtitles.ExportStream(outputName);
                                             reader.Close();

@@ -62,7 +62,7 @@ namespace App.DocumentTools
     private void tb_btn_gfileinfo_Click(object sender, System.EventArgs e)
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
       streamInfoTextBox.Text = "ファイルサイズ　[Byte]　　　 ：" + cl2.acc;
       streamInfoTextBox.Text += "\r\nフレーム数　　　　　 ：" + cl2.acf;
       streamInfoTextBox.Text += "\r\n1秒あたりのフレーム数：" + cl2.acb;
@@ -71,7 +71,7 @@ namespace App.DocumentTools
       streamInfoTextBox.Text += "\r\n\r\n";
 
       try {
-        NativeExporter bi = cl1.hg();
+        NativeExporter bi = cl1.GetAudioStream();
         streamInfoTextBox.Text += "\r\n BMP HEIGHT、WIDTH、BITCOUNT" + "\r\n" + "                  " + bi.Height.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Width.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Depth.ToString();
@@ -90,7 +90,7 @@ namespace App.DocumentTools
     private void tb_btn_gstrc_Click(object sender, System.EventArgs e)
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
 
       cl2.em();
 
@@ -123,7 +123,7 @@ namespace App.DocumentTools
         fn2 = frameListTextBox.Lines[0];
         Bitmap bmp0 = (Bitmap)Image.FromFile( fn2 );
         DocumentFile cl1 = new DocumentFile( "", false );
-        Document cl2 = cl1.hi(false , f.Rate,bmp0);
+        Document cl2 = cl1.CreateVideoStream(false , f.Rate,bmp0);
 
         for ( int i = 1 ; i < frameListTextBox.Lines.Length ; i++ )
         {
@@ -156,7 +156,7 @@ namespace App.DocumentTools
         fn2 = frameListTextBox.Lines[0];
         Bitmap bmp0 = (Bitmap)Image.FromFile( fn2 );
         DocumentFile cl1 = new DocumentFile( "", false );
-        Document cl2 = cl1.hi( true , f.Rate,bmp0);
+        Document cl2 = cl1.CreateVideoStream( true , f.Rate,bmp0);
 
         Bitmap bmp;
         for ( int i = 1 ; i < frameListTextBox.Lines.Length ; i++ )
@@ -182,7 +182,7 @@ namespace App.DocumentTools
       if ( frameListTextBox.Lines.Length == 0 ) return;
       Bitmap bmp1 = (Bitmap)Image.FromFile( frameListTextBox.Lines[0] );
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
 
       DocumentFile cl3 = cl2.eq( "",  true,out cl2);
 
@@ -235,7 +235,7 @@ namespace App.DocumentTools
       bool b )
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
       DocumentFile cl3 = cl2.eq( s , b , out cl2 );
       cl1.Close();
       cl3.Close();
@@ -293,7 +293,7 @@ namespace App.DocumentTools
         try
         {
           DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-          Document cl2 = cl1.hf();
+          Document cl2 = cl1.GetDocument();
 
           cl2.em();
 
@@ -319,7 +319,7 @@ namespace App.DocumentTools
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
       try
       {
-        NativeExporter bi = cl1.hg();
+        NativeExporter bi = cl1.GetAudioStream();
         bi.ExportStream( "" );
         cl1.Close();
       }
@@ -368,10 +368,10 @@ namespace App.DocumentTools
         DocumentFile cl = new DocumentFile( fileTextBox.Text , true );
         try
         {
-          int fcount = cl.hf().acf;
+          int fcount = cl.GetDocument().acf;
           if ( fcount > replaceFrameNumericUpDown.Value )
           {
-            cl.hj( fileline , (int)replaceFrameNumericUpDown.Value );
+            cl.ReplaceFrame( fileline , (int)replaceFrameNumericUpDown.Value );
           }
           else
           {
@@ -397,7 +397,7 @@ namespace App.DocumentTools
       this.operationLogTextBox.Text = "展開開始：" + fileTextBox.Text + "\r\n";
 
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
       cl2.ExportStream( "" );
       cl1.Close();
 
@@ -411,7 +411,7 @@ namespace App.DocumentTools
     private void tb_gfile3( object sender , EventArgs e )
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
 
       App.Dialogs.RangeDialog t = new App.Dialogs.RangeDialog( 0 , (int)Math.Floor( cl2.acf / cl2.acb ) );
       DialogResult dr = t.ShowDialog();
@@ -423,7 +423,7 @@ namespace App.DocumentTools
 
         operationLogTextBox.Text = "展開開始：" + fileTextBox.Text + "\r\n";
 
-        DocumentFile cl3 = cl1.hl( "" , start , end );
+        DocumentFile cl3 = cl1.CopyRange( "" , start , end );
 
         cl3.Close();
         this.operationLogTextBox.Text += "展開完了\r\n";

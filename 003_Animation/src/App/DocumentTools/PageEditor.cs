@@ -164,7 +164,7 @@ namespace App.DocumentTools
             string text1 = System.IO.Path.GetTempFileName() + ".inc";
             DocumentFile bitmaps1 = new DocumentFile(text1, false);
             Bitmap bitmap1 = (Bitmap) Bitmap.FromFile(this.bitmapListTextBox.Lines[0].Trim());
-            bitmaps1.AddFrame(false, 1, bitmap1);
+            bitmaps1.CreateVideoStream(false, 1, bitmap1);
             Document track1 = bitmaps1.GetDocument();
             for (int num1 = 1; num1 < this.bitmapListTextBox.Lines.Length; num1++)
             {
