@@ -47,7 +47,7 @@ namespace Tests.AviTool
             {
                 using (Bitmap frame = Frame(color))
                 {
-                    if (video == null) video = file.CreateVideoStream(false, rate, frame); else video.ek(frame);
+                    if (video == null) video = file.CreateVideoStream(false, rate, frame); else video.AppendFrame(frame);
                 }
             }
             file.Close();
@@ -59,14 +59,14 @@ namespace Tests.AviTool
         {
             DocumentFile file = new DocumentFile(path, true);
             Document video = file.GetDocument();
-            video.em();
-            Color[] colors = new Color[video.acf];
+            video.OpenFrames();
+            Color[] colors = new Color[video.FrameCount];
             for (int i = 0; i < colors.Length; i++)
             {
-                using (Bitmap frame = video.eo(i)) colors[i] = frame.GetPixel(16, 12);
+                using (Bitmap frame = video.GetFrame(i)) colors[i] = frame.GetPixel(16, 12);
             }
-            video.ep();
-            Tuple<int, double, Color[]> result = Tuple.Create(video.acf, video.acb, colors);
+            video.CloseFrames();
+            Tuple<int, double, Color[]> result = Tuple.Create(video.FrameCount, video.FrameRate, colors);
             file.Close();
             return result;
         }

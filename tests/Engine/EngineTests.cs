@@ -114,8 +114,8 @@ namespace Tests.Engine
             Assembly engine = Assembly.LoadFrom(Path.Combine(Programs, "make2any.exe"));
             object file = Activator.CreateInstance(engine.GetType("Animation.DocumentFile"), domain.GetData("avi"), true);
             object video = Call(file, "GetDocument");
-            Size size = (Size)Call(video, "acd");
-            ArrayList result = new ArrayList { Call(video, "acf"), size.Width, size.Height, true };
+            Size size = (Size)Call(video, "FrameSize");
+            ArrayList result = new ArrayList { Call(video, "FrameCount"), size.Width, size.Height, true };
             try
             {
                 Call(file, "GetAudioStream");
@@ -124,13 +124,13 @@ namespace Tests.Engine
             {
                 result[3] = false;
             }
-            Call(video, "em");
+            Call(video, "OpenFrames");
             foreach (int i in (int[])domain.GetData("frames"))
             {
-                result.Add(((Bitmap)Call(video, "eo", i)).GetPixel((int)result[1] / 2, (int)result[2] / 2));
-                Call(video, "en", i, domain.GetData("avi") + "." + i + ".bmp");
+                result.Add(((Bitmap)Call(video, "GetFrame", i)).GetPixel((int)result[1] / 2, (int)result[2] / 2));
+                Call(video, "SaveFrame", i, domain.GetData("avi") + "." + i + ".bmp");
             }
-            Call(video, "ep");
+            Call(video, "CloseFrames");
             Call(file, "Close");
             domain.SetData("video", result.ToArray());
         }

@@ -170,7 +170,7 @@ namespace Animation
         {
             isProcessing = true;
 
-            msec = (int)(1000d / encoder.FPS);
+            msec = (int)(1000d / encoder.FrameRate);
 
             Thread thread = new Thread(ThreadProc);
             thread.Start();

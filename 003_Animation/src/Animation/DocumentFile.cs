@@ -62,16 +62,16 @@ namespace Animation
         {
             Document source = GetDocument();
             DocumentFile target = new DocumentFile(fileName, false);
-            source.em();
-            int last = Math.Min(source.acf, (int)(end * source.acb));
-            for (int i = (int)(start * source.acb); i < last; i++)
+            source.OpenFrames();
+            int last = Math.Min(source.FrameCount, (int)(end * source.FrameRate));
+            for (int i = (int)(start * source.FrameRate); i < last; i++)
             {
-                using (Bitmap frame = source.eo(i))
+                using (Bitmap frame = source.GetFrame(i))
                 {
-                    if (target.video == null) target.CreateVideoStream(false, source.acb, frame); else target.video.ek(frame);
+                    if (target.video == null) target.CreateVideoStream(false, source.FrameRate, frame); else target.video.AppendFrame(frame);
                 }
             }
-            source.ep();
+            source.CloseFrames();
             return target;
         }
 
@@ -115,7 +115,7 @@ namespace Animation
             info.SuggestedBufferSize = format.AverageBytesPerSecond;
             if (frame > 0)
             {
-                info.Start = (int)(frame / GetDocument().acb * format.SamplesPerSecond);
+                info.Start = (int)(frame / GetDocument().FrameRate * format.SamplesPerSecond);
             }
             IntPtr stream;
             NativeMethods.Check(NativeMethods.AVIFileCreateStream(file, out stream, ref info));
@@ -207,7 +207,7 @@ namespace Animation
             format.BitCount = 24;
             format.SizeImage = Stride * height;
             NativeMethods.Check(NativeMethods.AVIStreamSetFormat(Target, 0, ref format, 40));
-            ek(first);
+            AppendFrame(first);
         }
 
         protected Document(Document source)
@@ -232,14 +232,10 @@ namespace Animation
 
         private IntPtr Target { get { return isCompressed ? compressedHandle : handle; } }
 
-        public long acc { get { return bytes; } }
-        public Size acd { get { return new Size(width, height); } }
-        public int acf { get { return count; } }
-        public double acb { get { return rate; } }
-        public int CountFrames { get { return count; } }
+        public long FileSize { get { return bytes; } }
+        public Size FrameSize { get { return new Size(width, height); } }
         public int FrameCount { get { return count; } }
         public double FrameRate { get { return rate; } }
-        public double FPS { get { return rate; } }
 
         internal void WriteFrame(int position, Bitmap frame)
         {
@@ -257,15 +253,13 @@ namespace Animation
             }
         }
 
-        public void ek(Bitmap frame)
+        public void AppendFrame(Bitmap frame)
         {
             WriteFrame(count, frame);
             count++;
         }
 
-        public void AppendFrame(Bitmap frame) { ek(frame); }
-
-        public void em()
+        public void OpenFrames()
         {
             ConversionOptions.BitmapInfoHeader format = new ConversionOptions.BitmapInfoHeader();
             format.Size = 40;
@@ -277,9 +271,7 @@ namespace Animation
             }
         }
 
-        public void lb() { em(); }
-
-        public Bitmap eo(int position)
+        public Bitmap GetFrame(int position)
         {
             IntPtr dib = NativeMethods.AVIStreamGetFrame(frames, position);
             if (dib == IntPtr.Zero)
@@ -300,42 +292,36 @@ namespace Animation
             return frame;
         }
 
-        public void en(int position, string fileName)
+        public void SaveFrame(int position, string fileName)
         {
-            using (Bitmap frame = eo(position))
+            using (Bitmap frame = GetFrame(position))
             {
                 frame.Save(fileName, ImageFormat.Bmp);
             }
         }
 
-        public void lc(int position, string fileName) { en(position, fileName); }
-
-        public void ep()
+        public void CloseFrames()
         {
             NativeMethods.AVIStreamGetFrameClose(frames);
             frames = IntPtr.Zero;
         }
 
-        public void le() { ep(); }
-
         // Copies the frames into a new file, as a plain (compress false) or compressed stream.
-        public DocumentFile eq(string fileName, bool compress, out Document copy)
+        public DocumentFile CopyTo(string fileName, bool compress, out Document copy)
         {
             DocumentFile target = new DocumentFile(fileName, false);
-            em();
+            OpenFrames();
             copy = null;
             for (int i = 0; i < count; i++)
             {
-                using (Bitmap frame = eo(i))
+                using (Bitmap frame = GetFrame(i))
                 {
-                    if (copy == null) copy = target.CreateVideoStream(compress, rate, frame); else copy.ek(frame);
+                    if (copy == null) copy = target.CreateVideoStream(compress, rate, frame); else copy.AppendFrame(frame);
                 }
             }
-            ep();
+            CloseFrames();
             return target;
         }
-
-        public DocumentFile lf(string fileName, bool compress, out Document copy) { return eq(fileName, compress, out copy); }
 
         public override void ExportStream(string fileName)
         {
@@ -398,15 +384,15 @@ namespace Animation
     {
         private void ThreadProc()
         {
-            encoder.em();
-            for (frameCounter = 0; isProcessing && frameCounter < encoder.acf; frameCounter++)
+            encoder.OpenFrames();
+            for (frameCounter = 0; isProcessing && frameCounter < encoder.FrameCount; frameCounter++)
             {
-                frame = encoder.eo(frameCounter);
+                frame = encoder.GetFrame(frameCounter);
                 frameCapture.Invoke(new FrameAction(UpdateScreen));
                 frameCount.Invoke(new FrameAction(UpdateCount));
                 Thread.Sleep(msec);
             }
-            encoder.ep();
+            encoder.CloseFrames();
             isProcessing = false;
             if (Stopped != null)
             {

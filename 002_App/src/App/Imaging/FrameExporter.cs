@@ -223,7 +223,7 @@ namespace App.Imaging
                                 LogWriter reader = new LogWriter(outputName, true);
                                 try
                                 {
-                                    int countFrames = reader.GetDocument().CountFrames;
+                                    int countFrames = reader.GetDocument().FrameCount;
                                     if (countFrames > startFrame)
                                     {
                                         reader.ReplaceFrame(inputName, startFrame);
@@ -248,7 +248,7 @@ namespace App.Imaging
                             VideoStream stream = demoReader.GetDocument();
                             if (duration == 0)
                             {
-                                duration = (int) Math.Floor((double) (((double) stream.CountFrames) / ((double) stream.FrameRate)));
+                                duration = (int) Math.Floor((double) (((double) stream.FrameCount) / ((double) stream.FrameRate)));
                             }
                             Console.WriteLine("starting at frame #" + startFrame.ToString() + ", between frames");
                             Console.WriteLine("duration of demonstration = " + duration.ToString() + " seconds.");
@@ -402,7 +402,7 @@ namespace App.Imaging
                                         LogWriter reader = new LogWriter(inputName, true);
                                         VideoStream stream = reader.GetDocument();
                                         VideoStream audioStream;
-                                        LogWriter writer = stream.lf(outputName, false, out audioStream);
+                                        LogWriter writer = stream.CopyTo(outputName, false, out audioStream);
                                         reader.Close();
                                         writer.Close();
                                         Console.WriteLine("Command of extract audio: done!");
@@ -414,7 +414,7 @@ namespace App.Imaging
                                         LogWriter reader = new LogWriter(inputName, true);
                                         VideoStream stream = reader.GetDocument();
                                         VideoStream clipStream;
-                                        LogWriter writer = stream.lf(outputName, true, out clipStream);
+                                        LogWriter writer = stream.CopyTo(outputName, true, out clipStream);
                                         reader.Close();
                                         writer.Close();
                                         Console.WriteLine("Command of extct clip: done!");
@@ -454,15 +454,15 @@ namespace App.Imaging
                                         Console.WriteLine("extract one frame from stream file " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
                                         VideoStream stream = reader.GetDocument();
-                                        stream.lb();
+                                        stream.OpenFrames();
                                         string baseName = outputName;
-                                        Console.WriteLine("frames: " + stream.CountFrames.ToString() + "   filter: ");
-                                        for (int i = 0; i < stream.CountFrames; i++)
+                                        Console.WriteLine("frames: " + stream.FrameCount.ToString() + "   filter: ");
+                                        for (int i = 0; i < stream.FrameCount; i++)
                                         {
-                                            stream.lc(i, baseName + StringDecoder.Decode("^") + i.ToString() + StringDecoder.Decode("*šɯͱ"));
+                                            stream.SaveFrame(i, baseName + StringDecoder.Decode("^") + i.ToString() + StringDecoder.Decode("*šɯͱ"));
                                             Console.Write(StringDecoder.Decode("/"));
                                         }
-                                        stream.le();
+                                        stream.CloseFrames();
                                         reader.Close();
                                         Console.WriteLine("Command of extracting alone mode: done!");
                                         break;

@@ -63,10 +63,10 @@ namespace App.DocumentTools
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
       Document cl2 = cl1.GetDocument();
-      streamInfoTextBox.Text = "ファイルサイズ　[Byte]　　　 ：" + cl2.acc;
-      streamInfoTextBox.Text += "\r\nフレーム数　　　　　 ：" + cl2.acf;
-      streamInfoTextBox.Text += "\r\n1秒あたりのフレーム数：" + cl2.acb;
-      streamInfoTextBox.Text += "\r\nフレームサイズ　　　 ：" + cl2.acd;
+      streamInfoTextBox.Text = "ファイルサイズ　[Byte]　　　 ：" + cl2.FileSize;
+      streamInfoTextBox.Text += "\r\nフレーム数　　　　　 ：" + cl2.FrameCount;
+      streamInfoTextBox.Text += "\r\n1秒あたりのフレーム数：" + cl2.FrameRate;
+      streamInfoTextBox.Text += "\r\nフレームサイズ　　　 ：" + cl2.FrameSize;
 
       streamInfoTextBox.Text += "\r\n\r\n";
 
@@ -92,18 +92,18 @@ namespace App.DocumentTools
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
       Document cl2 = cl1.GetDocument();
 
-      cl2.em();
+      cl2.OpenFrames();
 
       operationLogTextBox.Text = frameListTextBox.Text = string.Empty;
       string bs = "000";
-      for ( int i = 0 ; i < cl2.acf ; i++ )
+      for ( int i = 0 ; i < cl2.FrameCount ; i++ )
       {
-        cl2.en( i, bs + i.ToString() );
+        cl2.SaveFrame( i, bs + i.ToString() );
 
         operationLogTextBox.Text += i + "\r\n";
         frameListTextBox.Text += bs + i + "\r\n";
       }
-      cl2.ep();
+      cl2.CloseFrames();
       cl1.Close();
     }
     //--------------------------------------------------------------------------------
@@ -132,7 +132,7 @@ namespace App.DocumentTools
             string[] sa = frameListTextBox.Lines;
 
             Bitmap bmp = (Bitmap)Image.FromFile( sa[i] );
-            cl2.ek( bmp );
+            cl2.AppendFrame( bmp );
             bmp.Dispose();
           }
         }
@@ -165,7 +165,7 @@ namespace App.DocumentTools
           {
             string[] sa = frameListTextBox.Lines;
             bmp = (Bitmap)Image.FromFile( sa[i] );
-            cl2.ek( bmp );
+            cl2.AppendFrame( bmp );
             bmp.Dispose();
           }
         }
@@ -184,7 +184,7 @@ namespace App.DocumentTools
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
       Document cl2 = cl1.GetDocument();
 
-      DocumentFile cl3 = cl2.eq( "",  true,out cl2);
+      DocumentFile cl3 = cl2.CopyTo( "",  true,out cl2);
 
       Bitmap bmp;
       for ( int i = 0 ; i < frameListTextBox.Lines.Length ; i++ )
@@ -192,7 +192,7 @@ namespace App.DocumentTools
         if ( frameListTextBox.Lines[i].Trim().Length > 0 )
         {
           bmp = (Bitmap)Image.FromFile( frameListTextBox.Lines[i] );
-          cl2.ek( bmp );
+          cl2.AppendFrame( bmp );
           bmp.Dispose();
         }
       }
@@ -236,7 +236,7 @@ namespace App.DocumentTools
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
       Document cl2 = cl1.GetDocument();
-      DocumentFile cl3 = cl2.eq( s , b , out cl2 );
+      DocumentFile cl3 = cl2.CopyTo( s , b , out cl2 );
       cl1.Close();
       cl3.Close();
     }
@@ -295,11 +295,11 @@ namespace App.DocumentTools
           DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
           Document cl2 = cl1.GetDocument();
 
-          cl2.em();
+          cl2.OpenFrames();
 
-          Bitmap bmp = cl2.eo( Convert.ToInt32( previewFrameNumericUpDown.Value ) );
+          Bitmap bmp = cl2.GetFrame( Convert.ToInt32( previewFrameNumericUpDown.Value ) );
           previewPictureBox.Image = bmp;
-          cl2.ep();
+          cl2.CloseFrames();
           cl1.Close();
         }
         catch ( Exception ee )
@@ -368,7 +368,7 @@ namespace App.DocumentTools
         DocumentFile cl = new DocumentFile( fileTextBox.Text , true );
         try
         {
-          int fcount = cl.GetDocument().acf;
+          int fcount = cl.GetDocument().FrameCount;
           if ( fcount > replaceFrameNumericUpDown.Value )
           {
             cl.ReplaceFrame( fileline , (int)replaceFrameNumericUpDown.Value );
@@ -413,7 +413,7 @@ namespace App.DocumentTools
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
       Document cl2 = cl1.GetDocument();
 
-      App.Dialogs.RangeDialog t = new App.Dialogs.RangeDialog( 0 , (int)Math.Floor( cl2.acf / cl2.acb ) );
+      App.Dialogs.RangeDialog t = new App.Dialogs.RangeDialog( 0 , (int)Math.Floor( cl2.FrameCount / cl2.FrameRate ) );
       DialogResult dr = t.ShowDialog();
 
       if ( dr == DialogResult.OK )
