@@ -49,13 +49,13 @@ namespace Animation {
 		public SlideshowBuilder() {
 		}
 
-		internal bool CreateVideo(string inputFile, string outputFile, int width, int height, string codecName, bool invertColors, bool alternateScaling, bool applyThreshold, bool convertImages, bool extraOption, bool separateFiles, string logText, string separator) {
+		internal bool CreateVideo(string inputFile, string outputFile, int width, int height, string codecName, bool invertColors, bool keepAspect, bool border, bool mirror, bool extraOption, bool separateFiles, string wavFile, string defaultFrames) {
 			bool result = true;
 			images.Clear();
 			durations.Clear();
 			DataFileReader reader = new DataFileReader();
 			try {
-				images = reader.ReadPairs(inputFile, separator);
+				images = reader.ReadPairs(inputFile, defaultFrames);
 				durations = reader.GetSecondColumn(inputFile);
 			} catch (Exception)
 			{
@@ -91,7 +91,7 @@ namespace Animation {
 					}
 					Console.WriteLine("AVI-Image: " + codecName);
 				}
-				result = BuildVideo(inputFile, outputFile, width, height, codecName, invertColors, alternateScaling, applyThreshold, convertImages, extraOption, separateFiles, logText, separator);
+				result = BuildVideo(inputFile, outputFile, width, height, codecName, invertColors, keepAspect, border, mirror, extraOption, separateFiles, wavFile, defaultFrames);
 			} else
 			{
 				Console.Write("ERROR In CreateAVIWithSound, parsing error of input file.");
@@ -122,20 +122,20 @@ namespace Animation {
 			return checkAvi;
 		}
 
-		private bool BuildVideo(string inputFile, string outputFile, int width, int height, string codecName, bool invertColors, bool alternateScaling, bool applyThreshold, bool convertImages, bool extraOption, bool separateFiles, string logText, string separator) {
+		private bool BuildVideo(string inputFile, string outputFile, int width, int height, string codecName, bool invertColors, bool keepAspect, bool border, bool mirror, bool extraOption, bool separateFiles, string wavFile, string defaultFrames) {
 			bool result = true;
-			bool noLogText = (logText == "");
-			bool writeLog = !noLogText;
+			bool noWavFile = (wavFile == "");
+			bool addAudio = !noWavFile;
 
-			Color thresholdColor = Color.Black;
-			int threshold = 25;
+			Color borderColor = Color.Black;
+			int borderWidth = 25;
 
 			userName = Environment.UserName;
 
 			Console.WriteLine(StringDecoder.Decode("KňȮ̡") + images.Count + ".");
 			new PlaceholderControl();
 			ImageProcessor scaler = new ImageProcessor();
-			if (alternateScaling)
+			if (keepAspect)
 			{
 				scaler.SetMode(1);
 			}
@@ -223,7 +223,7 @@ namespace Animation {
 							next = App.Resources.ImageResources.Logo;
 						}
 					}
-					if (convertImages)
+					if (mirror)
 					{
 						if (isEffect)
 						{
@@ -254,10 +254,10 @@ namespace Animation {
 					}
 					if (isEffect)
 					{
-						if (applyThreshold)
+						if (border)
 						{
-							previous = global::ImageFilters.ImageEffects.AddBorder(previous, threshold, thresholdColor);
-							next = global::ImageFilters.ImageEffects.AddBorder(next, threshold, thresholdColor);
+							previous = global::ImageFilters.ImageEffects.AddBorder(previous, borderWidth, borderColor);
+							next = global::ImageFilters.ImageEffects.AddBorder(next, borderWidth, borderColor);
 						}
 						animation.FirstImage = previous;
 						animation.SecondImage = next;
@@ -371,9 +371,9 @@ namespace Animation {
 						{
 							frame = scaler.Resize(frame, width, height);
 						}
-						if (applyThreshold)
+						if (border)
 						{
-							frame = (Bitmap)global::ImageFilters.ImageEffects.AddBorder(frame, threshold, thresholdColor);
+							frame = (Bitmap)global::ImageFilters.ImageEffects.AddBorder(frame, borderWidth, borderColor);
 						}
 					}
 					int num = 1;
@@ -429,13 +429,13 @@ namespace Animation {
 				Console.WriteLine("AVIWriter-Error occurred. Terminating.");
 				throw new Exception("AVIWriter-Error. Unable to write avi file. Terminating.");
 			}
-			if (writeLog)
+			if (addAudio)
 			{
 				try
 				{
 					Console.WriteLine("Attempt to open Log file.");
 					LogWriter logWriter = new LogWriter(outputFile, true);
-					logWriter.Write(logText, 0);
+					logWriter.Write(wavFile, 0);
 					logWriter.Close();
 				}
 				catch (Exception value)
