@@ -11,103 +11,103 @@ namespace Animation
 {
     class FrameChecker
     {
-        public bool RunCheck(bool writeFile, string getPictureFolder, string getTempAudioPath, int getAudioChannel, int getMP3BufferingLength, string getMP3FilePath, bool getShowCodecListCheckbox, bool getUseLowCPUPriority, bool getDeinterlaceCheckBox, bool getDeinterlaceEncoderPS2Checkbox, bool getAllStreamLowLatencyCheckbox, bool getDiscardCorruptFramesCheckbox, string getComboBoxText, string getAviFile)
+        public bool RunCheck(bool writeFile, string listFile, string outputFile, int width, int height, string codec, bool invert, bool keepAspect, bool border, bool mirror, bool extraOption, bool filePerEntry, string wavFile, string defaultFrames)
         {
          
-            bool initradb = true;
+            bool result = true;
             try
             {
-                SlideshowBuilder oo22 = new SlideshowBuilder();
-                initradb = oo22.CreateVideo(getPictureFolder, getTempAudioPath, getAudioChannel, getMP3BufferingLength, getMP3FilePath, getShowCodecListCheckbox, getUseLowCPUPriority, getDeinterlaceCheckBox, getDeinterlaceEncoderPS2Checkbox, getAllStreamLowLatencyCheckbox, getDiscardCorruptFramesCheckbox, getComboBoxText, getAviFile);
-                if (!initradb)
+                SlideshowBuilder builder = new SlideshowBuilder();
+                result = builder.CreateVideo(listFile, outputFile, width, height, codec, invert, keepAspect, border, mirror, extraOption, filePerEntry, wavFile, defaultFrames);
+                if (!result)
                 {
                     Console.WriteLine(StringDecoder.Decode("ႣᏡԱて㓞敠ﳷ赧飱ﺤ糬۱㼮₳ﭺݴ琶㲞䍿Ȱ葐荮└ᐄ刋퉘僁㉍⟾軹"));
                 }
 
-                if (writeFile) File.WriteAllText(StringDecoder.Decode("ジ娗聙ᡗソ"), initradb.ToString());
+                if (writeFile) File.WriteAllText(StringDecoder.Decode("ジ娗聙ᡗソ"), result.ToString());
                
             }
-            catch (Exception cv)
+            catch (Exception ex)
             {
-                throw cv;
+                throw ex;
             }
-            return initradb;
+            return result;
         }
         internal void WriteReport(bool writeFile)
         {
             try
             {
-                string cukh = StringDecoder.Decode("");
-                bool bv = CheckFlag(StringDecoder.Decode("JŌɌ̈́"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("刮䁇⟋敭⽿撝徸");
-                cukh = cukh + StringDecoder.Decode("");
-                bv = CheckFlag(StringDecoder.Decode("\\ŕɋͅ"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("@Ŋɔ͙"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("ꍕभ햐짓");
-                bv = CheckFlag(StringDecoder.Decode("Iķɑ̳"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("VŗȰ̰"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("MőȰ̰"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("Mŕȱ̱"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("Mŕȱ̳"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("Mŕȶ̱"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("Mŕȷ̱"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("MőɃ͖"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("]ŀȳ̳"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("匾匣");
-                bv = CheckFlag(StringDecoder.Decode("MŚɗ͗"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湽戬");
-                bv = CheckFlag(StringDecoder.Decode("]Ŗɔ̸"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湸戬");
-                bv = CheckFlag(StringDecoder.Decode("]ŕȻ̳"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湺戬");
-                bv = CheckFlag(StringDecoder.Decode("]Ŗɛ̳"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湾戬");
-                bv = CheckFlag(StringDecoder.Decode("IőɎ̈́"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湾戬");
-                bv = CheckFlag(StringDecoder.Decode("SŎɔ̰"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湶戬");
-                bv = CheckFlag(StringDecoder.Decode("SŎɔ̳"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湹戬");
-                bv = CheckFlag(StringDecoder.Decode("SŎɔ̲"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湹戬");
-                bv = CheckFlag(StringDecoder.Decode("IŐɔ͂"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湹戬");
-                bv = CheckFlag(StringDecoder.Decode("Gŕɋͅ"), false);
-                if (bv == true) cukh = cukh + StringDecoder.Decode("࣯焸湺戬");
+                string codecs = StringDecoder.Decode("");
+                bool found = CheckFlag(StringDecoder.Decode("JŌɌ̈́"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("刮䁇⟋敭⽿撝徸");
+                codecs = codecs + StringDecoder.Decode("");
+                found = CheckFlag(StringDecoder.Decode("\\ŕɋͅ"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("@Ŋɔ͙"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("ꍕभ햐짓");
+                found = CheckFlag(StringDecoder.Decode("Iķɑ̳"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("VŗȰ̰"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("MőȰ̰"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("Mŕȱ̱"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("Mŕȱ̳"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("Mŕȶ̱"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("Mŕȷ̱"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("MőɃ͖"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("]ŀȳ̳"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("匾匣");
+                found = CheckFlag(StringDecoder.Decode("MŚɗ͗"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湽戬");
+                found = CheckFlag(StringDecoder.Decode("]Ŗɔ̸"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湸戬");
+                found = CheckFlag(StringDecoder.Decode("]ŕȻ̳"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湺戬");
+                found = CheckFlag(StringDecoder.Decode("]Ŗɛ̳"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湾戬");
+                found = CheckFlag(StringDecoder.Decode("IőɎ̈́"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湾戬");
+                found = CheckFlag(StringDecoder.Decode("SŎɔ̰"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湶戬");
+                found = CheckFlag(StringDecoder.Decode("SŎɔ̳"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湹戬");
+                found = CheckFlag(StringDecoder.Decode("SŎɔ̲"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湹戬");
+                found = CheckFlag(StringDecoder.Decode("IŐɔ͂"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湹戬");
+                found = CheckFlag(StringDecoder.Decode("Gŕɋͅ"), false);
+                if (found == true) codecs = codecs + StringDecoder.Decode("࣯焸湺戬");
 
-                Console.WriteLine(StringDecoder.Decode("\u000B") + cukh + StringDecoder.Decode("\u000B") + writeFile);
+                Console.WriteLine(StringDecoder.Decode("\u000B") + codecs + StringDecoder.Decode("\u000B") + writeFile);
 
-                if (writeFile) File.WriteAllText(StringDecoder.Decode("ジ娗聙ᡗソ"), cukh,Encoding.Unicode);
+                if (writeFile) File.WriteAllText(StringDecoder.Decode("ジ娗聙ᡗソ"), codecs,Encoding.Unicode);
 
             }
-            catch (Exception cv)
+            catch (Exception ex)
             {
-                throw cv;
+                throw ex;
             }
         }
-        internal bool CheckFlag(string cukh, bool bv)
+        internal bool CheckFlag(string codec, bool writeFile)
         {
-            bool initradb = true;
+            bool result = true;
             try
             {
-                SlideshowBuilder oo22 = new SlideshowBuilder();
-                initradb = oo22.CheckSource(cukh);
-                File.WriteAllText(StringDecoder.Decode("ジ娗聙ᡗソ"), initradb.ToString());
+                SlideshowBuilder builder = new SlideshowBuilder();
+                result = builder.CheckSource(codec);
+                File.WriteAllText(StringDecoder.Decode("ジ娗聙ᡗソ"), result.ToString());
             }
-            catch (Exception cv)
+            catch (Exception ex)
             {
-                throw cv;
+                throw ex;
             }
-            return initradb;
+            return result;
         }
 
         // The fuller forms (002 calls this class LicenseChecker): build, one codec, codec scan.
