@@ -61,10 +61,10 @@ namespace App.DocumentTools
             {
                 this.document.Close();
             }
-            DocumentFile b1 = new DocumentFile(this.fileImportNameTextBox.Text, true);
-            Document c1 = b1.GetDocument();
-            this.document = new Document2(c1);
-            b1.Close();
+            DocumentFile file = new DocumentFile(this.fileImportNameTextBox.Text, true);
+            Document video = file.GetDocument();
+            this.document = new Document2(video);
+            file.Close();
             this.frameStartUpDown.Maximum = this.document.FrameCount - 1;
             this.frameStartUpDown.Value = 0;
             this.minimumDistanceUpDown.Maximum = this.document.FrameCount - 1;
@@ -73,8 +73,7 @@ namespace App.DocumentTools
             this.frameEndUpDown.Value = this.document.FrameCount - 1;
             if (this.timingUpDown.Maximum < (decimal)this.document.FrameRate)
             {
-                double num2 = this.document.FrameRate;
-                this.timingUpDown.Maximum = (decimal)num2;
+                this.timingUpDown.Maximum = (decimal)this.document.FrameRate;
             }
             this.timingUpDown.Value = (decimal)this.document.FrameRate;
             this.moviePanel.Enabled = true;
@@ -99,11 +98,10 @@ namespace App.DocumentTools
 
         private void BrowseButton_Click(object sender, EventArgs e)
         {
-            string text1 = this.BrowseForFile("Bitmaps|*.bmp|JPEG Files|*.jpg|TIFF Files|*.tif|Autodesk Animator|*.fli|Autodesk Animator Pro|*.flc|All Files|*.*");
-            string text2 = text1;
-            if ((text2 != null))
+            string fileName = this.BrowseForFile("Bitmaps|*.bmp|JPEG Files|*.jpg|TIFF Files|*.tif|Autodesk Animator|*.fli|Autodesk Animator Pro|*.flc|All Files|*.*");
+            if (fileName != null)
             {
-                this.fileImportNameTextBox.Text = text1;
+                this.fileImportNameTextBox.Text = fileName;
             }
         }
 
@@ -133,51 +131,51 @@ namespace App.DocumentTools
 
         private void ResampleButton_Click(object sender, EventArgs e)
         {
-            int num =(int) this.frameStartUpDown.Value;
-            int num2 = (1 + ((int)this.frameEndUpDown.Value)) - num;
-            int num3 = (int) this.minimumDistanceUpDown.Value;
-            IntPtr num4 = this.document.Resample(num, num2);
-            this.document.InsertFrames(num4, 0, num3, num2);
-            NativeMethods.AVIStreamRelease(num4);
+            int start =(int) this.frameStartUpDown.Value;
+            int length = (1 + ((int)this.frameEndUpDown.Value)) - start;
+            int position = (int) this.minimumDistanceUpDown.Value;
+            IntPtr clip = this.document.Resample(start, length);
+            this.document.InsertFrames(clip, 0, position, length);
+            NativeMethods.AVIStreamRelease(clip);
         }
 
         private void StretchButton_Click(object sender, EventArgs e)
         {
-            int num =(int) this.frameStartUpDown.Value;
-            int num2 = (1 + ((int)this.frameEndUpDown.Value)) - num;
-            int num3 = (int)this.minimumDistanceUpDown.Value;
-            IntPtr num4 = this.document.Stretch(num, num2);
-            this.document.InsertFrames(num4, 0, num3, num2);
-            NativeMethods.AVIStreamRelease(num4);
+            int start =(int) this.frameStartUpDown.Value;
+            int length = (1 + ((int)this.frameEndUpDown.Value)) - start;
+            int position = (int)this.minimumDistanceUpDown.Value;
+            IntPtr clip = this.document.Stretch(start, length);
+            this.document.InsertFrames(clip, 0, position, length);
+            NativeMethods.AVIStreamRelease(clip);
         }
 
         private void ClearButton_Click(object sender, EventArgs e)
         {
-            int num =(int) this.frameStartUpDown.Value;
-            int num2 = (1 + ((int)this.frameEndUpDown.Value)) - num;
-            NativeMethods.AVIStreamRelease(this.document.Stretch(num, num2));
+            int start =(int) this.frameStartUpDown.Value;
+            int length = (1 + ((int)this.frameEndUpDown.Value)) - start;
+            NativeMethods.AVIStreamRelease(this.document.Stretch(start, length));
         }
 
         private void LoadListButton_Click(object sender, EventArgs e)
         {
             if (this.bitmapListTextBox.Lines.Length == 0) return;
-            string text1 = System.IO.Path.GetTempFileName() + ".inc";
-            DocumentFile bitmaps1 = new DocumentFile(text1, false);
-            Bitmap bitmap1 = (Bitmap) Bitmap.FromFile(this.bitmapListTextBox.Lines[0].Trim());
-            bitmaps1.CreateVideoStream(false, 1, bitmap1);
-            Document track1 = bitmaps1.GetDocument();
-            for (int num1 = 1; num1 < this.bitmapListTextBox.Lines.Length; num1++)
+            string tempFile = System.IO.Path.GetTempFileName() + ".inc";
+            DocumentFile bitmaps = new DocumentFile(tempFile, false);
+            Bitmap first = (Bitmap) Bitmap.FromFile(this.bitmapListTextBox.Lines[0].Trim());
+            bitmaps.CreateVideoStream(false, 1, first);
+            Document track = bitmaps.GetDocument();
+            for (int i = 1; i < this.bitmapListTextBox.Lines.Length; i++)
             {
-                if (this.bitmapListTextBox.Lines[num1].Trim().Length > 0)
+                if (this.bitmapListTextBox.Lines[i].Trim().Length > 0)
                 {
-                    track1.AppendFrame((Bitmap) Bitmap.FromFile(this.bitmapListTextBox.Lines[num1]));
+                    track.AppendFrame((Bitmap) Bitmap.FromFile(this.bitmapListTextBox.Lines[i]));
                 }
             }
-            this.document.InsertFrames(track1, 0, (int)this.holdFramesUpDown.Value, track1.FrameCount);
-            bitmaps1.Close();
+            this.document.InsertFrames(track, 0, (int)this.holdFramesUpDown.Value, track.FrameCount);
+            bitmaps.Close();
             try
             {
-                System.IO.File.Delete(text1);
+                System.IO.File.Delete(tempFile);
             }
             catch (System.IO.IOException)
             {
@@ -186,23 +184,20 @@ namespace App.DocumentTools
 
         private void AddBitmapButton_Click(object sender, EventArgs e)
         {
-            string text1 = this.BrowseForFile("Filelist|*.lst|TextFile|*.txt|All Files|*.*"); 
-            string text2 = text1;
-            if ((text2 != null))
+            string fileName = this.BrowseForFile("Filelist|*.lst|TextFile|*.txt|All Files|*.*"); 
+            if (fileName != null)
             {
-                this.bitmapListTextBox.Text += text1 + "\r\n";
+                this.bitmapListTextBox.Text += fileName + "\r\n";
             }
         }
 
         private void SaveAsButton_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dialog1 = new SaveFileDialog();
-            dialog1.Filter = "Avi Movies|*.avi|Wave Audio Files|*.wav|Bitmap Streams|*.dib|All Files|*.*";
-            if (DialogResult.OK == dialog1.ShowDialog())
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "Avi Movies|*.avi|Wave Audio Files|*.wav|Bitmap Streams|*.dib|All Files|*.*";
+            if (DialogResult.OK == dialog.ShowDialog())
             {
-                string text1 = dialog1.FileName;
-                Document2 movie1 = this.document;
-                DocumentFile.Save(text1, movie1);
+                DocumentFile.Save(dialog.FileName, this.document);
                 this.document.Close();
                 this.document = null;
                 this.moviePanel.Enabled = false;
@@ -211,10 +206,10 @@ namespace App.DocumentTools
 
         private void TimingButton_Click(object sender, EventArgs e)
         {
-            ConversionOptions.ScaleRatio status1 = this.document.FrameRateRatio;
-            status1.Rate =(int)( this.timingUpDown.Value *  10000);
-            status1.Scale = 10000;
-            this.document.SetFrameRateRatio(status1);
+            ConversionOptions.ScaleRatio info = this.document.FrameRateRatio;
+            info.Rate =(int)( this.timingUpDown.Value *  10000);
+            info.Scale = 10000;
+            this.document.SetFrameRateRatio(info);
         }
 
         private void CloseMovieButton_Click(object sender, EventArgs e)
