@@ -143,9 +143,9 @@ namespace Animation
  
     public partial class FramePlayer
     {
-        private PlaybackSettings encoder;
-        private PictureBox frameCapture;
-        private Control frameCount;
+        private Document video;
+        private PictureBox pictureBox;
+        private Control countLabel;
 
         private int msec;
 
@@ -157,11 +157,11 @@ namespace Animation
 
         public bool IsRunning { get { return isProcessing; } }
 
-        public FramePlayer(PlaybackSettings enc, PictureBox frm, Control cnt)
+        public FramePlayer(Document source, PictureBox picture, Control counter)
         {
-            encoder = enc;
-            frameCapture = frm;
-            frameCount = cnt;
+            video = source;
+            pictureBox = picture;
+            countLabel = counter;
 
             isProcessing = false;
         }
@@ -170,7 +170,7 @@ namespace Animation
         {
             isProcessing = true;
 
-            msec = (int)(1000d / encoder.FrameRate);
+            msec = (int)(1000d / video.FrameRate);
 
             Thread thread = new Thread(ThreadProc);
             thread.Start();
@@ -178,12 +178,12 @@ namespace Animation
 
         private void UpdateScreen()
         {
-            frameCapture.Image = frame;
+            pictureBox.Image = frame;
         }
 
         private void UpdateCount()
         {
-            frameCount.Text = frameCounter.ToString();
+            countLabel.Text = frameCounter.ToString();
         }
 
         public void Stop()

@@ -384,15 +384,15 @@ namespace Animation
     {
         private void ThreadProc()
         {
-            encoder.OpenFrames();
-            for (frameCounter = 0; isProcessing && frameCounter < encoder.FrameCount; frameCounter++)
+            video.OpenFrames();
+            for (frameCounter = 0; isProcessing && frameCounter < video.FrameCount; frameCounter++)
             {
-                frame = encoder.GetFrame(frameCounter);
-                frameCapture.Invoke(new FrameAction(UpdateScreen));
-                frameCount.Invoke(new FrameAction(UpdateCount));
+                frame = video.GetFrame(frameCounter);
+                pictureBox.Invoke(new FrameAction(UpdateScreen));
+                countLabel.Invoke(new FrameAction(UpdateCount));
                 Thread.Sleep(msec);
             }
-            encoder.CloseFrames();
+            video.CloseFrames();
             isProcessing = false;
             if (Stopped != null)
             {

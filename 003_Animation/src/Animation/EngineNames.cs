@@ -1,6 +1,5 @@
 // 003's names for types that stand complete in 002 App.Imaging or in ConversionOptions.
 global using FrameEffect = App.Imaging.Selector;
-global using PlaybackSettings = Animation.Document;
 global using AviStreamInfo = App.Imaging.GlyphWidthTable;
 global using AviStreamFormat = App.Imaging.DibHeader;
 global using AviCompressOptions = Animation.ConversionOptions.AviCompressOptions;
