@@ -72,17 +72,17 @@ namespace Animation
 					int x = 0;
 					for (; x < width; x++)
 					{
-						int firstRed = (int)firstPixel[2];
-						int firstGreen = (int)firstPixel[1];
-						int firstBlue = (int)firstPixel[0];
+						int firstRed = firstPixel[2];
+						int firstGreen = firstPixel[1];
+						int firstBlue = firstPixel[0];
 
-						int secondRed = (int)secondPixel[2];
-						int secondGreen = (int)secondPixel[1];
-						int secondBlue = (int)secondPixel[0];
+						int secondRed = secondPixel[2];
+						int secondGreen = secondPixel[1];
+						int secondBlue = secondPixel[0];
 
-						int red = (int)((alpha * firstRed + (255 - alpha) * secondRed) / 255);
-						int green = (int)((alpha * firstGreen + (255 - alpha) * secondGreen) / 255);
-						int blue = (int)((alpha * firstBlue + (255 - alpha) * secondBlue) / 255);
+						int red = (alpha * firstRed + (255 - alpha) * secondRed) / 255;
+						int green = (alpha * firstGreen + (255 - alpha) * secondGreen) / 255;
+						int blue = (alpha * firstBlue + (255 - alpha) * secondBlue) / 255;
 
 						resultPixel[0] = (byte)blue;
 						resultPixel[1] = (byte)green;
@@ -219,7 +219,7 @@ namespace Animation
 
 				try
 				{
-					string[] oldFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix.ToString() + StringDecoder.abk("]\u012B"));
+					string[] oldFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix + StringDecoder.abk("]\u012B"));
 					for (int i = 0; i < oldFiles.Length; i++)
 					{
 						string oldFile = oldFiles[i];
@@ -234,10 +234,9 @@ namespace Animation
 					throw ex;
 				}
 
-				Guid guid = new Guid();
-				guid = Guid.NewGuid();
-				firstImage.Save(directory + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
-				secondImage.Save(directory + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
+				Guid guid = Guid.NewGuid();
+				firstImage.Save(directory + @"" + filePrefix + StringDecoder.abk("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
+				secondImage.Save(directory + @"" + filePrefix + StringDecoder.abk("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
 				string effectCode = StringDecoder.abk("3\u0122\u0231");
 				switch (effect)
 				{
@@ -395,7 +394,7 @@ namespace Animation
 						effectCode = StringDecoder.abk("5\u0130\u0222\u0332");
 						break;
 				}
-				startInfo.Arguments = this.frameCount.ToString() + StringDecoder.abk("!") + guid.ToString() + StringDecoder.abk("!") + effectCode + StringDecoder.abk("#\u0133\u0221") + directory.Replace(StringDecoder.abk("!"), StringDecoder.abk("-")) + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @"" + directory.Replace(StringDecoder.abk("!"), StringDecoder.abk("-")) + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @"" + filePrefix.ToString() + StringDecoder.abk("!") + this.loopCount.ToString();
+				startInfo.Arguments = this.frameCount.ToString() + StringDecoder.abk("!") + guid.ToString() + StringDecoder.abk("!") + effectCode + StringDecoder.abk("#\u0133\u0221") + directory.Replace(StringDecoder.abk("!"), StringDecoder.abk("-")) + @"" + filePrefix + StringDecoder.abk("^") + guid.ToString() + @"" + directory.Replace(StringDecoder.abk("!"), StringDecoder.abk("-")) + @"" + filePrefix + StringDecoder.abk("^") + guid.ToString() + @"" + filePrefix + StringDecoder.abk("!") + this.loopCount.ToString();
 
 				System.Console.WriteLine(@"" + this.frameCount.ToString() + @" " + effect.ToString() + StringDecoder.abk("("));
 				startInfo.RedirectStandardOutput = false;
@@ -412,11 +411,11 @@ namespace Animation
 
 				for (int index = 0; index < this.frameCount; index++)
 				{
-					this.frames[index] = System.Drawing.Image.FromFile(directory + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + StringDecoder.abk("^") + (index + 1).ToString() + StringDecoder.abk("*\u0173\u026C\u0366"));
+					this.frames[index] = System.Drawing.Image.FromFile(directory + @"" + filePrefix + StringDecoder.abk("^") + guid.ToString() + StringDecoder.abk("^") + (index + 1).ToString() + StringDecoder.abk("*\u0173\u026C\u0366"));
 				}
 				try
 				{
-					string[] tempFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix.ToString() + StringDecoder.abk("]\u012B"));
+					string[] tempFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix + StringDecoder.abk("]\u012B"));
 					for (int i = 0; i < tempFiles.Length; i++)
 					{
 						string tempFile = tempFiles[i];
