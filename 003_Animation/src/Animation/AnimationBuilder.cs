@@ -196,7 +196,7 @@ namespace Animation
 			return true;
 		}
 
-		public bool ExportAvi(FrameEffect effect)
+		public bool RenderExternalEffect(FrameEffect effect)
 		{
 			try
 			{

@@ -360,7 +360,7 @@ namespace Animation {
 							case FrameEffect.Sequence49:
 							case FrameEffect.Sequence50:
 							case FrameEffect.Sequence51:
-								animation.ExportAvi(effect);
+								animation.RenderExternalEffect(effect);
 								break;
 						}
 					}
