@@ -31,7 +31,7 @@ namespace Animation {
                 bitmap.UnlockBits(bitmapdata);
                 bitmap.Dispose();
                 AviNative.AVIFileInit();
-                result = AviNative.AVIFileOpenW(ref fileHandle, fileName, 4097, 0);
+                result = AviNative.AVIFileOpenW(ref fileHandle, fileName, ConversionOptions.OpenCreate | ConversionOptions.OpenWrite, 0);
                 if (result != 0)
                 {
                     string text = StringDecoder.Decode("cUJ.aiCAH.ynP.aiMFU.xxe");
