@@ -15,10 +15,10 @@ namespace Animation {
         private uint streamType;
         private uint codecHandler;
         private int result;
-        public bool IsRecording = true;
+        public bool Succeeded = true;
         public string ErrorMessage = "";
         public AviRecorder(string fileName, uint handler, uint rate, int frameWidth, int frameHeight) {
-            if (IsRecording)
+            if (Succeeded)
             {
                 streamType = App.Imaging.IdCodec.ToFourCc(StringDecoder.Decode("RUW.aiSZl.qA2"));
                 codecHandler = handler;
@@ -36,13 +36,13 @@ namespace Animation {
                 {
                     string text = StringDecoder.Decode("cUJ.aiCAH.ynP.aiMFU.xxe");
                     Console.WriteLine(text);
-                    IsRecording = false;
+                    Succeeded = false;
                 }
             }
         }
 
         public void WriteFrame(Bitmap frame, bool silent) {
-            if (IsRecording)
+            if (Succeeded)
             {
                 if (frameIndex == 0)
                 {
@@ -58,12 +58,12 @@ namespace Animation {
                 catch (Exception)
                 {
                     ErrorMessage = StringDecoder.Decode("82.aiHH9W");
-                    IsRecording = false;
+                    Succeeded = false;
                 }
                 if (result != 0)
                 {
                     this.ErrorMessage = StringDecoder.Decode("87.456867.26");
-                    IsRecording = false;
+                    Succeeded = false;
                 }
                 frame.UnlockBits(bitmapdata);
                 frameIndex++;
@@ -93,7 +93,7 @@ namespace Animation {
         }
 
         private void CreateStream() {
-            if (IsRecording)
+            if (Succeeded)
             {
                 AviStreamInfo info = new AviStreamInfo {
                     Item01 = this.streamType,
@@ -112,13 +112,13 @@ namespace Animation {
                 catch (Exception exception)
                 {
                     Console.WriteLine(StringDecoder.Decode("￟룹觸ꁲ") + exception.ToString());
-                    IsRecording = false;
+                    Succeeded = false;
                 }
             }
         }
 
         private void CreateCompressedStream() {
-            if (this.IsRecording)
+            if (this.Succeeded)
             {
                 try
                 {
@@ -141,7 +141,7 @@ namespace Animation {
                 }
                 catch (Exception)
                 {
-                    this.IsRecording = false;
+                    this.Succeeded = false;
                 }
             }
         }
