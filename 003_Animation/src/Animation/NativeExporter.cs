@@ -85,15 +85,10 @@ namespace Animation {
 		private NativeMethods.ImageHeader ReadHeader(IntPtr source)
 		{
 			NativeMethods.ImageHeader header = new NativeMethods.ImageHeader();
-			System.Int32 code;
-			code = NativeMethods.AVIStreamInfo(source, ref header, System.Runtime.InteropServices.Marshal.SizeOf(header));
-			System.Int32 status = code;
-			if (status != 0)
+			System.Int32 code = NativeMethods.AVIStreamInfo(source, ref header, System.Runtime.InteropServices.Marshal.SizeOf(header));
+			if (code != 0)
 			{
-				System.String message;
-				message = StringDecoder.abk("PHRAS0E_523") + code.ToString();
-				System.Exception exception = new System.Exception(message);
-				throw exception;
+				throw new System.Exception(StringDecoder.abk("PHRAS0E_523") + code.ToString());
 			}
 			return header;
 		}
@@ -123,16 +118,12 @@ namespace Animation {
 			header = ReadHeader();
 			deviceInfo = ReadInfo();
 			size = NativeMethods.AVIStreamLength(handle) * header.SampleSize;
-			System.IntPtr buffer;
-			buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
+			System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
 			System.Int32 status = NativeMethods.AVIStreamRead(handle, 0, size, buffer, size, 0, 0);
 			if (status != 0)
 			{
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
-				System.String message;
-				message = StringDecoder.abk("PHRAS0E_524") + status.ToString();
-				System.Exception exception = new System.Exception(message);
-				throw exception;
+				throw new System.Exception(StringDecoder.abk("PHRAS0E_524") + status.ToString());
 			}
 			return buffer;
 		}
