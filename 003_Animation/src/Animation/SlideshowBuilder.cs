@@ -110,9 +110,7 @@ namespace Animation {
 				codec = IdCodec.ToFourCc(source);
 				if (TestCodec(codec, 320, 280))
 				{
-					string prefix = "";
-					string aviImage = source;
-					Console.WriteLine(prefix + aviImage + StringDecoder.Decode("("));
+					Console.WriteLine(source + StringDecoder.Decode("("));
 				} else
 				{
 					Console.WriteLine("ERROR: The AVI-Image = " + source + " file is missing!");

@@ -145,7 +145,7 @@ namespace App.DocumentTools {
 
 		private void OkButton_Click(System.Object sender, System.EventArgs e)
 		{
-			result = (double)(System.Double)valueUpDown.Value;
+			result = (double)valueUpDown.Value;
 			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Close();
 		}
