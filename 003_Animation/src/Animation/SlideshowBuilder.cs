@@ -374,12 +374,12 @@ namespace Animation {
 							frame = (Bitmap)global::ImageFilters.ImageEffects.AddBorder(frame, borderWidth, borderColor);
 						}
 					}
-					int num = 1;
-					while (num <= Convert.ToInt32(durations[i].ToString()))
+					int frameNumber = 1;
+					while (frameNumber <= Convert.ToInt32(durations[i].ToString()))
 					{
 						if (isEffect)
 						{
-							frame = new Bitmap(animation.GetFrame(num - 1));
+							frame = new Bitmap(animation.GetFrame(frameNumber - 1));
 							if (frame.Width != width || frame.Height != height)
 							{
 								frame = scaler.Resize(frame, width, height);
@@ -390,25 +390,25 @@ namespace Animation {
 						{
 							writer.AddFrame(frame, false);
 						}
-						num++;
+						frameNumber++;
 					}
 					i++;
 				}
 			}
-			catch (ArgumentException ex2)
+			catch (ArgumentException ex)
 			{
 				result = false;
-				Console.WriteLine("ERROR: CreateAVIWithSound: Argument Error: " + ex2.ToString());
+				Console.WriteLine("ERROR: CreateAVIWithSound: Argument Error: " + ex.ToString());
 			}
 			catch (AccessViolationException)
 			{
 				result = false;
 				Console.WriteLine("Error: Access violation, file in use or forbidden action");
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
 				result = false;
-				Console.WriteLine("Other Error in CreateAVIWithSound " + ex3.ToString());
+				Console.WriteLine("Other Error in CreateAVIWithSound " + ex.ToString());
 			}
 			if (writer.Succeeded)
 			{
@@ -436,9 +436,9 @@ namespace Animation {
 					logWriter.Write(wavFile, 0);
 					logWriter.Close();
 				}
-				catch (Exception value)
+				catch (Exception ex)
 				{
-					Console.WriteLine("Error writing to command.txt. Terminating. " + value);
+					Console.WriteLine("Error writing to command.txt. Terminating. " + ex);
 				}
 			}
 			return result;
