@@ -22,7 +22,7 @@ namespace Animation
             NativeMethods.Check(NativeMethods.AVIFileOpenW(out file, fileName, open ? ConversionOptions.OpenReadWrite : ConversionOptions.OpenCreate | ConversionOptions.OpenWrite, IntPtr.Zero));
         }
 
-        public Document hf()
+        public Document GetDocument()
         {
             if (video == null)
             {
@@ -34,58 +34,46 @@ namespace Animation
             return video;
         }
 
-        public Document jp() { return hf(); }
-
-        public Document GetDocument() { return hf(); }
-
-        public NativeExporter hg()
+        public NativeExporter GetAudioStream()
         {
             IntPtr stream;
             NativeMethods.Check(NativeMethods.AVIFileGetStream(file, out stream, ConversionOptions.AudioStreamType, 0));
             return new NativeExporter(0, stream);
         }
 
-        public NativeExporter jq() { return hg(); }
-
         // New video stream at the given rate, starting with the given frame.
-        public Document hi(bool compress, double rate, Bitmap first)
+        public Document CreateVideoStream(bool compress, double rate, Bitmap first)
         {
             video = new Document(file, compress, rate, first);
             return video;
         }
 
-        public void AddFrame(bool compress, int rate, Bitmap first) { hi(compress, rate, first); }
-
         // Puts a picture file in place of one frame.
-        public void hj(string picture, int position)
+        public void ReplaceFrame(string picture, int position)
         {
             using (Bitmap bitmap = new Bitmap(picture))
             {
-                hf().WriteFrame(position, bitmap);
+                GetDocument().WriteFrame(position, bitmap);
             }
         }
-
-        public void jt(string picture, int position) { hj(picture, position); }
 
         // New file with the frames from second start to second end.
-        public DocumentFile hl(string fileName, int start, int end)
+        public DocumentFile CopyRange(string fileName, int start, int end)
         {
-            Document source = hf();
+            Document source = GetDocument();
             DocumentFile target = new DocumentFile(fileName, false);
-            source.em();
-            int last = Math.Min(source.acf, (int)(end * source.acb));
-            for (int i = (int)(start * source.acb); i < last; i++)
+            source.OpenFrames();
+            int last = Math.Min(source.FrameCount, (int)(end * source.FrameRate));
+            for (int i = (int)(start * source.FrameRate); i < last; i++)
             {
-                using (Bitmap frame = source.eo(i))
+                using (Bitmap frame = source.GetFrame(i))
                 {
-                    if (target.video == null) target.hi(false, source.acb, frame); else target.video.ek(frame);
+                    if (target.video == null) target.CreateVideoStream(false, source.FrameRate, frame); else target.video.AppendFrame(frame);
                 }
             }
-            source.ep();
+            source.CloseFrames();
             return target;
         }
-
-        public DocumentFile jv(string fileName, int start, int end) { return hl(fileName, start, end); }
 
         public static void Save(string fileName, Document2 movie) { movie.ExportStream(fileName); }
 
@@ -127,7 +115,7 @@ namespace Animation
             info.SuggestedBufferSize = format.AverageBytesPerSecond;
             if (frame > 0)
             {
-                info.Start = (int)(frame / hf().acb * format.SamplesPerSecond);
+                info.Start = (int)(frame / GetDocument().FrameRate * format.SamplesPerSecond);
             }
             IntPtr stream;
             NativeMethods.Check(NativeMethods.AVIFileCreateStream(file, out stream, ref info));
@@ -146,7 +134,7 @@ namespace Animation
             }
             finally
             {
-                NativeMethods.vv(stream);
+                NativeMethods.AVIStreamRelease(stream);
             }
         }
 
@@ -207,9 +195,9 @@ namespace Animation
             if (compress)
             {
                 NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-                options.yv = (uint)ConversionOptions.VideoStreamType;
-                NativeMethods.Check(NativeMethods.AVIMakeCompressedStream(out secondaryHandle, handle, options, IntPtr.Zero));
-                isClosed = true;
+                options.FourCCType = (uint)ConversionOptions.VideoStreamType;
+                NativeMethods.Check(NativeMethods.AVIMakeCompressedStream(out compressedHandle, handle, options, IntPtr.Zero));
+                isCompressed = true;
             }
             ConversionOptions.BitmapInfoHeader format = new ConversionOptions.BitmapInfoHeader();
             format.Size = 40;
@@ -219,7 +207,7 @@ namespace Animation
             format.BitCount = 24;
             format.SizeImage = Stride * height;
             NativeMethods.Check(NativeMethods.AVIStreamSetFormat(Target, 0, ref format, 40));
-            ek(first);
+            AppendFrame(first);
         }
 
         protected Document(Document source)
@@ -242,16 +230,12 @@ namespace Animation
 
         private int Stride { get { return (width * 3 + 3) & ~3; } }
 
-        private IntPtr Target { get { return isClosed ? secondaryHandle : handle; } }
+        private IntPtr Target { get { return isCompressed ? compressedHandle : handle; } }
 
-        public long acc { get { return bytes; } }
-        public Size acd { get { return new Size(width, height); } }
-        public int acf { get { return count; } }
-        public double acb { get { return rate; } }
-        public int CountFrames { get { return count; } }
+        public long FileSize { get { return bytes; } }
+        public Size FrameSize { get { return new Size(width, height); } }
         public int FrameCount { get { return count; } }
         public double FrameRate { get { return rate; } }
-        public double FPS { get { return rate; } }
 
         internal void WriteFrame(int position, Bitmap frame)
         {
@@ -269,15 +253,13 @@ namespace Animation
             }
         }
 
-        public void ek(Bitmap frame)
+        public void AppendFrame(Bitmap frame)
         {
             WriteFrame(count, frame);
             count++;
         }
 
-        public void AppendFrame(Bitmap frame) { ek(frame); }
-
-        public void em()
+        public void OpenFrames()
         {
             ConversionOptions.BitmapInfoHeader format = new ConversionOptions.BitmapInfoHeader();
             format.Size = 40;
@@ -289,9 +271,7 @@ namespace Animation
             }
         }
 
-        public void lb() { em(); }
-
-        public Bitmap eo(int position)
+        public Bitmap GetFrame(int position)
         {
             IntPtr dib = NativeMethods.AVIStreamGetFrame(frames, position);
             if (dib == IntPtr.Zero)
@@ -312,49 +292,43 @@ namespace Animation
             return frame;
         }
 
-        public void en(int position, string fileName)
+        public void SaveFrame(int position, string fileName)
         {
-            using (Bitmap frame = eo(position))
+            using (Bitmap frame = GetFrame(position))
             {
                 frame.Save(fileName, ImageFormat.Bmp);
             }
         }
 
-        public void lc(int position, string fileName) { en(position, fileName); }
-
-        public void ep()
+        public void CloseFrames()
         {
             NativeMethods.AVIStreamGetFrameClose(frames);
             frames = IntPtr.Zero;
         }
 
-        public void le() { ep(); }
-
         // Copies the frames into a new file, as a plain (compress false) or compressed stream.
-        public DocumentFile eq(string fileName, bool compress, out Document copy)
+        public DocumentFile CopyTo(string fileName, bool compress, out Document copy)
         {
             DocumentFile target = new DocumentFile(fileName, false);
-            em();
+            OpenFrames();
             copy = null;
             for (int i = 0; i < count; i++)
             {
-                using (Bitmap frame = eo(i))
+                using (Bitmap frame = GetFrame(i))
                 {
-                    if (copy == null) copy = target.hi(compress, rate, frame); else copy.ek(frame);
+                    if (copy == null) copy = target.CreateVideoStream(compress, rate, frame); else copy.AppendFrame(frame);
                 }
             }
-            ep();
+            CloseFrames();
             return target;
         }
-
-        public DocumentFile lf(string fileName, bool compress, out Document copy) { return eq(fileName, compress, out copy); }
 
         public override void ExportStream(string fileName)
         {
             NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-            options.yv = (uint)ConversionOptions.VideoStreamType;
+            options.FourCCType = (uint)ConversionOptions.VideoStreamType;
             IntPtr stream = handle;
-            NativeMethods.Check(NativeMethods.we(fileName, 0, 0, 1, ref stream, ref options));
+            NativeMethods.Check(NativeMethods.AVISaveV(fileName, 0, 0, 1, ref stream, ref options));
         }
     }
 
@@ -410,15 +384,15 @@ namespace Animation
     {
         private void ThreadProc()
         {
-            encoder.em();
-            for (frameCounter = 0; isProcessing && frameCounter < encoder.acf; frameCounter++)
+            video.OpenFrames();
+            for (frameCounter = 0; isProcessing && frameCounter < video.FrameCount; frameCounter++)
             {
-                frame = encoder.eo(frameCounter);
-                frameCapture.Invoke(new FrameAction(UpdateScreen));
-                frameCount.Invoke(new FrameAction(UpdateCount));
+                frame = video.GetFrame(frameCounter);
+                pictureBox.Invoke(new FrameAction(UpdateScreen));
+                countLabel.Invoke(new FrameAction(UpdateCount));
                 Thread.Sleep(msec);
             }
-            encoder.ep();
+            video.CloseFrames();
             isProcessing = false;
             if (Stopped != null)
             {

@@ -223,10 +223,10 @@ namespace App.Imaging
                                 LogWriter reader = new LogWriter(outputName, true);
                                 try
                                 {
-                                    int countFrames = reader.jp().CountFrames;
+                                    int countFrames = reader.GetDocument().FrameCount;
                                     if (countFrames > startFrame)
                                     {
-                                        reader.jt(inputName, startFrame);
+                                        reader.ReplaceFrame(inputName, startFrame);
                                     }
                                     else
                                     {
@@ -245,15 +245,15 @@ namespace App.Imaging
                         {
                             Console.WriteLine("demo " + inputName);
                             LogWriter demoReader = new LogWriter(inputName, true);
-                            VideoStream stream = demoReader.jp();
+                            VideoStream stream = demoReader.GetDocument();
                             if (duration == 0)
                             {
-                                duration = (int) Math.Floor((double) (((double) stream.CountFrames) / ((double) stream.FrameRate)));
+                                duration = (int) Math.Floor((double) (((double) stream.FrameCount) / ((double) stream.FrameRate)));
                             }
                             Console.WriteLine("starting at frame #" + startFrame.ToString() + ", between frames");
                             Console.WriteLine("duration of demonstration = " + duration.ToString() + " seconds.");
                             Console.WriteLine("output file name: " + outputName);
-                            LogWriter demoWriter = demoReader.jv(outputName, startFrame, duration);
+                            LogWriter demoWriter = demoReader.CopyRange(outputName, startFrame, duration);
                             Console.WriteLine("Command of demonstration: done!");
                             demoWriter.Close();
                             demoReader.Close();
@@ -400,9 +400,9 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("extract audio stream from " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
+                                        VideoStream stream = reader.GetDocument();
                                         VideoStream audioStream;
-                                        LogWriter writer = stream.lf(outputName, false, out audioStream);
+                                        LogWriter writer = stream.CopyTo(outputName, false, out audioStream);
                                         reader.Close();
                                         writer.Close();
                                         Console.WriteLine("Command of extract audio: done!");
@@ -412,9 +412,9 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("extract clip stream from " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
+                                        VideoStream stream = reader.GetDocument();
                                         VideoStream clipStream;
-                                        LogWriter writer = stream.lf(outputName, true, out clipStream);
+                                        LogWriter writer = stream.CopyTo(outputName, true, out clipStream);
                                         reader.Close();
                                         writer.Close();
                                         Console.WriteLine("Command of extct clip: done!");
@@ -424,7 +424,7 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("export asb stream from " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
+                                        VideoStream stream = reader.GetDocument();
                                         stream.ExportStream(outputName);
                                         reader.Close();
                                         Console.WriteLine("Command of exporting asb stream: done!");
@@ -453,16 +453,16 @@ namespace App.Imaging
                                     {
                                         Console.WriteLine("extract one frame from stream file " + inputName);
                                         LogWriter reader = new LogWriter(inputName, true);
-                                        VideoStream stream = reader.jp();
-                                        stream.lb();
+                                        VideoStream stream = reader.GetDocument();
+                                        stream.OpenFrames();
                                         string baseName = outputName;
-                                        Console.WriteLine("frames: " + stream.CountFrames.ToString() + "   filter: ");
-                                        for (int i = 0; i < stream.CountFrames; i++)
+                                        Console.WriteLine("frames: " + stream.FrameCount.ToString() + "   filter: ");
+                                        for (int i = 0; i < stream.FrameCount; i++)
                                         {
-                                            stream.lc(i, baseName + StringDecoder.Decode("^") + i.ToString() + StringDecoder.Decode("*šɯͱ"));
+                                            stream.SaveFrame(i, baseName + StringDecoder.Decode("^") + i.ToString() + StringDecoder.Decode("*šɯͱ"));
                                             Console.Write(StringDecoder.Decode("/"));
                                         }
-                                        stream.le();
+                                        stream.CloseFrames();
                                         reader.Close();
                                         Console.WriteLine("Command of extracting alone mode: done!");
                                         break;
@@ -473,7 +473,7 @@ namespace App.Imaging
                                         LogWriter reader = new LogWriter(inputName, true);
                                         try
                                         {
-                                            ImageSequence subtitles = reader.jq();
+                                            ImageSequence subtitles = reader.GetAudioStream();
                                             Console.WriteLine("output to " + outputName);
                                             subtitles.ExportStream(outputName);
                                             reader.Close();

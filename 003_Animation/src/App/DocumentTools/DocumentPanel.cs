@@ -62,16 +62,16 @@ namespace App.DocumentTools
     private void tb_btn_gfileinfo_Click(object sender, System.EventArgs e)
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
-      Document cl2 = cl1.hf();
-      streamInfoTextBox.Text = "ファイルサイズ　[Byte]　　　 ：" + cl2.acc;
-      streamInfoTextBox.Text += "\r\nフレーム数　　　　　 ：" + cl2.acf;
-      streamInfoTextBox.Text += "\r\n1秒あたりのフレーム数：" + cl2.acb;
-      streamInfoTextBox.Text += "\r\nフレームサイズ　　　 ：" + cl2.acd;
+      Document cl2 = cl1.GetDocument();
+      streamInfoTextBox.Text = "ファイルサイズ　[Byte]　　　 ：" + cl2.FileSize;
+      streamInfoTextBox.Text += "\r\nフレーム数　　　　　 ：" + cl2.FrameCount;
+      streamInfoTextBox.Text += "\r\n1秒あたりのフレーム数：" + cl2.FrameRate;
+      streamInfoTextBox.Text += "\r\nフレームサイズ　　　 ：" + cl2.FrameSize;
 
       streamInfoTextBox.Text += "\r\n\r\n";
 
       try {
-        NativeExporter bi = cl1.hg();
+        NativeExporter bi = cl1.GetAudioStream();
         streamInfoTextBox.Text += "\r\n BMP HEIGHT、WIDTH、BITCOUNT" + "\r\n" + "                  " + bi.Height.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Width.ToString();
         streamInfoTextBox.Text += "\r\n" + "                  " + bi.Depth.ToString();
@@ -90,20 +90,20 @@ namespace App.DocumentTools
     private void tb_btn_gstrc_Click(object sender, System.EventArgs e)
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
 
-      cl2.em();
+      cl2.OpenFrames();
 
       operationLogTextBox.Text = frameListTextBox.Text = string.Empty;
       string bs = "000";
-      for ( int i = 0 ; i < cl2.acf ; i++ )
+      for ( int i = 0 ; i < cl2.FrameCount ; i++ )
       {
-        cl2.en( i, bs + i.ToString() );
+        cl2.SaveFrame( i, bs + i.ToString() );
 
         operationLogTextBox.Text += i + "\r\n";
         frameListTextBox.Text += bs + i + "\r\n";
       }
-      cl2.ep();
+      cl2.CloseFrames();
       cl1.Close();
     }
     //--------------------------------------------------------------------------------
@@ -123,7 +123,7 @@ namespace App.DocumentTools
         fn2 = frameListTextBox.Lines[0];
         Bitmap bmp0 = (Bitmap)Image.FromFile( fn2 );
         DocumentFile cl1 = new DocumentFile( "", false );
-        Document cl2 = cl1.hi(false , f.Rate,bmp0);
+        Document cl2 = cl1.CreateVideoStream(false , f.Rate,bmp0);
 
         for ( int i = 1 ; i < frameListTextBox.Lines.Length ; i++ )
         {
@@ -132,7 +132,7 @@ namespace App.DocumentTools
             string[] sa = frameListTextBox.Lines;
 
             Bitmap bmp = (Bitmap)Image.FromFile( sa[i] );
-            cl2.ek( bmp );
+            cl2.AppendFrame( bmp );
             bmp.Dispose();
           }
         }
@@ -156,7 +156,7 @@ namespace App.DocumentTools
         fn2 = frameListTextBox.Lines[0];
         Bitmap bmp0 = (Bitmap)Image.FromFile( fn2 );
         DocumentFile cl1 = new DocumentFile( "", false );
-        Document cl2 = cl1.hi( true , f.Rate,bmp0);
+        Document cl2 = cl1.CreateVideoStream( true , f.Rate,bmp0);
 
         Bitmap bmp;
         for ( int i = 1 ; i < frameListTextBox.Lines.Length ; i++ )
@@ -165,7 +165,7 @@ namespace App.DocumentTools
           {
             string[] sa = frameListTextBox.Lines;
             bmp = (Bitmap)Image.FromFile( sa[i] );
-            cl2.ek( bmp );
+            cl2.AppendFrame( bmp );
             bmp.Dispose();
           }
         }
@@ -182,9 +182,9 @@ namespace App.DocumentTools
       if ( frameListTextBox.Lines.Length == 0 ) return;
       Bitmap bmp1 = (Bitmap)Image.FromFile( frameListTextBox.Lines[0] );
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text, true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
 
-      DocumentFile cl3 = cl2.eq( "",  true,out cl2);
+      DocumentFile cl3 = cl2.CopyTo( "",  true,out cl2);
 
       Bitmap bmp;
       for ( int i = 0 ; i < frameListTextBox.Lines.Length ; i++ )
@@ -192,7 +192,7 @@ namespace App.DocumentTools
         if ( frameListTextBox.Lines[i].Trim().Length > 0 )
         {
           bmp = (Bitmap)Image.FromFile( frameListTextBox.Lines[i] );
-          cl2.ek( bmp );
+          cl2.AppendFrame( bmp );
           bmp.Dispose();
         }
       }
@@ -235,8 +235,8 @@ namespace App.DocumentTools
       bool b )
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-      Document cl2 = cl1.hf();
-      DocumentFile cl3 = cl2.eq( s , b , out cl2 );
+      Document cl2 = cl1.GetDocument();
+      DocumentFile cl3 = cl2.CopyTo( s , b , out cl2 );
       cl1.Close();
       cl3.Close();
     }
@@ -293,13 +293,13 @@ namespace App.DocumentTools
         try
         {
           DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-          Document cl2 = cl1.hf();
+          Document cl2 = cl1.GetDocument();
 
-          cl2.em();
+          cl2.OpenFrames();
 
-          Bitmap bmp = cl2.eo( Convert.ToInt32( previewFrameNumericUpDown.Value ) );
+          Bitmap bmp = cl2.GetFrame( Convert.ToInt32( previewFrameNumericUpDown.Value ) );
           previewPictureBox.Image = bmp;
-          cl2.ep();
+          cl2.CloseFrames();
           cl1.Close();
         }
         catch ( Exception ee )
@@ -319,7 +319,7 @@ namespace App.DocumentTools
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
       try
       {
-        NativeExporter bi = cl1.hg();
+        NativeExporter bi = cl1.GetAudioStream();
         bi.ExportStream( "" );
         cl1.Close();
       }
@@ -368,10 +368,10 @@ namespace App.DocumentTools
         DocumentFile cl = new DocumentFile( fileTextBox.Text , true );
         try
         {
-          int fcount = cl.hf().acf;
+          int fcount = cl.GetDocument().FrameCount;
           if ( fcount > replaceFrameNumericUpDown.Value )
           {
-            cl.hj( fileline , (int)replaceFrameNumericUpDown.Value );
+            cl.ReplaceFrame( fileline , (int)replaceFrameNumericUpDown.Value );
           }
           else
           {
@@ -397,7 +397,7 @@ namespace App.DocumentTools
       this.operationLogTextBox.Text = "展開開始：" + fileTextBox.Text + "\r\n";
 
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
       cl2.ExportStream( "" );
       cl1.Close();
 
@@ -411,9 +411,9 @@ namespace App.DocumentTools
     private void tb_gfile3( object sender , EventArgs e )
     {
       DocumentFile cl1 = new DocumentFile( fileTextBox.Text , true );
-      Document cl2 = cl1.hf();
+      Document cl2 = cl1.GetDocument();
 
-      App.Dialogs.RangeDialog t = new App.Dialogs.RangeDialog( 0 , (int)Math.Floor( cl2.acf / cl2.acb ) );
+      App.Dialogs.RangeDialog t = new App.Dialogs.RangeDialog( 0 , (int)Math.Floor( cl2.FrameCount / cl2.FrameRate ) );
       DialogResult dr = t.ShowDialog();
 
       if ( dr == DialogResult.OK )
@@ -423,7 +423,7 @@ namespace App.DocumentTools
 
         operationLogTextBox.Text = "展開開始：" + fileTextBox.Text + "\r\n";
 
-        DocumentFile cl3 = cl1.hl( "" , start , end );
+        DocumentFile cl3 = cl1.CopyRange( "" , start , end );
 
         cl3.Close();
         this.operationLogTextBox.Text += "展開完了\r\n";

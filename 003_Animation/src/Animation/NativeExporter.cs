@@ -6,8 +6,8 @@ namespace Animation {
     {
         protected int deviceIndex;
         protected IntPtr handle;
-        protected IntPtr secondaryHandle;
-        protected bool isClosed;
+        protected IntPtr compressedHandle;
+        protected bool isCompressed;
 
         internal int DeviceIndex
         {
@@ -25,21 +25,21 @@ namespace Animation {
             }
         }
 
-        internal bool IsClosed
+        internal bool IsCompressed
         {
             get
             {
-                return isClosed;
+                return isCompressed;
             }
         }
 
         public virtual void Close()
         {
-            if(isClosed)
+            if(isCompressed)
             {
-                NativeMethods.vv(secondaryHandle);
+                NativeMethods.AVIStreamRelease(compressedHandle);
             }
-            NativeMethods.vv(Handle);
+            NativeMethods.AVIStreamRelease(Handle);
         }
 
 		public abstract void ExportStream(System.String path);
@@ -53,7 +53,7 @@ namespace Animation {
 		{
 			get
 			{
-				return info.wz;
+				return info.BitsPerSample;
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace Animation {
 		{
 			get
 			{
-				return info.ww;
+				return info.SamplesPerSecond;
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace Animation {
 		{
 			get
 			{
-				return info.wv;
+				return info.Channels;
 			}
 		}
 
@@ -78,31 +78,26 @@ namespace Animation {
 			deviceIndex = index;
 			handle = nativeHandle;
 			System.Int32 size = System.Runtime.InteropServices.Marshal.SizeOf(info);
-			NativeMethods.vs(nativeHandle, 0, ref info, ref size);
+			NativeMethods.AVIStreamReadFormat(nativeHandle, 0, ref info, ref size);
 			ReadHeader(nativeHandle);
 		}
 
 		private NativeMethods.ImageHeader ReadHeader(IntPtr source)
 		{
 			NativeMethods.ImageHeader header = new NativeMethods.ImageHeader();
-			System.Int32 code;
-			code = NativeMethods.vh(source, ref header, System.Runtime.InteropServices.Marshal.SizeOf(header));
-			System.Int32 status = code;
-			if (status != 0)
+			System.Int32 code = NativeMethods.AVIStreamInfo(source, ref header, System.Runtime.InteropServices.Marshal.SizeOf(header));
+			if (code != 0)
 			{
-				System.String message;
-				message = StringDecoder.abk("PHRAS0E_523") + code.ToString();
-				System.Exception exception = new System.Exception(message);
-				throw exception;
+				throw new System.Exception(StringDecoder.abk("PHRAS0E_523") + code.ToString());
 			}
 			return header;
 		}
 
 		public NativeMethods.ImageHeader ReadHeader()
 		{
-			if(isClosed)
+			if(isCompressed)
 			{
-				return ReadHeader(secondaryHandle);
+				return ReadHeader(compressedHandle);
 			}
 			else
 			{
@@ -114,7 +109,7 @@ namespace Animation {
 		{
 			NativeMethods.DeviceInfo result = new NativeMethods.DeviceInfo();
 			System.Int32 size = System.Runtime.InteropServices.Marshal.SizeOf(result);
-			NativeMethods.vs(handle, 0, ref result, ref size);
+			NativeMethods.AVIStreamReadFormat(handle, 0, ref result, ref size);
 			return result;
 		}
 
@@ -122,17 +117,13 @@ namespace Animation {
 		{
 			header = ReadHeader();
 			deviceInfo = ReadInfo();
-			size = NativeMethods.vg(handle) * header.xo;
-			System.IntPtr buffer;
-			buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
-			System.Int32 status = NativeMethods.wd(handle, 0, size, buffer, size, 0, 0);
+			size = NativeMethods.AVIStreamLength(handle) * header.SampleSize;
+			System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
+			System.Int32 status = NativeMethods.AVIStreamRead(handle, 0, size, buffer, size, 0, 0);
 			if (status != 0)
 			{
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
-				System.String message;
-				message = StringDecoder.abk("PHRAS0E_524") + status.ToString();
-				System.Exception exception = new System.Exception(message);
-				throw exception;
+				throw new System.Exception(StringDecoder.abk("PHRAS0E_524") + status.ToString());
 			}
 			return buffer;
 		}
@@ -140,18 +131,18 @@ namespace Animation {
 		public override void ExportStream(System.String path)
 		{
 			NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-			options.yv = (System.UInt32)NativeMethods.wc(StringDecoder.abk("PHRAS0E_525"), 0);
-			options.yw = (System.UInt32)NativeMethods.wc(StringDecoder.abk("PHRAS0E_526"), 0);
-			options.yx = 0;
-			options.yy = 0;
-			options.za = 0;
-			options.yz = 0;
-			options.zb = new System.IntPtr(0);
-			options.zc = 0;
-			options.zd = new System.IntPtr(0);
-			options.ze = 0;
-			options.zf = 0;
-			NativeMethods.we(path, 0, 0, 1, ref handle, ref options);
+			options.FourCCType = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_525"), 0);
+			options.FourCCHandler = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_526"), 0);
+			options.KeyFrameInterval = 0;
+			options.Quality = 0;
+			options.Flags = 0;
+			options.BytesPerSecond = 0;
+			options.FormatPointer = new System.IntPtr(0);
+			options.FormatSize = 0;
+			options.ParametersPointer = new System.IntPtr(0);
+			options.ParametersSize = 0;
+			options.InterleaveInterval = 0;
+			NativeMethods.AVISaveV(path, 0, 0, 1, ref handle, ref options);
 		}
 	}
 }
