@@ -24,9 +24,9 @@ namespace Picture2avi
 			// The webcam dialog leaves the path of the saved picture in the webc setting. It is
 			// read here, then cleared and saved, so the next dialog does not pick up the same path
 			// again.
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((credit_fn != "")) {
-				addOneFile(credit_fn);
+			string savedFile = Properties.Settings.Default.webc;
+			if ((savedFile != "")) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -44,7 +44,7 @@ namespace Picture2avi
 			if ((diaFolder.ShowDialog() == DialogResult.OK) && (!(diaFolder.SelectedPath == ""))) {
 				try {
 					Cursor = Cursors.WaitCursor;
-					ArrayList tmpAL_Files = new ArrayList();
+					ArrayList pictureFiles = new ArrayList();
 					foreach (string fileName in Directory.GetFiles(diaFolder.SelectedPath)) {
 						// The extension is everything after the last dot, upper-cased, so
 						// "photo.Jpeg" matches "JPEG". A name without a dot is tested as a whole.
@@ -61,14 +61,14 @@ namespace Picture2avi
 							case "PNG":
 							case "WMF":
 							case "ICO":
-								tmpAL_Files.Add(fileName);
+								pictureFiles.Add(fileName);
 								break;
 						}
 					}
-					string[] convNames = new string[1];
-					convNames[0] = "";
-					string[] convFiles = (string[])tmpAL_Files.ToArray(typeof(string));
-					addarray(convFiles, convNames, -1);
+					string[] frames = new string[1];
+					frames[0] = "";
+					string[] files = (string[])pictureFiles.ToArray(typeof(string));
+					addarray(files, frames, -1);
 					//draw the font symbol in the ribbon
 					if ((!(chkExtra.Checked))) {
 						btnExtra.Image = null;
@@ -316,8 +316,8 @@ namespace Picture2avi
 						MyProcess.Close();
 					}
 				}
-			} catch (Exception fff) {
-				MessageBox.Show("An Error calling Process! " + fff.ToString());
+			} catch (Exception ex) {
+				MessageBox.Show("An Error calling Process! " + ex.ToString());
 			}
 		}
 		
@@ -427,16 +427,16 @@ namespace Picture2avi
 		/// Adds one file as a new row, then selects the last row and previews it. Any exception on
 		/// the way shows the file write message.
 		/// </summary>
-		private void addOneFile(string dn)
+		private void addOneFile(string file)
 		{
 			try {
-				string[] tmpArray_Files = new string[1];
+				string[] files = new string[1];
 				
-			string[] convNames = new string[1];
-			convNames[0] = "";
-				tmpArray_Files[0] = dn;
+			string[] frames = new string[1];
+			frames[0] = "";
+				files[0] = file;
 
-				addarray(tmpArray_Files, convNames, -1);
+				addarray(files, frames, -1);
 
 				for (int theCurrent = 0; (theCurrent < (grid.Rows.Count)); theCurrent++) {
 					grid.Rows[theCurrent].Selected = false;
@@ -487,22 +487,21 @@ namespace Picture2avi
 					break;
 				case (3):
 					whatToDoWithBox = 1;
-					overlayAufrufen();
+					showScreenOverlay();
 					break;
 			}
 		}
 		
 		private void FullscreenToFile()
 		{
-			Grabber gr = new Grabber();
-			frmFileBoxClass fffb = null;
-			fffb = new frmFileBoxClass();
-			fffb.AssignPBOX(gr.Bildschirm());
-			fffb.ShowDialog();
+			Grabber grabber = new Grabber();
+			frmFileBoxClass fileBox = new frmFileBoxClass();
+			fileBox.AssignPBOX(grabber.Bildschirm());
+			fileBox.ShowDialog();
 			// Same webc hand-over as the webcam dialog: read, add, then clear and save.
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((credit_fn != "")) {
-				addOneFile(credit_fn);
+			string savedFile = Properties.Settings.Default.webc;
+			if ((savedFile != "")) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -510,17 +509,17 @@ namespace Picture2avi
 			Visible = true;
 		}
 		
-		private void overlayAufrufen()
+		private void showScreenOverlay()
 		{
-			frmScreenCloneClass pppp = new frmScreenCloneClass();
-			pppp.whatToDoWithBox = whatToDoWithBox;
-			pppp.ShowDialog();
+			frmScreenCloneClass screenClone = new frmScreenCloneClass();
+			screenClone.whatToDoWithBox = whatToDoWithBox;
+			screenClone.ShowDialog();
 			Cursor = Cursors.WaitCursor;
 			// Same webc hand-over: the overlay leaves the saved file path in the setting, which is
 			// added and then cleared.
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((credit_fn != "")) {
-				addOneFile(credit_fn);
+			string savedFile = Properties.Settings.Default.webc;
+			if ((savedFile != "")) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -556,8 +555,8 @@ namespace Picture2avi
 		/// </summary>
 		private void FullscreenToClipboard()
 		{
-			Grabber gr = new Grabber();
-			Image currentScreen = gr.Bildschirm();
+			Grabber grabber = new Grabber();
+			Image currentScreen = grabber.Bildschirm();
 			string tmpfilename = (Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" + DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png");
 			try {
 				Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
@@ -647,10 +646,10 @@ namespace Picture2avi
 		{
 			Hide();
 			whatToDoWithBox = 0;
-			overlayAufrufen();
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((!(credit_fn == ""))) {
-				addOneFile(credit_fn);
+			showScreenOverlay();
+			string savedFile = Properties.Settings.Default.webc;
+			if ((!(savedFile == ""))) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -661,7 +660,7 @@ namespace Picture2avi
 		{
 			Hide();
 			whatToDoWithBox = 2;
-			overlayAufrufen();
+			showScreenOverlay();
 		}
 		
 		private void kryptonRibbonGroup1_DialogBoxLauncherClick(object sender, EventArgs e)
