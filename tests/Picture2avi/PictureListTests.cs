@@ -41,7 +41,7 @@ namespace Tests.Picture2avi
 
         private static void Rows(frmTClip f, params string[] paths)
         {
-            Ui.Call(f, "addarray", paths, new[] { "" }, -1);
+            Ui.Call(f, "addFiles", paths, new[] { "" }, -1);
         }
 
         private static void Select(DataGridView grid, int row)
@@ -224,7 +224,7 @@ namespace Tests.Picture2avi
                 Assert.Equal("Slide top left", Ui.Call(f, "getAnEffect", "~SLIDEDIAGTL"));
                 Assert.Equal("Random Circle", Ui.Call(f, "getAnEffect", "~RCR"));
                 Rows(f, "~FADE", "~CIRCLE");
-                Ui.Call(f, "addarray", new[] { "~NOSUCH" }, new[] { "5" }, 0);
+                Ui.Call(f, "addFiles", new[] { "~NOSUCH" }, new[] { "5" }, 0);
                 Assert.Equal(new[] { "Fade", "<Unknown effect>", "Circle" }, Column(grid, 0));
             });
         }

@@ -68,7 +68,7 @@ namespace Picture2avi
 					string[] frames = new string[1];
 					frames[0] = "";
 					string[] files = (string[])pictureFiles.ToArray(typeof(string));
-					addarray(files, frames, -1);
+					addFiles(files, frames, -1);
 					//draw the font symbol in the ribbon
 					if ((!(chkExtra.Checked))) {
 						btnExtra.Image = null;
@@ -92,7 +92,7 @@ namespace Picture2avi
 		
 		private void chkExtra_CheckedChanged_1(object sender, EventArgs e)
 		{
-			PreviewPicture(0);
+			PreviewPicture();
 		}
 		
 		private void btnOptions_Click_1(object sender, EventArgs e)
@@ -436,7 +436,7 @@ namespace Picture2avi
 			frames[0] = "";
 				files[0] = file;
 
-				addarray(files, frames, -1);
+				addFiles(files, frames, -1);
 
 				for (int theCurrent = 0; (theCurrent < (grid.Rows.Count)); theCurrent++) {
 					grid.Rows[theCurrent].Selected = false;
@@ -448,7 +448,7 @@ namespace Picture2avi
 					
 				}
 				grid.Rows[(grid.Rows.Count - 1)].Selected = true;
-				PreviewPicture(0);
+				PreviewPicture();
 			} catch (Exception) {
 				MessageBox.Show("File write error, please check file write path!", "Error:");
 			}

@@ -572,29 +572,29 @@ namespace Picture2avi
             contextFullscreenCapture.Text = Picture2avi.Properties.Settings.Default.txt212;
             btnUpdate.TextLine1 = Picture2avi.Properties.Settings.Default.txt214;
         }
-        private void gridInserter(int p1, int p2)
+        private void copyGridRow(int to, int from)
         {
-            grid[0, p1].Value = grid[0, p2].Value;
-            grid[1, p1].Value = grid[1, p2].Value;
-            grid[2, p1].Value = grid[2, p2].Value;
+            grid[0, to].Value = grid[0, from].Value;
+            grid[1, to].Value = grid[1, from].Value;
+            grid[2, to].Value = grid[2, from].Value;
         }
-        private void addarray(string[] liste, string[] cframes, int pos)
+        private void addFiles(string[] files, string[] frames, int pos)
         {
             bool allgood = true;
             if (pos == -1)
             {
-                for (int i = 0; i < liste.Length; i++)
+                for (int i = 0; i < files.Length; i++)
                 {
                     grid.Rows.Add(1);
-                    grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(liste[i]);
-                    grid[1, grid.Rows.Count - 1].Value = liste[i];
-                    if (cframes[0] == "")
+                    grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(files[i]);
+                    grid[1, grid.Rows.Count - 1].Value = files[i];
+                    if (frames[0] == "")
                     {
                         grid[2, grid.Rows.Count - 1].Value = defFNoText;
                     }
                     else
                     {
-                        grid[2, grid.Rows.Count - 1].Value = cframes[i];
+                        grid[2, grid.Rows.Count - 1].Value = frames[i];
                     }
                     try
                     {
@@ -625,18 +625,18 @@ namespace Picture2avi
             }
             else
             {
-                for (int i = liste.Length - 1; i > -1; i--)
+                for (int i = files.Length - 1; i > -1; i--)
                 {
                     grid.Rows.Insert(pos + 1);
-                    grid[0, pos + 1].Value = TextOP.convertFullPathToSingleFilename(liste[i]);
-                    grid[1, pos + 1].Value = liste[i];
-                    if (cframes[0] == "")
+                    grid[0, pos + 1].Value = TextOP.convertFullPathToSingleFilename(files[i]);
+                    grid[1, pos + 1].Value = files[i];
+                    if (frames[0] == "")
                     {
                         grid[2, pos + 1].Value = defFNoText;
                     }
                     else
                     {
-                        grid[2, pos + 1].Value = cframes[i];
+                        grid[2, pos + 1].Value = frames[i];
                     }
                     try
                     {
@@ -648,7 +648,7 @@ namespace Picture2avi
                             }
                             else
                             {
-                                btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(liste[i])));
+                                btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(files[i])));
                             }
                         }
                     }
@@ -681,7 +681,7 @@ namespace Picture2avi
                 btnExtra.Image = null;
                 return;
             }
-            PreviewPicture(0);
+            PreviewPicture();
         }
         private void diaAdd_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -691,7 +691,7 @@ namespace Picture2avi
             Picture2avi.Properties.Settings.Default.Save();
             string[] frames = new string[1];
             frames[0] = "";
-            addarray(diaAdd.FileNames, frames, -1);
+            addFiles(diaAdd.FileNames, frames, -1);
         }
         private void framecount()
         {
@@ -775,7 +775,7 @@ namespace Picture2avi
                 ArrayClip[i] = ";" + grid[1, grid.SelectedRows[0].Index].Value.ToString() + ";" + grid[2, grid.SelectedRows[0].Index].Value.ToString();
                 grid.Rows.RemoveAt(grid.SelectedRows[0].Index);
             }
-                PreviewPicture(0);
+                PreviewPicture();
                 for (int i = 0; i < ArrayClip.Length; i++)
                 {
                     clipboard += ArrayClip[i];
@@ -846,7 +846,7 @@ namespace Picture2avi
             btnGoUp.Enabled = true;
             btnGoDown.Enabled = true;
         }
-        private void PreviewPicture(int ttt)
+        private void PreviewPicture()
         {
 
 

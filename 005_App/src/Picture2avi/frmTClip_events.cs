@@ -740,19 +740,19 @@ namespace Picture2avi
                             if (i + 1 == grid.Rows.Count - 1)
                             {
                                 grid.Rows.Insert(grid.Rows.Count, new object[] { });
-                                gridInserter(grid.Rows.Count - 1, selectedVal[n]);
+                                copyGridRow(grid.Rows.Count - 1, selectedVal[n]);
                             }
                             else
                             {
                                 // The empty row goes at the first unselected row after the run,
-                                // just below it. gridInserter gets that position and the row above
+                                // just below it. copyGridRow gets that position and the row above
                                 // the run.
                                 for (int f = i + 1; f < grid.Rows.Count; f++)
                                 {
                                     if (grid[0, f].Selected == false)
                                     {
                                         grid.Rows.Insert(f, new object[] { });
-                                        gridInserter(f, selectedVal[n]);
+                                        copyGridRow(f, selectedVal[n]);
                                         break;
                                     }
                                     else
@@ -760,7 +760,7 @@ namespace Picture2avi
                                         if (f == grid.Rows.Count - 1)
                                         {
                                             grid.Rows.Insert(grid.Rows.Count, new object[] { });
-                                            gridInserter(grid.Rows.Count - 1, selectedVal[n]);
+                                            copyGridRow(grid.Rows.Count - 1, selectedVal[n]);
                                             break;
                                         }
                                     }
@@ -797,7 +797,7 @@ namespace Picture2avi
 
                     // Scans upward for an unselected row i directly below a selected row, which
                     // marks the bottom end of a selected run. Each run gets an empty row inserted
-                    // just above it, and gridInserter is given that new row and the row below the
+                    // just above it, and copyGridRow is given that new row and the row below the
                     // run. The second loop then removes that lower row, so the run moves down by
                     // one.
                     for (int i = grid.Rows.Count - 1; i >= 1; i--)
@@ -816,7 +816,7 @@ namespace Picture2avi
                                     grid.Rows.Insert(f + 1, new object[] { });
                                     // Inserting above the run pushes the row below it down by one,
                                     // hence selectedVal[n] + 1.
-                                    gridInserter(f + 1, selectedVal[n] + 1);
+                                    copyGridRow(f + 1, selectedVal[n] + 1);
                                     break;
                                 }
                                 else
@@ -826,7 +826,7 @@ namespace Picture2avi
                                     if (f == 0)
                                     {
                                         grid.Rows.Insert(0, new object[] { });
-                                        gridInserter(0, selectedVal[n] + 1);
+                                        copyGridRow(0, selectedVal[n] + 1);
                                         break;
                                     }
                                 }
@@ -856,7 +856,7 @@ namespace Picture2avi
 
         private void kGrid_Click(object sender, EventArgs e)
         {
-            PreviewPicture(0);
+            PreviewPicture();
         }
 
         private void kGrid_DragDrop(object sender, DragEventArgs e)
@@ -868,7 +868,7 @@ namespace Picture2avi
                 // lists. -1 is the same position paste uses for an empty list.
                 string[] dd = new string[1];
                 dd[0] = "";
-                addarray(pics, dd, -1);
+                addFiles(pics, dd, -1);
                 grid.BackgroundColor = System.Drawing.Color.White;
             }
 
@@ -899,7 +899,7 @@ namespace Picture2avi
 
         private void kGrid_KeyUp(object sender, KeyEventArgs e)
         {
-            PreviewPicture(0);
+            PreviewPicture();
         }
 
         //settings
@@ -941,11 +941,11 @@ namespace Picture2avi
                 if (grid.SelectedRows.Count > 0)
                 {
                     //we have to paste, what would be cuted paragraph
-                    addarray(files, dd, grid.SelectedRows[0].Index);
+                    addFiles(files, dd, grid.SelectedRows[0].Index);
                 }
                 else
                 {
-                    addarray(files, dd, -1);
+                    addFiles(files, dd, -1);
                 }
 
 
@@ -982,11 +982,11 @@ namespace Picture2avi
                             if (grid.SelectedRows.Count > 0)
                             {
                                 //we have to paste, what would be cuted paragraph
-                                addarray(filesAr, compAr, grid.SelectedRows[0].Index);
+                                addFiles(filesAr, compAr, grid.SelectedRows[0].Index);
                             }
                             else
                             {
-                                addarray(filesAr, compAr, -1);
+                                addFiles(filesAr, compAr, -1);
                             }
                         }
                     }
