@@ -419,16 +419,12 @@ namespace Picture2avi
         /// </summary>
         private bool checkThatCodec()
         {
-            bool erfolg = true;
             frmCodecScanClass codec = new frmCodecScanClass();
-            erfolg = codec.one_check(Properties.Settings.Default.custom_str);
-            return erfolg;
+            return codec.one_check(Properties.Settings.Default.custom_str);
         }
 
         private void video_Make()
         {
-            ImageManipulationClass imc = new ImageManipulationClass();
-
             // With an empty list no dialog is shown, only the message.
             if (grid.Rows.Count > 0)
             {
@@ -443,8 +439,6 @@ namespace Picture2avi
                     video_Make();
                     return;
                 }
-
-                bool nice = false;
 
                 clipSettingsClass csc = new clipSettingsClass();
 
@@ -517,11 +511,7 @@ namespace Picture2avi
 
                 // A video is made only when getBeginn returns true. Otherwise the method ends with
                 // nothing done.
-                nice = csc.getBeginn();
-
-
-
-                if (nice == true)
+                if (csc.getBeginn())
                 {
                     this.Cursor = Cursors.WaitCursor;
                     try
@@ -719,7 +709,6 @@ namespace Picture2avi
 
                     int[] selectedVal = new int[20000];
                     int n = 0;
-                    int schmu = grid.SelectedRows[0].Index;
 
                     // Looks for an unselected row i directly above a selected row i + 1, which is
                     // the top of a selected run. The bound is read again on each pass, so rows
@@ -775,7 +764,6 @@ namespace Picture2avi
                     // empty row is inserted at 4, and removing row 1 leaves 0, 2, 3, new, 4.
                     for (int i = 1; i <= n; i++)
                     {
-                        int itemIndex = selectedVal[i];
                         grid.Rows.RemoveAt(selectedVal[i] - (i - 1));
                     }
 
@@ -793,7 +781,6 @@ namespace Picture2avi
 
                     int[] selectedVal = new int[20000];
                     int n = 0;
-                    int schmu = grid.SelectedRows[0].Index;
 
                     // Scans upward for an unselected row i directly below a selected row, which
                     // marks the bottom end of a selected run. Each run gets an empty row inserted
@@ -925,8 +912,6 @@ namespace Picture2avi
 
             if (Clipboard.ContainsFileDropList() == true)
             {
-                StringCollection colFileTest = new StringCollection();
-
                 string[] files = new string[Clipboard.GetFileDropList().Count];
 
                 for (int i = 0; i < Clipboard.GetFileDropList().Count; i++)
