@@ -42,7 +42,7 @@ namespace Picture2avi
         private void dialogOpen_FileOk(Object sender, CancelEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            StreamReader inpt = null;
+            StreamReader reader = null;
             try
             {
                 // The list is cleared before reading, so a read error leaves only the rows read up
@@ -54,30 +54,30 @@ namespace Picture2avi
                 Properties.Settings.Default.defCSVPath = TextOP.convertFullPathToSinglePath(dialogOpen.FileName);
                 Properties.Settings.Default.Save();
 
-                inpt = File.OpenText(filename);
-                string temp = inpt.ReadLine();
+                reader = File.OpenText(filename);
+                string line = reader.ReadLine();
 
 
 
-                while (!(temp == null))
+                while (!(line == null))
                 {
                     // Field 0 is the picture path or effect command, and field 1 the value for
                     // column 2. Either ';' or ',' separates them.
-                    string[] teile = temp.Split(';', ',');
+                    string[] fields = line.Split(';', ',');
 
                     // Lines starting with "++" or "+-" carry the audio file rather than a list
                     // entry. "++" turns audio on and "+-" turns it off. A line shorter than two
                     // characters makes Substring throw, and the outer catch then stops reading
                     // with the error message.
-                    if (teile[0].Substring(0, "++".Length) == "++")
+                    if (fields[0].Substring(0, "++".Length) == "++")
                     {
-                        Properties.Settings.Default.audio = teile[0].Replace("++", "");
+                        Properties.Settings.Default.audio = fields[0].Replace("++", "");
                         Properties.Settings.Default.DoAudio = true;
                         Properties.Settings.Default.Save();
                     }
-                    else if (teile[0].Substring(0, "+-".Length) == "+-")
+                    else if (fields[0].Substring(0, "+-".Length) == "+-")
                     {
-                        Properties.Settings.Default.audio = teile[0].Replace("+-", "");
+                        Properties.Settings.Default.audio = fields[0].Replace("+-", "");
                         Properties.Settings.Default.DoAudio = false;
                         Properties.Settings.Default.Save();
                     }
@@ -88,19 +88,19 @@ namespace Picture2avi
 
                         // A leading "~" marks a transition effect command, and column 0 gets its
                         // display name. Otherwise column 0 gets the file name without its folder.
-                        if (teile[0].Substring(0, "~".Length) == "~")
+                        if (fields[0].Substring(0, "~".Length) == "~")
                         {
-                            grid[0, grid.Rows.Count - 1].Value = getAnEffect(teile[0]);
+                            grid[0, grid.Rows.Count - 1].Value = getAnEffect(fields[0]);
                         }
                         else
                         {
-                            grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(teile[0]);
+                            grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(fields[0]);
                         }
                         // Column 1 keeps the line's first field unchanged; copy puts this column
                         // on the clipboard.
-                        grid[1, grid.Rows.Count - 1].Value = teile[0];
+                        grid[1, grid.Rows.Count - 1].Value = fields[0];
                         // Without a second field, column 2 gets "20".
-                        if (teile.Length < 2) grid[2, grid.Rows.Count - 1].Value = "20"; else grid[2, grid.Rows.Count - 1].Value = teile[1];
+                        if (fields.Length < 2) grid[2, grid.Rows.Count - 1].Value = "20"; else grid[2, grid.Rows.Count - 1].Value = fields[1];
 
 
 
@@ -133,9 +133,9 @@ namespace Picture2avi
                         }
 
                     }
-                    temp = inpt.ReadLine();
+                    line = reader.ReadLine();
                 }
-                inpt.Close();
+                reader.Close();
                 menuSave.Enabled = true;
 
                 Text = "Picture2avi Pro - " + filename;
@@ -157,7 +157,7 @@ namespace Picture2avi
             finally
             {
                 // Closed after a read error too.
-                if (inpt != null) inpt.Close();
+                if (reader != null) reader.Close();
             }
             // Runs after success and failure alike. The preview stays only while chkExtra is
             // checked.
@@ -853,9 +853,9 @@ namespace Picture2avi
                 string[] pics = (string[])e.Data.GetData(DataFormats.FileDrop);
                 // A single empty string is passed as the second array, as paste does for file drop
                 // lists. -1 is the same position paste uses for an empty list.
-                string[] dd = new string[1];
-                dd[0] = "";
-                addFiles(pics, dd, -1);
+                string[] frames = new string[1];
+                frames[0] = "";
+                addFiles(pics, frames, -1);
                 grid.BackgroundColor = System.Drawing.Color.White;
             }
 
@@ -919,18 +919,18 @@ namespace Picture2avi
                     files[i] = Clipboard.GetFileDropList()[i].ToString();
                 }
 
-                string[] dd = new string[1];
-                dd[0] = "";
+                string[] frames = new string[1];
+                frames[0] = "";
                 // When a row is selected, pasted entries go in at the first selected row's index.
                 // Otherwise -1 is passed.
                 if (grid.SelectedRows.Count > 0)
                 {
                     //we have to paste, what would be cuted paragraph
-                    addFiles(files, dd, grid.SelectedRows[0].Index);
+                    addFiles(files, frames, grid.SelectedRows[0].Index);
                 }
                 else
                 {
-                    addFiles(files, dd, -1);
+                    addFiles(files, frames, -1);
                 }
 
 
@@ -949,29 +949,29 @@ namespace Picture2avi
                         {
                             int m = 0;
                             string[] lines = Clipboard.GetText().Split(';');
-                            string[] filesAr;
-                            string[] compAr;
+                            string[] files;
+                            string[] frames;
                             // There are (lines.Length - 1) / 2 pairs. If the last value is
                             // missing, as in "Files;a.jpg;20;b.jpg", the loop reads past the
                             // array, which lands in the paste error message.
-                            filesAr = new string[(lines.Length - 1) / 2];
-                            compAr = new string[(lines.Length - 1) / 2];
+                            files = new string[(lines.Length - 1) / 2];
+                            frames = new string[(lines.Length - 1) / 2];
 
 
                             for (int i = 1; i < lines.Length; i = i + 2)
                             {
-                                filesAr[m] = lines[i];
-                                compAr[m] = lines[i + 1];
+                                files[m] = lines[i];
+                                frames[m] = lines[i + 1];
                                 m++;
                             }
                             if (grid.SelectedRows.Count > 0)
                             {
                                 //we have to paste, what would be cuted paragraph
-                                addFiles(filesAr, compAr, grid.SelectedRows[0].Index);
+                                addFiles(files, frames, grid.SelectedRows[0].Index);
                             }
                             else
                             {
-                                addFiles(filesAr, compAr, -1);
+                                addFiles(files, frames, -1);
                             }
                         }
                     }
@@ -1003,7 +1003,7 @@ namespace Picture2avi
             // Builds the "Files;path;value;..." text from columns 1 and 2, which btnClipPaste
             // reads back. With no selection the text is just "Files", which paste ignores because
             // it is not longer than seven characters.
-            string sAusgabe = "Files";
+            string clipText = "Files";
 
             Clipboard.Clear();
 
@@ -1012,12 +1012,12 @@ namespace Picture2avi
             // Walks SelectedRows from its last entry to its first.
             for (int i = intCountSelectedRows - 1; i >= 0; --i)
             {
-                sAusgabe = sAusgabe + ";";
-                sAusgabe = sAusgabe + grid[1, grid.SelectedRows[i].Index].Value.ToString() + ";";
-                sAusgabe = sAusgabe + grid[2, grid.SelectedRows[i].Index].Value.ToString();
+                clipText = clipText + ";";
+                clipText = clipText + grid[1, grid.SelectedRows[i].Index].Value.ToString() + ";";
+                clipText = clipText + grid[2, grid.SelectedRows[i].Index].Value.ToString();
             }
 
-            Clipboard.SetText(sAusgabe);
+            Clipboard.SetText(clipText);
             this.Cursor = Cursors.Default;
         }
 
