@@ -220,9 +220,9 @@ namespace Tests.Picture2avi
         {
             WithForm((f, grid) =>
             {
-                Assert.Equal("Fade", Ui.Call(f, "getAnEffect", "~FADE"));
-                Assert.Equal("Slide top left", Ui.Call(f, "getAnEffect", "~SLIDEDIAGTL"));
-                Assert.Equal("Random Circle", Ui.Call(f, "getAnEffect", "~RCR"));
+                Assert.Equal("Fade", Ui.Call(f, "getEffectName", "~FADE"));
+                Assert.Equal("Slide top left", Ui.Call(f, "getEffectName", "~SLIDEDIAGTL"));
+                Assert.Equal("Random Circle", Ui.Call(f, "getEffectName", "~RCR"));
                 Rows(f, "~FADE", "~CIRCLE");
                 Ui.Call(f, "addFiles", new[] { "~NOSUCH" }, new[] { "5" }, 0);
                 Assert.Equal(new[] { "Fade", "<Unknown effect>", "Circle" }, Column(grid, 0));

@@ -602,7 +602,7 @@ namespace Picture2avi
                         {
                             if (grid[1, grid.Rows.Count - 1].Value.ToString().Substring(0, 1) == "~")
                             {
-                                grid[0, grid.Rows.Count - 1].Value = getAnEffect(grid[1, grid.Rows.Count - 1].Value.ToString());
+                                grid[0, grid.Rows.Count - 1].Value = getEffectName(grid[1, grid.Rows.Count - 1].Value.ToString());
                             }
                             else
                             { btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(grid[1, grid.Rows.Count - 1].Value.ToString()))); }
@@ -644,7 +644,7 @@ namespace Picture2avi
                         {
                             if (grid[1, pos + 1].Value.ToString().Substring(0, 1) == "~")
                             {
-                                grid[0, pos + 1].Value = getAnEffect(grid[1, pos + 1].Value.ToString());
+                                grid[0, pos + 1].Value = getEffectName(grid[1, pos + 1].Value.ToString());
                             }
                             else
                             {

@@ -90,7 +90,7 @@ namespace Picture2avi
                         // display name. Otherwise column 0 gets the file name without its folder.
                         if (fields[0].Substring(0, "~".Length) == "~")
                         {
-                            grid[0, grid.Rows.Count - 1].Value = getAnEffect(fields[0]);
+                            grid[0, grid.Rows.Count - 1].Value = getEffectName(fields[0]);
                         }
                         else
                         {
@@ -171,85 +171,85 @@ namespace Picture2avi
         /// Maps a "~" command from the list file to the effect's display name. Unknown commands
         /// return the unknown-effect mark.
         /// </summary>
-        private string getAnEffect(string teil)
+        private string getEffectName(string command)
         {
-            string teilteil = "";
-            switch (teil)
+            string name = "";
+            switch (command)
             {
-                case commandFADE: teilteil = constFADE; break;
-                case commandPUSHBOTTOMTOTOP: teilteil = constPUSHBOTTOMTOTOP; break;
-                case commandPUSHTOPTOBOTTOM: teilteil = constPUSHTOPTOBOTTOM; break;
-                case commandPUSHLEFTTORIGHT: teilteil = constPUSHLEFTTORIGHT; break;
-                case commandPUSHRIGHTTOLEFT: teilteil = constPUSHRIGHTTOLEFT; break;
-                case commandSLIDEDIAGBL: teilteil = constSLIDEDIAGBL; break;
-                case commandSLIDEDIAGBR: teilteil = constSLIDEDIAGBR; break;
-                case commandSLIDEDIAGTL: teilteil = constSLIDEDIAGTL; break;
-                case commandSLIDEDIAGTR: teilteil = constSLIDEDIAGTR; break;
-                case commandSLIDEDIAGLR: teilteil = constSLIDEDIAGLR; break;
-                case commandSLIDEDIAGRL: teilteil = constSLIDEDIAGRL; break;
-                case commandSLIDEDIAGTB: teilteil = constSLIDEDIAGTB; break;
-                case commandSLIDEDIAGBT: teilteil = constSLIDEDIAGBT; break;
-                case commandBLINDS: teilteil = constBLINDS; break;
-                case commandBLOOD: teilteil = constBLOOD; break;
-                case commandWOBBLE: teilteil = constWOBBLE; break;
-                case commandBRIGHTFADE: teilteil = constBRIGHTFADE; break;
-                case commandBSWIRL2: teilteil = constBSWIRL2; break;
-                case commandHIGHLIGHT: teilteil = constHIGHLIGHT; break;
-                case commandCBLUR: teilteil = constCBLUR; break;
-                case commandCIRCLE: teilteil = constCIRCLE; break;
-                case commandCLOUD: teilteil = constCLOUD; break;
-                case commandCR1: teilteil = constCR1; break;
-                case commandCR2: teilteil = constCR2; break;
-                case commandCR3: teilteil = constCR3; break;
-                case commandFISHEYE: teilteil = constFISHEYE; break;
-                case commandDISOLVE: teilteil = constDISOLVE; break;
-                case commandFISHEYE2: teilteil = constFISHEYE2; break;
-                case commandELLIPSE: teilteil = constELLIPSE; break;
-                case commandTwirlMicro: teilteil = constTwirlMicro; break;
-                case commandMB: teilteil = constMB; break;
-                case commandPANORAMA: teilteil = constPANORAMA; break;
-                case commandPANORAMA_H: teilteil = constPANORAMA_H; break;
-                case commandPANORAMA_V: teilteil = constPANORAMA_V; break;
-                case commandZOOMFADE: teilteil = constZOOMFADE; break;
-                case commandTWIRL_IN: teilteil = constTWIRL_IN; break;
-                case commandPIXEL_OUT: teilteil = constPIXEL_OUT; break;
-                case commandRCR: teilteil = constRCR; break;
-                case commandRECT: teilteil = constRECT; break;
-                case commandSIDEFADE: teilteil = constSIDEFADE; break;
-                case commandTwirlOver: teilteil = constTwirlOver; break;
-                case commandSHRINK: teilteil = constSHRINK; break;
-                case commandPIXEL1: teilteil = constPIXEL1; break;
-                case commandSMOOTHSWIRL2: teilteil = constSMOOTHSWIRL2; break;
-                case commandSMOOTHSWIRL3: teilteil = constSMOOTHSWIRL3; break;
-                case commandSMOOTHSWIRL4: teilteil = constSMOOTHSWIRL4; break;
-                case commandSPIRAL: teilteil = constSPIRAL; break;
-                case commandSPLIT: teilteil = constSPLIT; break;
-                case commandSPLIT_H: teilteil = constSPLIT_H; break;
-                case commandSPLIT_Q: teilteil = constSPLIT_Q; break;
-                case commandSWIRL1: teilteil = constSWIRL1; break;
-                case commandSWIRL2: teilteil = constSWIRL2; break;
-                case commandSWIRL3: teilteil = constSWIRL3; break;
-                case commandSWIRL4: teilteil = constSWIRL4; break;
-                case commandSWIRLGRID1: teilteil = constSWIRLGRID1; break;
-                case commandSWIRLGRID2: teilteil = constSWIRLGRID2; break;
-                case commandWATER: teilteil = constWATER; break;
-                case commandWAVE: teilteil = constWAVE; break;
-                case commandWIGGLE: teilteil = constWIGGLE; break;
+                case commandFADE: name = constFADE; break;
+                case commandPUSHBOTTOMTOTOP: name = constPUSHBOTTOMTOTOP; break;
+                case commandPUSHTOPTOBOTTOM: name = constPUSHTOPTOBOTTOM; break;
+                case commandPUSHLEFTTORIGHT: name = constPUSHLEFTTORIGHT; break;
+                case commandPUSHRIGHTTOLEFT: name = constPUSHRIGHTTOLEFT; break;
+                case commandSLIDEDIAGBL: name = constSLIDEDIAGBL; break;
+                case commandSLIDEDIAGBR: name = constSLIDEDIAGBR; break;
+                case commandSLIDEDIAGTL: name = constSLIDEDIAGTL; break;
+                case commandSLIDEDIAGTR: name = constSLIDEDIAGTR; break;
+                case commandSLIDEDIAGLR: name = constSLIDEDIAGLR; break;
+                case commandSLIDEDIAGRL: name = constSLIDEDIAGRL; break;
+                case commandSLIDEDIAGTB: name = constSLIDEDIAGTB; break;
+                case commandSLIDEDIAGBT: name = constSLIDEDIAGBT; break;
+                case commandBLINDS: name = constBLINDS; break;
+                case commandBLOOD: name = constBLOOD; break;
+                case commandWOBBLE: name = constWOBBLE; break;
+                case commandBRIGHTFADE: name = constBRIGHTFADE; break;
+                case commandBSWIRL2: name = constBSWIRL2; break;
+                case commandHIGHLIGHT: name = constHIGHLIGHT; break;
+                case commandCBLUR: name = constCBLUR; break;
+                case commandCIRCLE: name = constCIRCLE; break;
+                case commandCLOUD: name = constCLOUD; break;
+                case commandCR1: name = constCR1; break;
+                case commandCR2: name = constCR2; break;
+                case commandCR3: name = constCR3; break;
+                case commandFISHEYE: name = constFISHEYE; break;
+                case commandDISOLVE: name = constDISOLVE; break;
+                case commandFISHEYE2: name = constFISHEYE2; break;
+                case commandELLIPSE: name = constELLIPSE; break;
+                case commandTwirlMicro: name = constTwirlMicro; break;
+                case commandMB: name = constMB; break;
+                case commandPANORAMA: name = constPANORAMA; break;
+                case commandPANORAMA_H: name = constPANORAMA_H; break;
+                case commandPANORAMA_V: name = constPANORAMA_V; break;
+                case commandZOOMFADE: name = constZOOMFADE; break;
+                case commandTWIRL_IN: name = constTWIRL_IN; break;
+                case commandPIXEL_OUT: name = constPIXEL_OUT; break;
+                case commandRCR: name = constRCR; break;
+                case commandRECT: name = constRECT; break;
+                case commandSIDEFADE: name = constSIDEFADE; break;
+                case commandTwirlOver: name = constTwirlOver; break;
+                case commandSHRINK: name = constSHRINK; break;
+                case commandPIXEL1: name = constPIXEL1; break;
+                case commandSMOOTHSWIRL2: name = constSMOOTHSWIRL2; break;
+                case commandSMOOTHSWIRL3: name = constSMOOTHSWIRL3; break;
+                case commandSMOOTHSWIRL4: name = constSMOOTHSWIRL4; break;
+                case commandSPIRAL: name = constSPIRAL; break;
+                case commandSPLIT: name = constSPLIT; break;
+                case commandSPLIT_H: name = constSPLIT_H; break;
+                case commandSPLIT_Q: name = constSPLIT_Q; break;
+                case commandSWIRL1: name = constSWIRL1; break;
+                case commandSWIRL2: name = constSWIRL2; break;
+                case commandSWIRL3: name = constSWIRL3; break;
+                case commandSWIRL4: name = constSWIRL4; break;
+                case commandSWIRLGRID1: name = constSWIRLGRID1; break;
+                case commandSWIRLGRID2: name = constSWIRLGRID2; break;
+                case commandWATER: name = constWATER; break;
+                case commandWAVE: name = constWAVE; break;
+                case commandWIGGLE: name = constWIGGLE; break;
                 default:
                     {
                         if (Properties.Settings.Default.Lang == "en")
                         {
-                            teilteil = "<Unknown effect>";
+                            name = "<Unknown effect>";
                         }
                         else
                         {
-                            teilteil = Properties.Settings.Default.txt105;
+                            name = Properties.Settings.Default.txt105;
                         }
                         break;
                     }
             }
 
-            return teilteil;
+            return name;
         }
         #endregion
 
