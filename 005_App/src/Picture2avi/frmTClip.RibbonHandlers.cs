@@ -593,12 +593,12 @@ namespace Picture2avi
 				// The update file is ASCII text of the form "number#page address". A number above
 				// 8, or exactly -99, means an update is available. The address gets spaces turned
 				// into %20 and must be an absolute http or https URI before the browser is opened.
-				byte[] _byteData = myWebClient.DownloadData(tmpStrUpdate);
-				string strWeb = System.Text.Encoding.ASCII.GetString(_byteData);
-				string[] webHelp = strWeb.Split("#".ToCharArray());
-				int intWeb = System.Convert.ToInt32(webHelp[0]);
-				if ((intWeb > 8 | intWeb == -99)) {
-					string tmpNewsURL = webHelp[1].ToString().Replace(" ", "%20");
+				byte[] updateData = myWebClient.DownloadData(tmpStrUpdate);
+				string updateText = System.Text.Encoding.ASCII.GetString(updateData);
+				string[] fields = updateText.Split("#".ToCharArray());
+				int newVersion = System.Convert.ToInt32(fields[0]);
+				if ((newVersion > 8 | newVersion == -99)) {
+					string tmpNewsURL = fields[1].Replace(" ", "%20");
 					try {
 						Uri newsUri;
 						if ((!Uri.TryCreate(tmpNewsURL.Trim(), UriKind.Absolute, out newsUri)) || (newsUri.Scheme != Uri.UriSchemeHttp && newsUri.Scheme != Uri.UriSchemeHttps)) {

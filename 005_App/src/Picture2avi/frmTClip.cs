@@ -408,17 +408,17 @@ namespace Picture2avi
                 {
                     updateURL = "http://www.updates.example/update_pro_check.data";
                 }
-                byte[] testdata = myWebClient.DownloadData(updateURL);
-                string testdata2 = System.Text.Encoding.ASCII.GetString(testdata);
-                string[] arrDry = testdata2.Split('#');
-                int newversion = Convert.ToInt32(arrDry[0]);
+                byte[] updateData = myWebClient.DownloadData(updateURL);
+                string updateText = System.Text.Encoding.ASCII.GetString(updateData);
+                string[] fields = updateText.Split('#');
+                int newversion = Convert.ToInt32(fields[0]);
 
-                advert_img_url = arrDry[2].ToString().Replace(" ", @"%20").ToString();
-                advert_url = arrDry[3].ToString().Replace(" ", @"%20").ToString();
+                advert_img_url = fields[2].Replace(" ", @"%20");
+                advert_url = fields[3].Replace(" ", @"%20");
 
                 if (newversion > 8 | newversion == -99)
                 {
-                    string dlurl = arrDry[1].ToString().Replace(" ", @"%20");
+                    string dlurl = fields[1].Replace(" ", @"%20");
                     Uri dlUri;
                     if (isWebUrl(dlurl, out dlUri))
                     try
