@@ -260,31 +260,31 @@ namespace Picture2avi
 				// The text box holds the list file and the builder options, separated by ';'.
 				// Spaces are turned into commas before the split, so a file name with spaces stays
 				// a single comma-joined token.
-				string tmprep = ribTextBox.Text.Replace(" ", ",");
-				string[] firstarg = tmprep.Split(";".ToCharArray());
+				string commandText = ribTextBox.Text.Replace(" ", ",");
+				string[] args = commandText.Split(";".ToCharArray());
 				
 				// "unknown.csv" marks a list that was never saved. If only a file name is given
 				// with no option after it, nothing is started.
-				if ((firstarg[0].Replace("\"", "").ToLower() == "unknown.csv")) {
+				if ((args[0].Replace("\"", "").ToLower() == "unknown.csv")) {
 					if ((Properties.Settings.Default.Lang == "de")) {
 						MessageBox.Show(Properties.Settings.Default.txt206);
 					} else {
 						MessageBox.Show("Please save the filelist first!\n(Click on the big '2' button)");
 					}
-				} else if ((firstarg.Length > 1)) {
+				} else if ((args.Length > 1)) {
 					//the second make-program is allowed to overwrite the temporary.csv file:
-					File.Copy(firstarg[0].Replace("\"", "").Replace(",", " "), _parentDirectory + "\\out.tmp", true);
+					File.Copy(args[0].Replace("\"", "").Replace(",", " "), _parentDirectory + "\\out.tmp", true);
 					
 					
 					// The line count of the copied list goes to CreateVideo.exe as its second
 					// argument.
 					int documentRows = 0;
-					System.IO.StreamReader sr2 = new StreamReader(_parentDirectory + "\\out.tmp");
-					while ((sr2.EndOfStream == false)) {
-						sr2.ReadLine();
+					System.IO.StreamReader reader = new StreamReader(_parentDirectory + "\\out.tmp");
+					while ((reader.EndOfStream == false)) {
+						reader.ReadLine();
 						documentRows++;
 					}
-					sr2.Close();
+					reader.Close();
 					
 					// Argument order is showInfo, row count, language and list path, then the user
 					// options and finally /REG. Spaces in the program folder are written as commas
@@ -303,8 +303,8 @@ namespace Picture2avi
 					}
 					
 					//CreateVideo.exe /REG:0 /SKIP:0 /FASTSAVE:1 tmp123.csv m.avi /F:RGB /AVISHRINKRECT /W:320 /H:240 /D:10 /REG
-					for (int k = 1; (k <= (firstarg.Length - 1)); k++) {
-						ProcessStarter_Info.Arguments = ProcessStarter_Info.Arguments + " " + firstarg[k];
+					for (int k = 1; (k <= (args.Length - 1)); k++) {
+						ProcessStarter_Info.Arguments = ProcessStarter_Info.Arguments + " " + args[k];
 					}
 					
 					if (pro) ProcessStarter_Info.Arguments += " /REG";
