@@ -1802,7 +1802,7 @@ namespace Picture2avi
             this.kryptonRibbonGroupButton8.ShortcutKeys = System.Windows.Forms.Keys.None;
             this.kryptonRibbonGroupButton8.Tag = null;
             this.kryptonRibbonGroupButton8.TextLine1 = "Get Plugins";
-            this.kryptonRibbonGroupButton8.Click += new System.EventHandler(this.btnGetPlugin);
+            this.kryptonRibbonGroupButton8.Click += new System.EventHandler(this.btnGetPlugin_Click);
             // 
             // btnPluginTrans
             // 
@@ -1996,7 +1996,7 @@ namespace Picture2avi
             this.btnBugtrack.Tag = null;
             this.btnBugtrack.TextLine1 = "Picture2avi";
             this.btnBugtrack.TextLine2 = "Bugtracker";
-            this.btnBugtrack.Click += new System.EventHandler(this.kryptonRibbonGroupButton9_Click_1);
+            this.btnBugtrack.Click += new System.EventHandler(this.btnBugtrack_Click);
             // 
             // kryptonRibbonGroupButton10
             // 
@@ -2388,7 +2388,7 @@ namespace Picture2avi
             this.lblAdvert.Size = new System.Drawing.Size(439, 58);
             this.lblAdvert.TabIndex = 23;
             this.lblAdvert.Text = "Version 3";
-            this.lblAdvert.Click += new System.EventHandler(this.label1_Click);
+            this.lblAdvert.Click += new System.EventHandler(this.lblAdvert_Click);
             // 
             // diaBatch
             // 

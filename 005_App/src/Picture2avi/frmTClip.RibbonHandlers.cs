@@ -325,7 +325,7 @@ namespace Picture2avi
 		{
 		}
 		
-		private void label1_Click(object sender, EventArgs e)
+		private void lblAdvert_Click(object sender, EventArgs e)
 		{
 			// Opens the advert page only while the label is empty. If starting Firefox throws,
 			// Internet Explorer is tried instead.

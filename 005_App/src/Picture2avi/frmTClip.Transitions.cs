@@ -137,7 +137,7 @@ namespace Picture2avi
             catch (Exception)
             { Process.Start("IExplore.exe", "http://www.slideshowmaker.example"); }
         }
-        private void btnGetPlugin(object sender, EventArgs e)
+        private void btnGetPlugin_Click(object sender, EventArgs e)
         {
             try
             { Process.Start("Firefox.exe", "http://www.slideshowmaker.example/plugins.html"); }
@@ -377,7 +377,7 @@ namespace Picture2avi
             catch (Exception)
             { Process.Start("IExplore.exe", "http://www.facebook.com/pages/examplepage/000000000000000?ref=ts"); }
         }
-        private void kryptonRibbonGroupButton9_Click_1(object sender, EventArgs e)
+        private void btnBugtrack_Click(object sender, EventArgs e)
         {
             try
             { Process.Start("Firefox.exe", "http://bugtracker.example/login_page.php"); }
