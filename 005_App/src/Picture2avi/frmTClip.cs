@@ -18,7 +18,7 @@ namespace Picture2avi
         private bool trialMode = false;
         private string filename = "unknown.csv";
         private string defFNoText = "";
-        private int startcnt;
+        private int startTicks;
         private System.Net.WebClient myWebClient = new System.Net.WebClient();
         private string advert_img_url = "";
         private string advert_url = "";
@@ -371,7 +371,6 @@ namespace Picture2avi
             }
             if (Picture2avi.Properties.Settings.Default.startcnt < 100)
             {
-                // A local: the field startcnt counts timStart's ticks.
                 int startcnt = Picture2avi.Properties.Settings.Default.startcnt;
                 startcnt++;
 
@@ -803,8 +802,8 @@ namespace Picture2avi
 
         private void timStart_Tick(object sender, EventArgs e)
         {
-            startcnt++;
-            if (startcnt == 1)
+            startTicks++;
+            if (startTicks == 1)
             {
                 try
                 {
@@ -823,7 +822,7 @@ namespace Picture2avi
                 }
                 defFNoText = Picture2avi.Properties.Settings.Default.framecnt;
             }
-            else if (startcnt > 10)
+            else if (startTicks > 10)
             {
                 try
                 {
