@@ -363,8 +363,7 @@ namespace Picture2avi
 			diaBatch.ShowDialog();
 			string _avifolder = diaBatch.SelectedPath;
 			if ((Directory.Exists(_avifolder) == true)) {
-				string allCommands = "";
-				allCommands = "@echo off\r\n" + 
+				string allCommands = "@echo off\r\n" + 
 					"\r\n" + 
 					"rem       go.bat (C) 2009 Jane Doe\r\n" + 
 					"\r\n" + 
@@ -706,9 +705,7 @@ namespace Picture2avi
 			}
 			try {
 				// GET THE FILES
-				string[] FilesToDel;
-				
-				FilesToDel = System.IO.Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "\\Picture2avi", "*.appref-ms");
+				string[] FilesToDel = System.IO.Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "\\Picture2avi", "*.appref-ms");
 				
 				// If file is found
 				foreach (string fileName in FilesToDel) {

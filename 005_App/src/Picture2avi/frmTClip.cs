@@ -464,8 +464,7 @@ namespace Picture2avi
         public Image byteArrayToImage(byte[] byteArrayIn)
         {
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
         private void setTClipLang()
         {
@@ -767,8 +766,7 @@ namespace Picture2avi
                 Clipboard.Clear();
             }
             int j = grid.SelectedRows.Count;
-            string[] ArrayClip;
-            ArrayClip = new string[j];
+            string[] ArrayClip = new string[j];
             for (int i = j - 1; i >= 0; i--)
             {
                 ArrayClip[i] = ";" + grid[1, grid.SelectedRows[0].Index].Value.ToString() + ";" + grid[2, grid.SelectedRows[0].Index].Value.ToString();
