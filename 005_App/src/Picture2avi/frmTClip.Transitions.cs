@@ -35,7 +35,7 @@ namespace Picture2avi
                 // The name is built from unpadded date and time parts, so 9:05:07 and 42 ms gives
                 // "9h 5m 7s 42ms Screenshot.png" after the day_month_year part. The millisecond
                 // part keeps names apart for captures taken in the same second.
-                string date = Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" +  DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png";
+                string shotFile = Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" +  DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png";
                 // Moving rather than copying removes capture.tmp, so the next tick does not import
                 // the same capture a second time. The folder is made first: nothing else creates it.
                 // A folder that cannot be made or written drops the capture with the file write
@@ -43,8 +43,8 @@ namespace Picture2avi
                 try
                 {
                     Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
-                    File.Move(Application.StartupPath + "\\capture.tmp", date);
-                    addOneFile(date);
+                    File.Move(Application.StartupPath + "\\capture.tmp", shotFile);
+                    addOneFile(shotFile);
                 }
                 catch (Exception)
                 {
