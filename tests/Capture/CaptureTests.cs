@@ -245,7 +245,7 @@ namespace Tests.Capture
         [Fact]
         public void WebcamPictureIsAdded()
         {
-            string added = Run("addWecamMenuItem_Click", On("frmWebcam", f => ((Button)Ui.Get(f, "btnShot")).PerformClick()));
+            string added = Run("addWebcamMenuItem_Click", On("frmWebcam", f => ((Button)Ui.Get(f, "btnShot")).PerformClick()));
             Assert.StartsWith(Settings.Default.PfadWebcam, added);
             using (Bitmap b = Picture(added))
             {

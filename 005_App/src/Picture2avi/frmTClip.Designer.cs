@@ -1101,7 +1101,7 @@ namespace Picture2avi
             this.addWebcamMenuItem.ImageTransparentColor = System.Drawing.Color.Empty;
             this.addWebcamMenuItem.ShortcutKeyDisplayString = "ALT+W";
             this.addWebcamMenuItem.Text = "&Webcam";
-            this.addWebcamMenuItem.Click += new System.EventHandler(this.addWecamMenuItem_Click);
+            this.addWebcamMenuItem.Click += new System.EventHandler(this.addWebcamMenuItem_Click);
             // 
             // kryptonRibbonGroupLines2
             // 

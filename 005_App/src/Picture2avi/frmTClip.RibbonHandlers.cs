@@ -16,7 +16,7 @@ namespace Picture2avi
 	{
 		#region "manual click handlers region"
 		
-		private void addWecamMenuItem_Click(object sender, EventArgs e)
+		private void addWebcamMenuItem_Click(object sender, EventArgs e)
 		{
 			Cursor = Cursors.WaitCursor;
 			frmWebcam objWebcamFrm = new frmWebcam();
