@@ -18,7 +18,7 @@ namespace Picture2avi
         private bool trialMode = false;
         private string filename = "unknown.csv";
         private string defFNoText = "";
-        private int startcnt;
+        private int startTicks;
         private System.Net.WebClient myWebClient = new System.Net.WebClient();
         private string advert_img_url = "";
         private string advert_url = "";
@@ -371,7 +371,6 @@ namespace Picture2avi
             }
             if (Picture2avi.Properties.Settings.Default.startcnt < 100)
             {
-                // A local: the field startcnt counts timStart's ticks.
                 int startcnt = Picture2avi.Properties.Settings.Default.startcnt;
                 startcnt++;
 
@@ -408,17 +407,17 @@ namespace Picture2avi
                 {
                     updateURL = "http://www.updates.example/update_pro_check.data";
                 }
-                byte[] testdata = myWebClient.DownloadData(updateURL);
-                string testdata2 = System.Text.Encoding.ASCII.GetString(testdata);
-                string[] arrDry = testdata2.Split('#');
-                int newversion = Convert.ToInt32(arrDry[0]);
+                byte[] updateData = myWebClient.DownloadData(updateURL);
+                string updateText = System.Text.Encoding.ASCII.GetString(updateData);
+                string[] fields = updateText.Split('#');
+                int newversion = Convert.ToInt32(fields[0]);
 
-                advert_img_url = arrDry[2].ToString().Replace(" ", @"%20").ToString();
-                advert_url = arrDry[3].ToString().Replace(" ", @"%20").ToString();
+                advert_img_url = fields[2].Replace(" ", @"%20");
+                advert_url = fields[3].Replace(" ", @"%20");
 
                 if (newversion > 8 | newversion == -99)
                 {
-                    string dlurl = arrDry[1].ToString().Replace(" ", @"%20");
+                    string dlurl = fields[1].Replace(" ", @"%20");
                     Uri dlUri;
                     if (isWebUrl(dlurl, out dlUri))
                     try
@@ -465,8 +464,7 @@ namespace Picture2avi
         public Image byteArrayToImage(byte[] byteArrayIn)
         {
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
         private void setTClipLang()
         {
@@ -572,29 +570,29 @@ namespace Picture2avi
             contextFullscreenCapture.Text = Picture2avi.Properties.Settings.Default.txt212;
             btnUpdate.TextLine1 = Picture2avi.Properties.Settings.Default.txt214;
         }
-        private void gridInserter(int p1, int p2)
+        private void copyGridRow(int to, int from)
         {
-            grid[0, p1].Value = grid[0, p2].Value;
-            grid[1, p1].Value = grid[1, p2].Value;
-            grid[2, p1].Value = grid[2, p2].Value;
+            grid[0, to].Value = grid[0, from].Value;
+            grid[1, to].Value = grid[1, from].Value;
+            grid[2, to].Value = grid[2, from].Value;
         }
-        private void addarray(string[] liste, string[] cframes, int pos)
+        private void addFiles(string[] files, string[] frames, int pos)
         {
             bool allgood = true;
             if (pos == -1)
             {
-                for (int i = 0; i < liste.Length; i++)
+                for (int i = 0; i < files.Length; i++)
                 {
                     grid.Rows.Add(1);
-                    grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(liste[i]);
-                    grid[1, grid.Rows.Count - 1].Value = liste[i];
-                    if (cframes[0] == "")
+                    grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(files[i]);
+                    grid[1, grid.Rows.Count - 1].Value = files[i];
+                    if (frames[0] == "")
                     {
                         grid[2, grid.Rows.Count - 1].Value = defFNoText;
                     }
                     else
                     {
-                        grid[2, grid.Rows.Count - 1].Value = cframes[i];
+                        grid[2, grid.Rows.Count - 1].Value = frames[i];
                     }
                     try
                     {
@@ -602,7 +600,7 @@ namespace Picture2avi
                         {
                             if (grid[1, grid.Rows.Count - 1].Value.ToString().Substring(0, 1) == "~")
                             {
-                                grid[0, grid.Rows.Count - 1].Value = getAnEffect(grid[1, grid.Rows.Count - 1].Value.ToString());
+                                grid[0, grid.Rows.Count - 1].Value = getEffectName(grid[1, grid.Rows.Count - 1].Value.ToString());
                             }
                             else
                             { btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(grid[1, grid.Rows.Count - 1].Value.ToString()))); }
@@ -625,18 +623,18 @@ namespace Picture2avi
             }
             else
             {
-                for (int i = liste.Length - 1; i > -1; i--)
+                for (int i = files.Length - 1; i > -1; i--)
                 {
                     grid.Rows.Insert(pos + 1);
-                    grid[0, pos + 1].Value = TextOP.convertFullPathToSingleFilename(liste[i]);
-                    grid[1, pos + 1].Value = liste[i];
-                    if (cframes[0] == "")
+                    grid[0, pos + 1].Value = TextOP.convertFullPathToSingleFilename(files[i]);
+                    grid[1, pos + 1].Value = files[i];
+                    if (frames[0] == "")
                     {
                         grid[2, pos + 1].Value = defFNoText;
                     }
                     else
                     {
-                        grid[2, pos + 1].Value = cframes[i];
+                        grid[2, pos + 1].Value = frames[i];
                     }
                     try
                     {
@@ -644,11 +642,11 @@ namespace Picture2avi
                         {
                             if (grid[1, pos + 1].Value.ToString().Substring(0, 1) == "~")
                             {
-                                grid[0, pos + 1].Value = getAnEffect(grid[1, pos + 1].Value.ToString());
+                                grid[0, pos + 1].Value = getEffectName(grid[1, pos + 1].Value.ToString());
                             }
                             else
                             {
-                                btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(liste[i])));
+                                btnExtra.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(files[i])));
                             }
                         }
                     }
@@ -681,7 +679,7 @@ namespace Picture2avi
                 btnExtra.Image = null;
                 return;
             }
-            PreviewPicture(0);
+            PreviewPicture();
         }
         private void diaAdd_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -691,7 +689,7 @@ namespace Picture2avi
             Picture2avi.Properties.Settings.Default.Save();
             string[] frames = new string[1];
             frames[0] = "";
-            addarray(diaAdd.FileNames, frames, -1);
+            addFiles(diaAdd.FileNames, frames, -1);
         }
         private void framecount()
         {
@@ -768,14 +766,13 @@ namespace Picture2avi
                 Clipboard.Clear();
             }
             int j = grid.SelectedRows.Count;
-            string[] ArrayClip;
-            ArrayClip = new string[j];
+            string[] ArrayClip = new string[j];
             for (int i = j - 1; i >= 0; i--)
             {
                 ArrayClip[i] = ";" + grid[1, grid.SelectedRows[0].Index].Value.ToString() + ";" + grid[2, grid.SelectedRows[0].Index].Value.ToString();
                 grid.Rows.RemoveAt(grid.SelectedRows[0].Index);
             }
-                PreviewPicture(0);
+                PreviewPicture();
                 for (int i = 0; i < ArrayClip.Length; i++)
                 {
                     clipboard += ArrayClip[i];
@@ -803,8 +800,8 @@ namespace Picture2avi
 
         private void timStart_Tick(object sender, EventArgs e)
         {
-            startcnt++;
-            if (startcnt == 1)
+            startTicks++;
+            if (startTicks == 1)
             {
                 try
                 {
@@ -823,7 +820,7 @@ namespace Picture2avi
                 }
                 defFNoText = Picture2avi.Properties.Settings.Default.framecnt;
             }
-            else if (startcnt > 10)
+            else if (startTicks > 10)
             {
                 try
                 {
@@ -846,7 +843,7 @@ namespace Picture2avi
             btnGoUp.Enabled = true;
             btnGoDown.Enabled = true;
         }
-        private void PreviewPicture(int ttt)
+        private void PreviewPicture()
         {
 
 

@@ -42,7 +42,7 @@ namespace Picture2avi
         private void dialogOpen_FileOk(Object sender, CancelEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            StreamReader inpt = null;
+            StreamReader reader = null;
             try
             {
                 // The list is cleared before reading, so a read error leaves only the rows read up
@@ -54,30 +54,30 @@ namespace Picture2avi
                 Properties.Settings.Default.defCSVPath = TextOP.convertFullPathToSinglePath(dialogOpen.FileName);
                 Properties.Settings.Default.Save();
 
-                inpt = File.OpenText(filename);
-                string temp = inpt.ReadLine();
+                reader = File.OpenText(filename);
+                string line = reader.ReadLine();
 
 
 
-                while (!(temp == null))
+                while (!(line == null))
                 {
                     // Field 0 is the picture path or effect command, and field 1 the value for
                     // column 2. Either ';' or ',' separates them.
-                    string[] teile = temp.Split(';', ',');
+                    string[] fields = line.Split(';', ',');
 
                     // Lines starting with "++" or "+-" carry the audio file rather than a list
                     // entry. "++" turns audio on and "+-" turns it off. A line shorter than two
                     // characters makes Substring throw, and the outer catch then stops reading
                     // with the error message.
-                    if (teile[0].Substring(0, "++".Length) == "++")
+                    if (fields[0].Substring(0, "++".Length) == "++")
                     {
-                        Properties.Settings.Default.audio = teile[0].Replace("++", "");
+                        Properties.Settings.Default.audio = fields[0].Replace("++", "");
                         Properties.Settings.Default.DoAudio = true;
                         Properties.Settings.Default.Save();
                     }
-                    else if (teile[0].Substring(0, "+-".Length) == "+-")
+                    else if (fields[0].Substring(0, "+-".Length) == "+-")
                     {
-                        Properties.Settings.Default.audio = teile[0].Replace("+-", "");
+                        Properties.Settings.Default.audio = fields[0].Replace("+-", "");
                         Properties.Settings.Default.DoAudio = false;
                         Properties.Settings.Default.Save();
                     }
@@ -88,19 +88,19 @@ namespace Picture2avi
 
                         // A leading "~" marks a transition effect command, and column 0 gets its
                         // display name. Otherwise column 0 gets the file name without its folder.
-                        if (teile[0].Substring(0, "~".Length) == "~")
+                        if (fields[0].Substring(0, "~".Length) == "~")
                         {
-                            grid[0, grid.Rows.Count - 1].Value = getAnEffect(teile[0]);
+                            grid[0, grid.Rows.Count - 1].Value = getEffectName(fields[0]);
                         }
                         else
                         {
-                            grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(teile[0]);
+                            grid[0, grid.Rows.Count - 1].Value = TextOP.convertFullPathToSingleFilename(fields[0]);
                         }
                         // Column 1 keeps the line's first field unchanged; copy puts this column
                         // on the clipboard.
-                        grid[1, grid.Rows.Count - 1].Value = teile[0];
+                        grid[1, grid.Rows.Count - 1].Value = fields[0];
                         // Without a second field, column 2 gets "20".
-                        if (teile.Length < 2) grid[2, grid.Rows.Count - 1].Value = "20"; else grid[2, grid.Rows.Count - 1].Value = teile[1];
+                        if (fields.Length < 2) grid[2, grid.Rows.Count - 1].Value = "20"; else grid[2, grid.Rows.Count - 1].Value = fields[1];
 
 
 
@@ -133,9 +133,9 @@ namespace Picture2avi
                         }
 
                     }
-                    temp = inpt.ReadLine();
+                    line = reader.ReadLine();
                 }
-                inpt.Close();
+                reader.Close();
                 menuSave.Enabled = true;
 
                 Text = "Picture2avi Pro - " + filename;
@@ -157,7 +157,7 @@ namespace Picture2avi
             finally
             {
                 // Closed after a read error too.
-                if (inpt != null) inpt.Close();
+                if (reader != null) reader.Close();
             }
             // Runs after success and failure alike. The preview stays only while chkExtra is
             // checked.
@@ -171,85 +171,85 @@ namespace Picture2avi
         /// Maps a "~" command from the list file to the effect's display name. Unknown commands
         /// return the unknown-effect mark.
         /// </summary>
-        private string getAnEffect(string teil)
+        private string getEffectName(string command)
         {
-            string teilteil = "";
-            switch (teil)
+            string name = "";
+            switch (command)
             {
-                case commandFADE: teilteil = constFADE; break;
-                case commandPUSHBOTTOMTOTOP: teilteil = constPUSHBOTTOMTOTOP; break;
-                case commandPUSHTOPTOBOTTOM: teilteil = constPUSHTOPTOBOTTOM; break;
-                case commandPUSHLEFTTORIGHT: teilteil = constPUSHLEFTTORIGHT; break;
-                case commandPUSHRIGHTTOLEFT: teilteil = constPUSHRIGHTTOLEFT; break;
-                case commandSLIDEDIAGBL: teilteil = constSLIDEDIAGBL; break;
-                case commandSLIDEDIAGBR: teilteil = constSLIDEDIAGBR; break;
-                case commandSLIDEDIAGTL: teilteil = constSLIDEDIAGTL; break;
-                case commandSLIDEDIAGTR: teilteil = constSLIDEDIAGTR; break;
-                case commandSLIDEDIAGLR: teilteil = constSLIDEDIAGLR; break;
-                case commandSLIDEDIAGRL: teilteil = constSLIDEDIAGRL; break;
-                case commandSLIDEDIAGTB: teilteil = constSLIDEDIAGTB; break;
-                case commandSLIDEDIAGBT: teilteil = constSLIDEDIAGBT; break;
-                case commandBLINDS: teilteil = constBLINDS; break;
-                case commandBLOOD: teilteil = constBLOOD; break;
-                case commandWOBBLE: teilteil = constWOBBLE; break;
-                case commandBRIGHTFADE: teilteil = constBRIGHTFADE; break;
-                case commandBSWIRL2: teilteil = constBSWIRL2; break;
-                case commandHIGHLIGHT: teilteil = constHIGHLIGHT; break;
-                case commandCBLUR: teilteil = constCBLUR; break;
-                case commandCIRCLE: teilteil = constCIRCLE; break;
-                case commandCLOUD: teilteil = constCLOUD; break;
-                case commandCR1: teilteil = constCR1; break;
-                case commandCR2: teilteil = constCR2; break;
-                case commandCR3: teilteil = constCR3; break;
-                case commandFISHEYE: teilteil = constFISHEYE; break;
-                case commandDISOLVE: teilteil = constDISOLVE; break;
-                case commandFISHEYE2: teilteil = constFISHEYE2; break;
-                case commandELLIPSE: teilteil = constELLIPSE; break;
-                case commandTwirlMicro: teilteil = constTwirlMicro; break;
-                case commandMB: teilteil = constMB; break;
-                case commandPANORAMA: teilteil = constPANORAMA; break;
-                case commandPANORAMA_H: teilteil = constPANORAMA_H; break;
-                case commandPANORAMA_V: teilteil = constPANORAMA_V; break;
-                case commandZOOMFADE: teilteil = constZOOMFADE; break;
-                case commandTWIRL_IN: teilteil = constTWIRL_IN; break;
-                case commandPIXEL_OUT: teilteil = constPIXEL_OUT; break;
-                case commandRCR: teilteil = constRCR; break;
-                case commandRECT: teilteil = constRECT; break;
-                case commandSIDEFADE: teilteil = constSIDEFADE; break;
-                case commandTwirlOver: teilteil = constTwirlOver; break;
-                case commandSHRINK: teilteil = constSHRINK; break;
-                case commandPIXEL1: teilteil = constPIXEL1; break;
-                case commandSMOOTHSWIRL2: teilteil = constSMOOTHSWIRL2; break;
-                case commandSMOOTHSWIRL3: teilteil = constSMOOTHSWIRL3; break;
-                case commandSMOOTHSWIRL4: teilteil = constSMOOTHSWIRL4; break;
-                case commandSPIRAL: teilteil = constSPIRAL; break;
-                case commandSPLIT: teilteil = constSPLIT; break;
-                case commandSPLIT_H: teilteil = constSPLIT_H; break;
-                case commandSPLIT_Q: teilteil = constSPLIT_Q; break;
-                case commandSWIRL1: teilteil = constSWIRL1; break;
-                case commandSWIRL2: teilteil = constSWIRL2; break;
-                case commandSWIRL3: teilteil = constSWIRL3; break;
-                case commandSWIRL4: teilteil = constSWIRL4; break;
-                case commandSWIRLGRID1: teilteil = constSWIRLGRID1; break;
-                case commandSWIRLGRID2: teilteil = constSWIRLGRID2; break;
-                case commandWATER: teilteil = constWATER; break;
-                case commandWAVE: teilteil = constWAVE; break;
-                case commandWIGGLE: teilteil = constWIGGLE; break;
+                case commandFADE: name = constFADE; break;
+                case commandPUSHBOTTOMTOTOP: name = constPUSHBOTTOMTOTOP; break;
+                case commandPUSHTOPTOBOTTOM: name = constPUSHTOPTOBOTTOM; break;
+                case commandPUSHLEFTTORIGHT: name = constPUSHLEFTTORIGHT; break;
+                case commandPUSHRIGHTTOLEFT: name = constPUSHRIGHTTOLEFT; break;
+                case commandSLIDEDIAGBL: name = constSLIDEDIAGBL; break;
+                case commandSLIDEDIAGBR: name = constSLIDEDIAGBR; break;
+                case commandSLIDEDIAGTL: name = constSLIDEDIAGTL; break;
+                case commandSLIDEDIAGTR: name = constSLIDEDIAGTR; break;
+                case commandSLIDEDIAGLR: name = constSLIDEDIAGLR; break;
+                case commandSLIDEDIAGRL: name = constSLIDEDIAGRL; break;
+                case commandSLIDEDIAGTB: name = constSLIDEDIAGTB; break;
+                case commandSLIDEDIAGBT: name = constSLIDEDIAGBT; break;
+                case commandBLINDS: name = constBLINDS; break;
+                case commandBLOOD: name = constBLOOD; break;
+                case commandWOBBLE: name = constWOBBLE; break;
+                case commandBRIGHTFADE: name = constBRIGHTFADE; break;
+                case commandBSWIRL2: name = constBSWIRL2; break;
+                case commandHIGHLIGHT: name = constHIGHLIGHT; break;
+                case commandCBLUR: name = constCBLUR; break;
+                case commandCIRCLE: name = constCIRCLE; break;
+                case commandCLOUD: name = constCLOUD; break;
+                case commandCR1: name = constCR1; break;
+                case commandCR2: name = constCR2; break;
+                case commandCR3: name = constCR3; break;
+                case commandFISHEYE: name = constFISHEYE; break;
+                case commandDISOLVE: name = constDISOLVE; break;
+                case commandFISHEYE2: name = constFISHEYE2; break;
+                case commandELLIPSE: name = constELLIPSE; break;
+                case commandTwirlMicro: name = constTwirlMicro; break;
+                case commandMB: name = constMB; break;
+                case commandPANORAMA: name = constPANORAMA; break;
+                case commandPANORAMA_H: name = constPANORAMA_H; break;
+                case commandPANORAMA_V: name = constPANORAMA_V; break;
+                case commandZOOMFADE: name = constZOOMFADE; break;
+                case commandTWIRL_IN: name = constTWIRL_IN; break;
+                case commandPIXEL_OUT: name = constPIXEL_OUT; break;
+                case commandRCR: name = constRCR; break;
+                case commandRECT: name = constRECT; break;
+                case commandSIDEFADE: name = constSIDEFADE; break;
+                case commandTwirlOver: name = constTwirlOver; break;
+                case commandSHRINK: name = constSHRINK; break;
+                case commandPIXEL1: name = constPIXEL1; break;
+                case commandSMOOTHSWIRL2: name = constSMOOTHSWIRL2; break;
+                case commandSMOOTHSWIRL3: name = constSMOOTHSWIRL3; break;
+                case commandSMOOTHSWIRL4: name = constSMOOTHSWIRL4; break;
+                case commandSPIRAL: name = constSPIRAL; break;
+                case commandSPLIT: name = constSPLIT; break;
+                case commandSPLIT_H: name = constSPLIT_H; break;
+                case commandSPLIT_Q: name = constSPLIT_Q; break;
+                case commandSWIRL1: name = constSWIRL1; break;
+                case commandSWIRL2: name = constSWIRL2; break;
+                case commandSWIRL3: name = constSWIRL3; break;
+                case commandSWIRL4: name = constSWIRL4; break;
+                case commandSWIRLGRID1: name = constSWIRLGRID1; break;
+                case commandSWIRLGRID2: name = constSWIRLGRID2; break;
+                case commandWATER: name = constWATER; break;
+                case commandWAVE: name = constWAVE; break;
+                case commandWIGGLE: name = constWIGGLE; break;
                 default:
                     {
                         if (Properties.Settings.Default.Lang == "en")
                         {
-                            teilteil = "<Unknown effect>";
+                            name = "<Unknown effect>";
                         }
                         else
                         {
-                            teilteil = Properties.Settings.Default.txt105;
+                            name = Properties.Settings.Default.txt105;
                         }
                         break;
                     }
             }
 
-            return teilteil;
+            return name;
         }
         #endregion
 
@@ -419,16 +419,12 @@ namespace Picture2avi
         /// </summary>
         private bool checkThatCodec()
         {
-            bool erfolg = true;
             frmCodecScanClass codec = new frmCodecScanClass();
-            erfolg = codec.one_check(Properties.Settings.Default.custom_str);
-            return erfolg;
+            return codec.one_check(Properties.Settings.Default.custom_str);
         }
 
         private void video_Make()
         {
-            ImageManipulationClass imc = new ImageManipulationClass();
-
             // With an empty list no dialog is shown, only the message.
             if (grid.Rows.Count > 0)
             {
@@ -443,8 +439,6 @@ namespace Picture2avi
                     video_Make();
                     return;
                 }
-
-                bool nice = false;
 
                 clipSettingsClass csc = new clipSettingsClass();
 
@@ -517,11 +511,7 @@ namespace Picture2avi
 
                 // A video is made only when getBeginn returns true. Otherwise the method ends with
                 // nothing done.
-                nice = csc.getBeginn();
-
-
-
-                if (nice == true)
+                if (csc.getBeginn())
                 {
                     this.Cursor = Cursors.WaitCursor;
                     try
@@ -719,7 +709,6 @@ namespace Picture2avi
 
                     int[] selectedVal = new int[20000];
                     int n = 0;
-                    int schmu = grid.SelectedRows[0].Index;
 
                     // Looks for an unselected row i directly above a selected row i + 1, which is
                     // the top of a selected run. The bound is read again on each pass, so rows
@@ -740,19 +729,19 @@ namespace Picture2avi
                             if (i + 1 == grid.Rows.Count - 1)
                             {
                                 grid.Rows.Insert(grid.Rows.Count, new object[] { });
-                                gridInserter(grid.Rows.Count - 1, selectedVal[n]);
+                                copyGridRow(grid.Rows.Count - 1, selectedVal[n]);
                             }
                             else
                             {
                                 // The empty row goes at the first unselected row after the run,
-                                // just below it. gridInserter gets that position and the row above
+                                // just below it. copyGridRow gets that position and the row above
                                 // the run.
                                 for (int f = i + 1; f < grid.Rows.Count; f++)
                                 {
                                     if (grid[0, f].Selected == false)
                                     {
                                         grid.Rows.Insert(f, new object[] { });
-                                        gridInserter(f, selectedVal[n]);
+                                        copyGridRow(f, selectedVal[n]);
                                         break;
                                     }
                                     else
@@ -760,7 +749,7 @@ namespace Picture2avi
                                         if (f == grid.Rows.Count - 1)
                                         {
                                             grid.Rows.Insert(grid.Rows.Count, new object[] { });
-                                            gridInserter(grid.Rows.Count - 1, selectedVal[n]);
+                                            copyGridRow(grid.Rows.Count - 1, selectedVal[n]);
                                             break;
                                         }
                                     }
@@ -775,7 +764,6 @@ namespace Picture2avi
                     // empty row is inserted at 4, and removing row 1 leaves 0, 2, 3, new, 4.
                     for (int i = 1; i <= n; i++)
                     {
-                        int itemIndex = selectedVal[i];
                         grid.Rows.RemoveAt(selectedVal[i] - (i - 1));
                     }
 
@@ -793,11 +781,10 @@ namespace Picture2avi
 
                     int[] selectedVal = new int[20000];
                     int n = 0;
-                    int schmu = grid.SelectedRows[0].Index;
 
                     // Scans upward for an unselected row i directly below a selected row, which
                     // marks the bottom end of a selected run. Each run gets an empty row inserted
-                    // just above it, and gridInserter is given that new row and the row below the
+                    // just above it, and copyGridRow is given that new row and the row below the
                     // run. The second loop then removes that lower row, so the run moves down by
                     // one.
                     for (int i = grid.Rows.Count - 1; i >= 1; i--)
@@ -816,7 +803,7 @@ namespace Picture2avi
                                     grid.Rows.Insert(f + 1, new object[] { });
                                     // Inserting above the run pushes the row below it down by one,
                                     // hence selectedVal[n] + 1.
-                                    gridInserter(f + 1, selectedVal[n] + 1);
+                                    copyGridRow(f + 1, selectedVal[n] + 1);
                                     break;
                                 }
                                 else
@@ -826,7 +813,7 @@ namespace Picture2avi
                                     if (f == 0)
                                     {
                                         grid.Rows.Insert(0, new object[] { });
-                                        gridInserter(0, selectedVal[n] + 1);
+                                        copyGridRow(0, selectedVal[n] + 1);
                                         break;
                                     }
                                 }
@@ -856,7 +843,7 @@ namespace Picture2avi
 
         private void kGrid_Click(object sender, EventArgs e)
         {
-            PreviewPicture(0);
+            PreviewPicture();
         }
 
         private void kGrid_DragDrop(object sender, DragEventArgs e)
@@ -866,9 +853,9 @@ namespace Picture2avi
                 string[] pics = (string[])e.Data.GetData(DataFormats.FileDrop);
                 // A single empty string is passed as the second array, as paste does for file drop
                 // lists. -1 is the same position paste uses for an empty list.
-                string[] dd = new string[1];
-                dd[0] = "";
-                addarray(pics, dd, -1);
+                string[] frames = new string[1];
+                frames[0] = "";
+                addFiles(pics, frames, -1);
                 grid.BackgroundColor = System.Drawing.Color.White;
             }
 
@@ -899,7 +886,7 @@ namespace Picture2avi
 
         private void kGrid_KeyUp(object sender, KeyEventArgs e)
         {
-            PreviewPicture(0);
+            PreviewPicture();
         }
 
         //settings
@@ -925,8 +912,6 @@ namespace Picture2avi
 
             if (Clipboard.ContainsFileDropList() == true)
             {
-                StringCollection colFileTest = new StringCollection();
-
                 string[] files = new string[Clipboard.GetFileDropList().Count];
 
                 for (int i = 0; i < Clipboard.GetFileDropList().Count; i++)
@@ -934,18 +919,18 @@ namespace Picture2avi
                     files[i] = Clipboard.GetFileDropList()[i].ToString();
                 }
 
-                string[] dd = new string[1];
-                dd[0] = "";
+                string[] frames = new string[1];
+                frames[0] = "";
                 // When a row is selected, pasted entries go in at the first selected row's index.
                 // Otherwise -1 is passed.
                 if (grid.SelectedRows.Count > 0)
                 {
                     //we have to paste, what would be cuted paragraph
-                    addarray(files, dd, grid.SelectedRows[0].Index);
+                    addFiles(files, frames, grid.SelectedRows[0].Index);
                 }
                 else
                 {
-                    addarray(files, dd, -1);
+                    addFiles(files, frames, -1);
                 }
 
 
@@ -964,29 +949,29 @@ namespace Picture2avi
                         {
                             int m = 0;
                             string[] lines = Clipboard.GetText().Split(';');
-                            string[] filesAr;
-                            string[] compAr;
+                            string[] files;
+                            string[] frames;
                             // There are (lines.Length - 1) / 2 pairs. If the last value is
                             // missing, as in "Files;a.jpg;20;b.jpg", the loop reads past the
                             // array, which lands in the paste error message.
-                            filesAr = new string[(lines.Length - 1) / 2];
-                            compAr = new string[(lines.Length - 1) / 2];
+                            files = new string[(lines.Length - 1) / 2];
+                            frames = new string[(lines.Length - 1) / 2];
 
 
                             for (int i = 1; i < lines.Length; i = i + 2)
                             {
-                                filesAr[m] = lines[i];
-                                compAr[m] = lines[i + 1];
+                                files[m] = lines[i];
+                                frames[m] = lines[i + 1];
                                 m++;
                             }
                             if (grid.SelectedRows.Count > 0)
                             {
                                 //we have to paste, what would be cuted paragraph
-                                addarray(filesAr, compAr, grid.SelectedRows[0].Index);
+                                addFiles(files, frames, grid.SelectedRows[0].Index);
                             }
                             else
                             {
-                                addarray(filesAr, compAr, -1);
+                                addFiles(files, frames, -1);
                             }
                         }
                     }
@@ -1018,7 +1003,7 @@ namespace Picture2avi
             // Builds the "Files;path;value;..." text from columns 1 and 2, which btnClipPaste
             // reads back. With no selection the text is just "Files", which paste ignores because
             // it is not longer than seven characters.
-            string sAusgabe = "Files";
+            string clipText = "Files";
 
             Clipboard.Clear();
 
@@ -1027,12 +1012,12 @@ namespace Picture2avi
             // Walks SelectedRows from its last entry to its first.
             for (int i = intCountSelectedRows - 1; i >= 0; --i)
             {
-                sAusgabe = sAusgabe + ";";
-                sAusgabe = sAusgabe + grid[1, grid.SelectedRows[i].Index].Value.ToString() + ";";
-                sAusgabe = sAusgabe + grid[2, grid.SelectedRows[i].Index].Value.ToString();
+                clipText = clipText + ";";
+                clipText = clipText + grid[1, grid.SelectedRows[i].Index].Value.ToString() + ";";
+                clipText = clipText + grid[2, grid.SelectedRows[i].Index].Value.ToString();
             }
 
-            Clipboard.SetText(sAusgabe);
+            Clipboard.SetText(clipText);
             this.Cursor = Cursors.Default;
         }
 

@@ -16,7 +16,7 @@ namespace Picture2avi
 	{
 		#region "manual click handlers region"
 		
-		private void addWecamMenuItem_Click(object sender, EventArgs e)
+		private void addWebcamMenuItem_Click(object sender, EventArgs e)
 		{
 			Cursor = Cursors.WaitCursor;
 			frmWebcam objWebcamFrm = new frmWebcam();
@@ -24,9 +24,9 @@ namespace Picture2avi
 			// The webcam dialog leaves the path of the saved picture in the webc setting. It is
 			// read here, then cleared and saved, so the next dialog does not pick up the same path
 			// again.
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((credit_fn != "")) {
-				addOneFile(credit_fn);
+			string savedFile = Properties.Settings.Default.webc;
+			if ((savedFile != "")) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -44,7 +44,7 @@ namespace Picture2avi
 			if ((diaFolder.ShowDialog() == DialogResult.OK) && (!(diaFolder.SelectedPath == ""))) {
 				try {
 					Cursor = Cursors.WaitCursor;
-					ArrayList tmpAL_Files = new ArrayList();
+					ArrayList pictureFiles = new ArrayList();
 					foreach (string fileName in Directory.GetFiles(diaFolder.SelectedPath)) {
 						// The extension is everything after the last dot, upper-cased, so
 						// "photo.Jpeg" matches "JPEG". A name without a dot is tested as a whole.
@@ -61,14 +61,14 @@ namespace Picture2avi
 							case "PNG":
 							case "WMF":
 							case "ICO":
-								tmpAL_Files.Add(fileName);
+								pictureFiles.Add(fileName);
 								break;
 						}
 					}
-					string[] convNames = new string[1];
-					convNames[0] = "";
-					string[] convFiles = (string[])tmpAL_Files.ToArray(typeof(string));
-					addarray(convFiles, convNames, -1);
+					string[] frames = new string[1];
+					frames[0] = "";
+					string[] files = (string[])pictureFiles.ToArray(typeof(string));
+					addFiles(files, frames, -1);
 					//draw the font symbol in the ribbon
 					if ((!(chkExtra.Checked))) {
 						btnExtra.Image = null;
@@ -92,7 +92,7 @@ namespace Picture2avi
 		
 		private void chkExtra_CheckedChanged_1(object sender, EventArgs e)
 		{
-			PreviewPicture(0);
+			PreviewPicture();
 		}
 		
 		private void btnOptions_Click_1(object sender, EventArgs e)
@@ -260,31 +260,31 @@ namespace Picture2avi
 				// The text box holds the list file and the builder options, separated by ';'.
 				// Spaces are turned into commas before the split, so a file name with spaces stays
 				// a single comma-joined token.
-				string tmprep = ribTextBox.Text.Replace(" ", ",");
-				string[] firstarg = tmprep.Split(";".ToCharArray());
+				string commandText = ribTextBox.Text.Replace(" ", ",");
+				string[] args = commandText.Split(";".ToCharArray());
 				
 				// "unknown.csv" marks a list that was never saved. If only a file name is given
 				// with no option after it, nothing is started.
-				if ((firstarg[0].Replace("\"", "").ToLower() == "unknown.csv")) {
+				if ((args[0].Replace("\"", "").ToLower() == "unknown.csv")) {
 					if ((Properties.Settings.Default.Lang == "de")) {
 						MessageBox.Show(Properties.Settings.Default.txt206);
 					} else {
 						MessageBox.Show("Please save the filelist first!\n(Click on the big '2' button)");
 					}
-				} else if ((firstarg.Length > 1)) {
+				} else if ((args.Length > 1)) {
 					//the second make-program is allowed to overwrite the temporary.csv file:
-					File.Copy(firstarg[0].Replace("\"", "").Replace(",", " "), _parentDirectory + "\\out.tmp", true);
+					File.Copy(args[0].Replace("\"", "").Replace(",", " "), _parentDirectory + "\\out.tmp", true);
 					
 					
 					// The line count of the copied list goes to CreateVideo.exe as its second
 					// argument.
 					int documentRows = 0;
-					System.IO.StreamReader sr2 = new StreamReader(_parentDirectory + "\\out.tmp");
-					while ((sr2.EndOfStream == false)) {
-						sr2.ReadLine();
+					System.IO.StreamReader reader = new StreamReader(_parentDirectory + "\\out.tmp");
+					while ((reader.EndOfStream == false)) {
+						reader.ReadLine();
 						documentRows++;
 					}
-					sr2.Close();
+					reader.Close();
 					
 					// Argument order is showInfo, row count, language and list path, then the user
 					// options and finally /REG. Spaces in the program folder are written as commas
@@ -303,8 +303,8 @@ namespace Picture2avi
 					}
 					
 					//CreateVideo.exe /REG:0 /SKIP:0 /FASTSAVE:1 tmp123.csv m.avi /F:RGB /AVISHRINKRECT /W:320 /H:240 /D:10 /REG
-					for (int k = 1; (k <= (firstarg.Length - 1)); k++) {
-						ProcessStarter_Info.Arguments = ProcessStarter_Info.Arguments + " " + firstarg[k];
+					for (int k = 1; (k <= (args.Length - 1)); k++) {
+						ProcessStarter_Info.Arguments = ProcessStarter_Info.Arguments + " " + args[k];
 					}
 					
 					if (pro) ProcessStarter_Info.Arguments += " /REG";
@@ -316,8 +316,8 @@ namespace Picture2avi
 						MyProcess.Close();
 					}
 				}
-			} catch (Exception fff) {
-				MessageBox.Show("An Error calling Process! " + fff.ToString());
+			} catch (Exception ex) {
+				MessageBox.Show("An Error calling Process! " + ex.ToString());
 			}
 		}
 		
@@ -325,7 +325,7 @@ namespace Picture2avi
 		{
 		}
 		
-		private void label1_Click(object sender, EventArgs e)
+		private void lblAdvert_Click(object sender, EventArgs e)
 		{
 			// Opens the advert page only while the label is empty. If starting Firefox throws,
 			// Internet Explorer is tried instead.
@@ -363,8 +363,7 @@ namespace Picture2avi
 			diaBatch.ShowDialog();
 			string _avifolder = diaBatch.SelectedPath;
 			if ((Directory.Exists(_avifolder) == true)) {
-				string allCommands = "";
-				allCommands = "@echo off\r\n" + 
+				string allCommands = "@echo off\r\n" + 
 					"\r\n" + 
 					"rem       go.bat (C) 2009 Jane Doe\r\n" + 
 					"\r\n" + 
@@ -427,16 +426,16 @@ namespace Picture2avi
 		/// Adds one file as a new row, then selects the last row and previews it. Any exception on
 		/// the way shows the file write message.
 		/// </summary>
-		private void addOneFile(string dn)
+		private void addOneFile(string file)
 		{
 			try {
-				string[] tmpArray_Files = new string[1];
+				string[] files = new string[1];
 				
-			string[] convNames = new string[1];
-			convNames[0] = "";
-				tmpArray_Files[0] = dn;
+			string[] frames = new string[1];
+			frames[0] = "";
+				files[0] = file;
 
-				addarray(tmpArray_Files, convNames, -1);
+				addFiles(files, frames, -1);
 
 				for (int theCurrent = 0; (theCurrent < (grid.Rows.Count)); theCurrent++) {
 					grid.Rows[theCurrent].Selected = false;
@@ -448,7 +447,7 @@ namespace Picture2avi
 					
 				}
 				grid.Rows[(grid.Rows.Count - 1)].Selected = true;
-				PreviewPicture(0);
+				PreviewPicture();
 			} catch (Exception) {
 				MessageBox.Show("File write error, please check file write path!", "Error:");
 			}
@@ -487,22 +486,21 @@ namespace Picture2avi
 					break;
 				case (3):
 					whatToDoWithBox = 1;
-					overlayAufrufen();
+					showScreenOverlay();
 					break;
 			}
 		}
 		
 		private void FullscreenToFile()
 		{
-			Grabber gr = new Grabber();
-			frmFileBoxClass fffb = null;
-			fffb = new frmFileBoxClass();
-			fffb.AssignPBOX(gr.Bildschirm());
-			fffb.ShowDialog();
+			Grabber grabber = new Grabber();
+			frmFileBoxClass fileBox = new frmFileBoxClass();
+			fileBox.AssignPBOX(grabber.Bildschirm());
+			fileBox.ShowDialog();
 			// Same webc hand-over as the webcam dialog: read, add, then clear and save.
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((credit_fn != "")) {
-				addOneFile(credit_fn);
+			string savedFile = Properties.Settings.Default.webc;
+			if ((savedFile != "")) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -510,17 +508,17 @@ namespace Picture2avi
 			Visible = true;
 		}
 		
-		private void overlayAufrufen()
+		private void showScreenOverlay()
 		{
-			frmScreenCloneClass pppp = new frmScreenCloneClass();
-			pppp.whatToDoWithBox = whatToDoWithBox;
-			pppp.ShowDialog();
+			frmScreenCloneClass screenClone = new frmScreenCloneClass();
+			screenClone.whatToDoWithBox = whatToDoWithBox;
+			screenClone.ShowDialog();
 			Cursor = Cursors.WaitCursor;
 			// Same webc hand-over: the overlay leaves the saved file path in the setting, which is
 			// added and then cleared.
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((credit_fn != "")) {
-				addOneFile(credit_fn);
+			string savedFile = Properties.Settings.Default.webc;
+			if ((savedFile != "")) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -556,8 +554,8 @@ namespace Picture2avi
 		/// </summary>
 		private void FullscreenToClipboard()
 		{
-			Grabber gr = new Grabber();
-			Image currentScreen = gr.Bildschirm();
+			Grabber grabber = new Grabber();
+			Image currentScreen = grabber.Bildschirm();
 			string tmpfilename = (Properties.Settings.Default.PfadSShotFull + "\\" + DateTime.Now.Day + "_" + DateTime.Now.Month + "_" + DateTime.Now.Year + " " + DateTime.Now.Hour + "h " + DateTime.Now.Minute + "m " + DateTime.Now.Second + "s " + DateTime.Now.Millisecond + "ms Screenshot.png");
 			try {
 				Directory.CreateDirectory(Properties.Settings.Default.PfadSShotFull);
@@ -594,12 +592,12 @@ namespace Picture2avi
 				// The update file is ASCII text of the form "number#page address". A number above
 				// 8, or exactly -99, means an update is available. The address gets spaces turned
 				// into %20 and must be an absolute http or https URI before the browser is opened.
-				byte[] _byteData = myWebClient.DownloadData(tmpStrUpdate);
-				string strWeb = System.Text.Encoding.ASCII.GetString(_byteData);
-				string[] webHelp = strWeb.Split("#".ToCharArray());
-				int intWeb = System.Convert.ToInt32(webHelp[0]);
-				if ((intWeb > 8 | intWeb == -99)) {
-					string tmpNewsURL = webHelp[1].ToString().Replace(" ", "%20");
+				byte[] updateData = myWebClient.DownloadData(tmpStrUpdate);
+				string updateText = System.Text.Encoding.ASCII.GetString(updateData);
+				string[] fields = updateText.Split("#".ToCharArray());
+				int newVersion = System.Convert.ToInt32(fields[0]);
+				if ((newVersion > 8 | newVersion == -99)) {
+					string tmpNewsURL = fields[1].Replace(" ", "%20");
 					try {
 						Uri newsUri;
 						if ((!Uri.TryCreate(tmpNewsURL.Trim(), UriKind.Absolute, out newsUri)) || (newsUri.Scheme != Uri.UriSchemeHttp && newsUri.Scheme != Uri.UriSchemeHttps)) {
@@ -647,10 +645,10 @@ namespace Picture2avi
 		{
 			Hide();
 			whatToDoWithBox = 0;
-			overlayAufrufen();
-			string credit_fn = Properties.Settings.Default.webc;
-			if ((!(credit_fn == ""))) {
-				addOneFile(credit_fn);
+			showScreenOverlay();
+			string savedFile = Properties.Settings.Default.webc;
+			if ((!(savedFile == ""))) {
+				addOneFile(savedFile);
 			}
 			Properties.Settings.Default.webc = "";
 			Properties.Settings.Default.Save();
@@ -661,7 +659,7 @@ namespace Picture2avi
 		{
 			Hide();
 			whatToDoWithBox = 2;
-			overlayAufrufen();
+			showScreenOverlay();
 		}
 		
 		private void kryptonRibbonGroup1_DialogBoxLauncherClick(object sender, EventArgs e)
@@ -707,9 +705,7 @@ namespace Picture2avi
 			}
 			try {
 				// GET THE FILES
-				string[] FilesToDel;
-				
-				FilesToDel = System.IO.Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "\\Picture2avi", "*.appref-ms");
+				string[] FilesToDel = System.IO.Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "\\Picture2avi", "*.appref-ms");
 				
 				// If file is found
 				foreach (string fileName in FilesToDel) {
