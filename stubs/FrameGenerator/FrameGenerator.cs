@@ -1,10 +1,9 @@
 // Stand-in for the engine's lost frame generator of the 28 "Motion" transitions (002 FrameGenerator,
 // 003 FrameMixer): every effect is made as a cross-fade from the first picture to the second.
-namespace d.e
+namespace App.Imaging
 {
     using System.Drawing;
     using System.Drawing.Imaging;
-    using App.Imaging;
 
     public class FrameGenerator
     {

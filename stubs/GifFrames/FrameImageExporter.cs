@@ -1,5 +1,5 @@
 // Stand-in for the engine's lost animated-GIF reader: System.Drawing decodes the frames.
-namespace d.e
+namespace App.Imaging
 {
     using System.Drawing;
     using System.Drawing.Imaging;

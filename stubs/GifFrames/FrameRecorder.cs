@@ -1,6 +1,6 @@
 // Stand-in for the engine's lost animated-GIF writer: each frame is encoded by System.Drawing's GIF
 // encoder and its picture block (with its own colour table) is put into one looping GIF89a file.
-namespace d.e
+namespace App.Imaging
 {
     using System;
     using System.Drawing;

@@ -4,4 +4,4 @@ global using PlaybackSettings = Animation.Document;
 global using AviStreamInfo = App.Imaging.GlyphWidthTable;
 global using AviStreamFormat = App.Imaging.DibHeader;
 global using AviCompressOptions = Animation.ConversionOptions.AviCompressOptions;
-global using FrameMixer = d.e.FrameGenerator;
+global using FrameMixer = App.Imaging.FrameGenerator;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
-using d.e;
 namespace App.Imaging
 {
     class AnimationFrames

@@ -5,8 +5,6 @@ namespace App.Imaging
     using System.Drawing;
     using System.IO;
     using System.Reflection;
-    using d;
-    using d.e;
     using System.Windows.Forms;
 
     internal class FrameExporter

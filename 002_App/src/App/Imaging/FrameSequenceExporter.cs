@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using App.Resources;
-using d.e;
 using ImageFilters;
 
 namespace App.Imaging
