@@ -10,9 +10,6 @@ namespace App.Imaging
         public Image AnimatedImage;
         public Image AnimatedFadeImage;
 
-        public Image acq { set { AnimatedImage = value; } }
-        public Image acr { set { AnimatedFadeImage = value; } }
-
         public Image[] GenerateAllFrames(int count, Selector effect, Image first, Image second)
         {
             Image[] frames = new Image[count];
@@ -32,7 +29,5 @@ namespace App.Imaging
             }
             return frames;
         }
-
-        public Image[] ih(int count, Selector effect, Image first, Image second) { return GenerateAllFrames(count, effect, first, second); }
     }
 }

@@ -8,11 +8,11 @@ namespace App.Imaging
     {
         private Image image;
 
-        public void ug(string fileName) { image = Image.FromFile(fileName); }
+        public void Open(string fileName) { image = Image.FromFile(fileName); }
 
-        public int tz() { return image.GetFrameCount(FrameDimension.Time); }
+        public int GetFrameCount() { return image.GetFrameCount(FrameDimension.Time); }
 
-        public Image ue(int index)
+        public Image GetFrame(int index)
         {
             image.SelectActiveFrame(FrameDimension.Time, index);
             return new Bitmap(image);

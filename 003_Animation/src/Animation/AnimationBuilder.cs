@@ -439,9 +439,9 @@ namespace Animation
 			System.Drawing.Bitmap canvas = new System.Drawing.Bitmap(firstImage.Width, firstImage.Height);
 			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(canvas);
 			FrameMixer mixer = new FrameMixer();
-			mixer.acq = this.secondImage;
-			mixer.acr = this.firstImage;
-			this.frames = mixer.ih(this.frameCount, effect, this.firstImage, this.secondImage);
+			mixer.AnimatedImage = this.secondImage;
+			mixer.AnimatedFadeImage = this.firstImage;
+			this.frames = mixer.GenerateAllFrames(this.frameCount, effect, this.firstImage, this.secondImage);
 			return true;
 		}
 

@@ -432,14 +432,14 @@ namespace App.Imaging
                                     {
                                         FrameImageExporter exporter = new FrameImageExporter();
                                         Console.WriteLine("extract image frames from stream file " + inputName);
-                                        exporter.ug(inputName);
-                                        Console.WriteLine(StringDecoder.Decode("@ŪɱͭѦԡ") + exporter.tz() + "   filter: ");
+                                        exporter.Open(inputName);
+                                        Console.WriteLine(StringDecoder.Decode("@ŪɱͭѦԡ") + exporter.GetFrameCount() + "   filter: ");
                                         int frameIndex = 0;
-                                        int frameCount = exporter.tz();
+                                        int frameCount = exporter.GetFrameCount();
                                         while (frameIndex < frameCount)
                                         {
                                             Console.Write(StringDecoder.Decode("/"));
-                                            Image image = exporter.ue(frameIndex);
+                                            Image image = exporter.GetFrame(frameIndex);
                                             image.Save(outputName + StringDecoder.Decode("^") + frameIndex.ToString() + StringDecoder.Decode("*ųɬͦ"), System.Drawing.Imaging.ImageFormat.Png);
                                             image.Dispose();
                                             frameIndex++;
