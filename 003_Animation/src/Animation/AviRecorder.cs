@@ -96,14 +96,14 @@ namespace Animation {
             if (IsRecording)
             {
                 AviStreamInfo info = new AviStreamInfo {
-                    Item01 = this.streamType,
-                    Item02 = this.codecHandler,
-                    Item07 = 1,
-                    Item08 = this.frameRate,
-                    Item12 = this.height * this.stride,
-                    Item13 = uint.MaxValue,
-                    Item18 = this.height,
-                    Item17 = this.width
+                    FourCCType = this.streamType,
+                    FourCCHandler = this.codecHandler,
+                    Scale = 1,
+                    Rate = this.frameRate,
+                    SuggestedBufferSize = this.height * this.stride,
+                    Quality = uint.MaxValue,
+                    FrameBottom = this.height,
+                    FrameRight = this.width
                 };
                 try
                 {

@@ -307,14 +307,14 @@ namespace App.Imaging
             if (Succeeded)
             {
                 GlyphWidthTable streamInfo = default(GlyphWidthTable);
-                streamInfo.Item01 = streamType;
-                streamInfo.Item02 = codecHandler;
-                streamInfo.Item07 = 1u;
-                streamInfo.Item08 = frameRate;
-                streamInfo.Item12 = height * stride;
-                streamInfo.Item13 = uint.MaxValue;
-                streamInfo.Item18 = height;
-                streamInfo.Item17 = width;
+                streamInfo.FourCCType = streamType;
+                streamInfo.FourCCHandler = codecHandler;
+                streamInfo.Scale = 1u;
+                streamInfo.Rate = frameRate;
+                streamInfo.SuggestedBufferSize = height * stride;
+                streamInfo.Quality = uint.MaxValue;
+                streamInfo.FrameBottom = height;
+                streamInfo.FrameRight = width;
 
                 try
                 {
@@ -340,10 +340,10 @@ namespace App.Imaging
                 try
                 {
                     NativeMemoryInfo options = default(NativeMemoryInfo);
-                    options.Value01 = streamType;
-                    options.Value02 = codecHandler;
-                    options.Value07 = new System.IntPtr(0);
-                    options.Value09 = new System.IntPtr(0);
+                    options.FourCCType = streamType;
+                    options.FourCCHandler = codecHandler;
+                    options.FormatPointer = new System.IntPtr(0);
+                    options.ParametersPointer = new System.IntPtr(0);
                     result = AviFileNative.AVIMakeCompressedStream(out compressedStream, stream, ref options, 0);
                     if (result != 0) Succeeded = false;
                     DibHeader header = default(DibHeader);
