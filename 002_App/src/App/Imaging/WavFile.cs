@@ -367,7 +367,7 @@ namespace App.Imaging
         { 
           short sample = ReadSample( ref data, index ); 
 
-          if( ( sample <= -10000 ) || ( sample >= 10000 ) ) 
+          if( ( sample <= SilenceLower ) || ( sample >= SilenceUpper ) ) 
           {
             break; 
           }
@@ -387,7 +387,7 @@ namespace App.Imaging
         // index 0 this reads at -1 and throws.
         short sample = ReadSample( ref data, index - 1 );
 
-        if( ( sample <= -10000 ) || ( sample >= 10000 ) )
+        if( ( sample <= SilenceLower ) || ( sample >= SilenceUpper ) )
         {
           break;
         }
