@@ -52,7 +52,7 @@ namespace App.Resources {
             }
         }
         
-        internal static System.Drawing.Bitmap PlayerTwoArrow {
+        internal static System.Drawing.Bitmap p2a {
             get {
                 object obj = ResourceManager.GetObject("p2a", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
