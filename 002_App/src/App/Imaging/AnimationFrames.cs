@@ -10,11 +10,11 @@ namespace App.Imaging
         private Bitmap imageB;
         private Image[] frames;
         private int TotalFrames;
-        private string OutputPath;
+        private string filePrefix;
         private int renderMode = 1;
-        public AnimationFrames(string OutputPath)
+        public AnimationFrames(string prefix)
         {
-            this.OutputPath = OutputPath;
+            this.filePrefix = prefix;
         }
         public Image ImageA
         {
@@ -148,7 +148,7 @@ namespace App.Imaging
 
         }
 
-        bool IciqLeft(bool output)
+        bool SlideVertical(bool upward)
         {
             Bitmap buffer = new Bitmap(
                                     imageA.Width,
@@ -165,7 +165,7 @@ namespace App.Imaging
 
             for (float count = 0; count < ((float)this.MaxFrames - 1); count++)
             {
-                if (output)
+                if (upward)
                 {
                     // Draw image a as a constant.
                     surface.DrawImage(imageA, new Rectangle(0, 0, imageA.Width, imageA.Height),
@@ -228,7 +228,7 @@ namespace App.Imaging
 
         }
 
-        bool IciqHorizontal(bool output)
+        bool SlideHorizontal(bool leftward)
         {
             Bitmap buffer = new Bitmap(
                                     imageA.Width,
@@ -246,7 +246,7 @@ namespace App.Imaging
             {
 
 
-                if (output)
+                if (leftward)
                 {
                     // Draw image a as a constant.
                     surface.DrawImage(imageA, new Rectangle(0, 0, imageA.Width, imageA.Height),
@@ -306,7 +306,7 @@ namespace App.Imaging
             return true;
         }
 
-        bool IciqAngle(Selector side)
+        bool SlideDiagonal(Selector side)
         {
             Bitmap buffer = new Bitmap(
                                     imageA.Width,
@@ -456,7 +456,7 @@ namespace App.Imaging
                 {
                     // To avoid memory issues, delete all IPMC Files.
                     string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
-                        this.OutputPath.ToString() + StringDecoder.Decode("]ī"));
+                        this.filePrefix.ToString() + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {
                         System.IO.File.Delete(file);
@@ -477,8 +477,8 @@ namespace App.Imaging
                 guid = Guid.NewGuid();
 
                 // First save both files as PNG (to keep transparency).
-                ImageA.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
-                imageB.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
+                ImageA.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
+                imageB.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
 
                 string transition = StringDecoder.Decode("3Ģȱ");
 
@@ -544,10 +544,10 @@ namespace App.Imaging
 
                 procStartInfo.Arguments = this.TotalFrames + StringDecoder.Decode("!") + guid.ToString() + StringDecoder.Decode("!") + transition + StringDecoder.Decode("#ĳȡ") +
                                                     spath.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + "\\" +
-                                                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png" + "\" \"" +
+                                                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png" + "\" \"" +
                                                     spath.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + "\\" +
-                                                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png" + "\" \"" +
-                                                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("!") + this.renderMode;
+                                                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png" + "\" \"" +
+                                                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("!") + this.renderMode;
 
 
                 Console.WriteLine("arguments " + this.TotalFrames + " " + Method + StringDecoder.Decode("("));
@@ -575,7 +575,7 @@ namespace App.Imaging
                 for (int i = 0; i <= this.MaxFrames - 1; i++)
                 {
                     frames[i] = Image.FromFile(spath + System.IO.Path.DirectorySeparatorChar +
-                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() +
+                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() +
                     StringDecoder.Decode("^") + (i + 1).ToString() + StringDecoder.Decode("*ųɬͦ"));
                 }
 
@@ -584,7 +584,7 @@ namespace App.Imaging
                 {
                     // Now delete all IPMC Files.
                     string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
-                        this.OutputPath.ToString() + StringDecoder.Decode("]ī"));
+                        this.filePrefix.ToString() + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {
                         System.IO.File.Delete(file);
@@ -615,11 +615,11 @@ namespace App.Imaging
 
             Graphics surface = System.Drawing.Graphics.FromImage(buffer);
 
-            FrameGenerator SimpleGifAnim = new FrameGenerator();
+            FrameGenerator generator = new FrameGenerator();
 
-            SimpleGifAnim.AnimatedImage = imageB;
-            SimpleGifAnim.AnimatedFadeImage = imageA;
-            frames = SimpleGifAnim.GenerateAllFrames(this.MaxFrames, Method, imageA, imageB);
+            generator.AnimatedImage = imageB;
+            generator.AnimatedFadeImage = imageA;
+            frames = generator.GenerateAllFrames(this.MaxFrames, Method, imageA, imageB);
 
 
 
@@ -630,15 +630,15 @@ namespace App.Imaging
         {
             switch (side)
             {
-                case Selector.Left: IciqLeft(false); break;
-                case Selector.Right: IciqLeft(true); break;
-                case Selector.Bottom: IciqHorizontal(false); break;
-                case Selector.Top: IciqHorizontal(true); break;
+                case Selector.Left: SlideVertical(false); break;
+                case Selector.Right: SlideVertical(true); break;
+                case Selector.Bottom: SlideHorizontal(false); break;
+                case Selector.Top: SlideHorizontal(true); break;
 
-                case Selector.AngleRight: IciqAngle(side); break;
-                case Selector.AngleLeft: IciqAngle(side); break;
-                case Selector.AngleTop: IciqAngle(side); break;
-                case Selector.AngleBottom: IciqAngle(side); break;
+                case Selector.AngleRight: SlideDiagonal(side); break;
+                case Selector.AngleLeft: SlideDiagonal(side); break;
+                case Selector.AngleTop: SlideDiagonal(side); break;
+                case Selector.AngleBottom: SlideDiagonal(side); break;
             }
 
             return true;
