@@ -43,13 +43,13 @@ namespace App.Imaging
                 return (Image)imageA.Clone();
             }
 
-            return (Image)frames[frame];
+            return frames[frame];
         }
         public bool BlendFrames()
         {
 
             // Create the blank bitmap
-            Bitmap b = new Bitmap((Image)imageA);
+            Bitmap b = new Bitmap(imageA);
 
             // Lock the bit depths so it doesn't miss any here.
 
@@ -242,7 +242,7 @@ namespace App.Imaging
             surface.Clear(System.Drawing.Color.Transparent);
 
             // Now draw images accordingly
-            for (int count = 0; count < ((int)this.MaxFrames - 1); count++)
+            for (int count = 0; count < this.MaxFrames - 1; count++)
             {
 
 
@@ -289,7 +289,7 @@ namespace App.Imaging
                                    );
                 }
 
-                frames[(int)count] = (Image)buffer.Clone();
+                frames[count] = (Image)buffer.Clone();
 
             }
 
@@ -321,7 +321,7 @@ namespace App.Imaging
 
             // Now draw images accordingly
 
-            for (int i = 0; i < (int)this.MaxFrames - 1; i++)
+            for (int i = 0; i < this.MaxFrames - 1; i++)
             {
                 surface.DrawImage(imageA, new Rectangle(0, 0, imageA.Width, imageA.Height),
                            0, 0,
@@ -399,7 +399,7 @@ namespace App.Imaging
                 }
 
 
-                frames[(int)i] = (Image)buffer.Clone();
+                frames[i] = (Image)buffer.Clone();
 
             }
 
@@ -456,7 +456,7 @@ namespace App.Imaging
                 {
                     // To avoid memory issues, delete all IPMC Files.
                     string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
-                        this.filePrefix.ToString() + StringDecoder.Decode("]ī"));
+                        this.filePrefix + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {
                         System.IO.File.Delete(file);
@@ -473,12 +473,11 @@ namespace App.Imaging
 
 
                 // First create a new unique id.
-                Guid guid = new Guid();
-                guid = Guid.NewGuid();
+                Guid guid = Guid.NewGuid();
 
                 // First save both files as PNG (to keep transparency).
-                ImageA.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
-                imageB.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
+                ImageA.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
+                imageB.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
 
                 string transition = StringDecoder.Decode("3Ģȱ");
 
@@ -544,10 +543,10 @@ namespace App.Imaging
 
                 procStartInfo.Arguments = this.TotalFrames + StringDecoder.Decode("!") + guid.ToString() + StringDecoder.Decode("!") + transition + StringDecoder.Decode("#ĳȡ") +
                                                     spath.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + "\\" +
-                                                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png" + "\" \"" +
+                                                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png" + "\" \"" +
                                                     spath.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + "\\" +
-                                                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png" + "\" \"" +
-                                                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("!") + this.renderMode;
+                                                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png" + "\" \"" +
+                                                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("!") + this.renderMode;
 
 
                 Console.WriteLine("arguments " + this.TotalFrames + " " + Method + StringDecoder.Decode("("));
@@ -575,7 +574,7 @@ namespace App.Imaging
                 for (int i = 0; i <= this.MaxFrames - 1; i++)
                 {
                     frames[i] = Image.FromFile(spath + System.IO.Path.DirectorySeparatorChar +
-                    "fennenix.media_converter.tmp." + this.filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() +
+                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() +
                     StringDecoder.Decode("^") + (i + 1).ToString() + StringDecoder.Decode("*ųɬͦ"));
                 }
 
@@ -584,7 +583,7 @@ namespace App.Imaging
                 {
                     // Now delete all IPMC Files.
                     string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
-                        this.filePrefix.ToString() + StringDecoder.Decode("]ī"));
+                        this.filePrefix + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {
                         System.IO.File.Delete(file);
