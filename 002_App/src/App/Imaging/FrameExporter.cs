@@ -110,10 +110,10 @@ namespace App.Imaging
         internal static int Main(string[] args)
         {
             string commandLine = "";
-            bool extraFlag = false;
-            int firstParam = 1;
-            int secondParam = 0;
-            int thirdParam = 10;
+            bool milliseconds = false;
+            int gifDelay = 1;
+            int gifRepeat = 0;
+            int gifQuality = 10;
             for (int i = 0; i < args.Length; i++)
             {
                 commandLine = commandLine + args[i] + StringDecoder.Decode("!");
@@ -195,7 +195,7 @@ namespace App.Imaging
                         }
                         if ((arg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length > 6) && (arg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(0, 3) == StringDecoder.Decode(",ńȻ")))
                         {
-                            scaleParams = arg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, 4).ToString();
+                            codec = arg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, 4).ToString();
                         }
                         if ((arg.Length > 10) && (arg.ToUpper().Substring(0, 10) == "-èÒ¼Ý½"))
                         {
@@ -207,11 +207,11 @@ namespace App.Imaging
                         }
                         if ((arg.Length > 10) && (arg.ToUpper().Substring(0, 10) == "-è½ÒÚ"))
                         {
-                            firstParam = Convert.ToInt32(arg.ToUpper().Replace("-è½ÒÚ", "").ToString());
+                            gifDelay = Convert.ToInt32(arg.ToUpper().Replace("-è½ÒÚ", "").ToString());
                         }
                         if ((arg.Length > 12) && (arg.ToUpper().Substring(0, 12) == "-Ô½Ó¼½ÙÚ"))
                         {
-                            thirdParam = Convert.ToInt32(arg.ToUpper().Replace("-Ô½Ó¼½ÙÚ", "").ToString());
+                            gifQuality = Convert.ToInt32(arg.ToUpper().Replace("-Ô½Ó¼½ÙÚ", "").ToString());
                         }
                         if (arg.ToUpper().Replace(StringDecoder.Decode("!"), "") == "-")
                         {
@@ -489,7 +489,7 @@ namespace App.Imaging
                                         break;
 
                                     case 13:
-                                        extraFlag = true;
+                                        milliseconds = true;
                                         break;
 
                                     case 14:
@@ -497,32 +497,32 @@ namespace App.Imaging
                                         break;
 
                                     case 15:
-                                        swapViews = true;
+                                        writeResult = true;
                                         Console.Write("\nparam = ym, true");
                                         break;
 
                                     case 16:
-                                        downSampling = true;
+                                        codecScan = true;
                                         break;
 
                                     case 17:
-                                        upSampling = true;
+                                        codecCheck = true;
                                         break;
                                 }
                             }
                         }
                     }
-                    if (!downSampling & upSampling)
+                    if (!codecScan & codecCheck)
                     {
-                        Console.Write("FXSBS up-sampling!!" + scaleParams + StringDecoder.Decode("-ĭȬ̯"));
-                        checker.TestKey(scaleParams, swapViews);
+                        Console.Write("FXSBS up-sampling!!" + codec + StringDecoder.Decode("-ĭȬ̯"));
+                        checker.TestKey(codec, writeResult);
                     }
-                    if (downSampling & !upSampling)
+                    if (codecScan & !codecCheck)
                     {
                         Console.Write("FXSBS down-sampling!\n");
-                        checker.WriteReport(swapViews, filterName, downSampleOption);
+                        checker.WriteReport(writeResult, filterName, downSampleOption);
                     }
-                    if (!downSampling & !upSampling)
+                    if (!codecScan & !codecCheck)
                     {
                         foreach (string scaleArg in args)
                         {
@@ -532,16 +532,16 @@ namespace App.Imaging
                                 {
                                     if (scaleArg.Substring(0, 3).ToUpper() == StringDecoder.Decode(",ņȻ"))
                                     {
-                                        outputSar = scaleArg.ToUpper().Replace(StringDecoder.Decode(",ņȻ"), "");
-                                        Console.Write(" scaling: force_outputSAR = " + outputSar);
+                                        defaultFrames = scaleArg.ToUpper().Replace(StringDecoder.Decode(",ņȻ"), "");
+                                        Console.Write(" scaling: force_outputSAR = " + defaultFrames);
                                     }
                                     if (scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(0, 3) == StringDecoder.Decode(",ŕȻ"))
                                     {
-                                        scaleWidth = Convert.ToInt32(scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length - 3));
+                                        width = Convert.ToInt32(scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length - 3));
                                     }
                                     if (scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(0, 3) == StringDecoder.Decode(",ŊȻ"))
                                     {
-                                        scaleHeight = Convert.ToInt32(scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length - 3));
+                                        height = Convert.ToInt32(scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Substring(3, scaleArg.ToUpper().Replace(StringDecoder.Decode("!"), "").Length - 3));
                                     }
                                 }
                                 catch (Exception)
@@ -555,9 +555,9 @@ namespace App.Imaging
                             {
                                 if ((formatArg.Length > 6) && (formatArg.Substring(0, 5).ToUpper() == StringDecoder.Decode("*œɂ͔л")))
                                 {
-                                    srtOutput = true;
-                                    srtFileName = formatArg.Substring(5);
-                                    Console.Write(" destination file for srt output: " + srtFileName);
+                                    hasWavFile = true;
+                                    wavFile = formatArg.Substring(5);
+                                    Console.Write(" destination file for srt output: " + wavFile);
                                 }
                                 string key = formatArg.ToUpper().Replace(StringDecoder.Decode("!"), "");
                                 if (key != null)
@@ -599,22 +599,22 @@ namespace App.Imaging
                                         switch (option)
                                         {
                                             case 0:
-                                                halfSideBySide = true;
+                                                keepAspect = true;
                                                 Console.Write(" half side-by-side,");
                                                 break;
 
                                             case 1:
-                                                halfTopBottom = true;
+                                                invert = true;
                                                 Console.Write(" half top-bottom,");
                                                 break;
 
                                             case 2:
-                                                sideBySide = true;
+                                                mirror = true;
                                                 Console.Write(" side-by-side,");
                                                 break;
 
                                             case 3:
-                                                topBottom = true;
+                                                border = true;
                                                 Console.Write(" top-bottom,");
                                                 break;
 
@@ -624,23 +624,23 @@ namespace App.Imaging
                                                 break;
 
                                             case 5:
-                                                autoDetectFormat = true;
+                                                filePerEntry = true;
                                                 Console.Write(" input format auto-detection,");
                                                 break;
                                         }
                                     }
                                 }
                             }
-                            Console.Write("\nscaling II: " + scaleParams);
-                            Console.Write("\nscaling x = " + scaleWidth.ToString());
-                            Console.Write("\n          y = " + scaleHeight.ToString());
+                            Console.Write("\nscaling II: " + codec);
+                            Console.Write("\nscaling x = " + width.ToString());
+                            Console.Write("\n          y = " + height.ToString());
                             Console.Write("\nscaling filter:" + outputName);
                             if (simultaneous)
                             {
                                 Console.Write("simultaneous computing");
                             }
                             Console.Write(StringDecoder.Decode("\u000B"));
-                            checker.ValidateKey(swapViews, inputName, outputName, scaleWidth, scaleHeight, scaleParams, halfTopBottom, halfSideBySide, topBottom, sideBySide, simultaneous, autoDetectFormat, srtFileName, outputSar, exportDownsized, firstParam, secondParam, thirdParam, extraFlag);
+                            checker.ValidateKey(writeResult, inputName, outputName, width, height, codec, invert, keepAspect, border, mirror, simultaneous, filePerEntry, wavFile, defaultFrames, exportDownsized, gifDelay, gifRepeat, gifQuality, milliseconds);
                         }
                         else
                         {
@@ -673,23 +673,23 @@ namespace App.Imaging
         }
 
 
-        private static int scaleWidth = 320;
-        private static int scaleHeight = 280;
-        private static string scaleParams = StringDecoder.Decode("JŌɌ̈́");
-        private static bool halfSideBySide = false;
-        private static bool halfTopBottom = false;
-        private static bool sideBySide = false;
-        private static bool topBottom = false;
-        private static bool autoDetectFormat = false;
-        private static bool swapViews = false;
-        private static bool downSampling = false;
-        private static bool upSampling = false;
+        private static int width = 320;
+        private static int height = 280;
+        private static string codec = StringDecoder.Decode("JŌɌ̈́");
+        private static bool keepAspect = false;
+        private static bool invert = false;
+        private static bool mirror = false;
+        private static bool border = false;
+        private static bool filePerEntry = false;
+        private static bool writeResult = false;
+        private static bool codecScan = false;
+        private static bool codecCheck = false;
         private static bool exportDownsized = false;
         private static bool simultaneous = true;
-        private static bool srtOutput = false;
+        private static bool hasWavFile = false;
         private static bool downSampleOption = false;
-        private static string outputSar = StringDecoder.Decode("0ı");
-        private static string srtFileName = "";
+        private static string defaultFrames = StringDecoder.Decode("0ı");
+        private static string wavFile = "";
         private static string outputName = "";
         private static string inputName = "";
         private static string filterName = StringDecoder.Decode("Gŏ");
