@@ -16,7 +16,7 @@ namespace App.Imaging
 		{
 		}
 
-		internal bool RunBatch(string sourcePath, string outputPath, int width, int height, string codec, bool applyFilter, bool alternateMode, bool addBorder, bool addReflection, bool addClosingFrames, bool filePerEntry, string logText, string listOption, bool closingForImages, int frameDelay, int repeatCount, int quality, bool durationsInMilliseconds)
+		internal bool RunBatch(string sourcePath, string outputPath, int width, int height, string codec, bool applyFilter, bool keepAspect, bool addBorder, bool addReflection, bool addClosingFrames, bool filePerEntry, string wavFile, string defaultFrames, bool closingForImages, int frameDelay, int repeatCount, int quality, bool durationsInMilliseconds)
 		{
 			bool result = true;
 			this.entries.Clear();
@@ -25,7 +25,7 @@ namespace App.Imaging
 			Animation.DataFileReader loader = new Animation.DataFileReader();
 			try
 			{
-				this.entries = loader.ReadPairs(sourcePath, listOption);
+				this.entries = loader.ReadPairs(sourcePath, defaultFrames);
 				this.durations = loader.GetSecondColumn(sourcePath);
 				this.extras = loader.GetExtras(sourcePath);
 			}
@@ -101,7 +101,7 @@ namespace App.Imaging
 					}
 					Console.WriteLine(StringDecoder.Decode("ȻɥʚͿ") + codec);
 				}
-				result = this.ExportSequence(sourcePath, outputPath, width, height, codec, applyFilter, alternateMode, addBorder, addReflection, addClosingFrames, filePerEntry, logText, listOption, closingForImages, frameDelay, repeatCount, quality, durationsInMilliseconds);
+				result = this.ExportSequence(sourcePath, outputPath, width, height, codec, applyFilter, keepAspect, addBorder, addReflection, addClosingFrames, filePerEntry, wavFile, defaultFrames, closingForImages, frameDelay, repeatCount, quality, durationsInMilliseconds);
 			}
 			else
 			{
@@ -130,12 +130,12 @@ namespace App.Imaging
 			return result;
 		}
 
-		private bool ExportSequence(string sourcePath, string outputPath, int width, int height, string codec, bool applyFilter, bool alternateMode, bool addBorder, bool addReflection, bool addClosingFrames, bool filePerEntry, string logText, string listOption, bool closingForImages, int frameDelay, int repeatCount, int quality, bool durationsInMilliseconds)
+		private bool ExportSequence(string sourcePath, string outputPath, int width, int height, string codec, bool applyFilter, bool keepAspect, bool addBorder, bool addReflection, bool addClosingFrames, bool filePerEntry, string wavFile, string defaultFrames, bool closingForImages, int frameDelay, int repeatCount, int quality, bool durationsInMilliseconds)
 		{
 			string frameName = string.Empty;
 			FrameRecorder recorder = new FrameRecorder();
 			bool result = true;
-			bool writeLog = logText != StringDecoder.Decode("Ƴɏȭͽ");
+			bool addAudio = wavFile != StringDecoder.Decode("Ƴɏȭͽ");
 			Color borderColor = Color.Black;
 			int borderWidth = 25;
 			PathFormatter formatter = new PathFormatter();
@@ -147,7 +147,7 @@ namespace App.Imaging
 				Console.WriteLine(StringDecoder.Decode("KňȮ̡") + this.entries.Count + StringDecoder.Decode("Ͽ"));
 				new PlaceholderControl();
 				ImageProcessor processor = new ImageProcessor();
-				if (alternateMode)
+				if (keepAspect)
 				{
 					processor.SetMode(1);
 				}
@@ -961,14 +961,14 @@ namespace App.Imaging
 			{
 				throw ex4;
 			}
-			if (writeLog && codec != StringDecoder.Decode("*Łɏ͑") && codec != StringDecoder.Decode("*œɌ͆") && codec != StringDecoder.Decode("HŌɍ͑") && codec != StringDecoder.Decode("*ńɋ͇"))
+			if (addAudio && codec != StringDecoder.Decode("*Łɏ͑") && codec != StringDecoder.Decode("*œɌ͆") && codec != StringDecoder.Decode("HŌɍ͑") && codec != StringDecoder.Decode("*ńɋ͇"))
 			{
 				try
 				{
 					Console.WriteLine(StringDecoder.Decode("°ƿƬƣɥɰˮͯϭ͙ټࡽళ᷼߾ࣝޝܳݺ࢑৻౴ී།ད॔ބݫ۸۾٩٫ۺ۸۾٩٫ۑަ୮۱ࠈभཁℲ۸۽٩٤ۺޏ۴ੜޠ᷇࢜ڈผگꙫ"));
-					LogWriter log = new LogWriter(outputPath, true);
-					log.Write(logText, 0);
-					log.Close();
+					LogWriter video = new LogWriter(outputPath, true);
+					video.Write(wavFile, 0);
+					video.Close();
 				}
 				catch (Exception ex5)
 				{
