@@ -15,9 +15,4 @@ public class StringDecoder
 
         return string.Intern(new string(chars));
     }
-
-    public static string abk(string input)
-    {
-        return Decode(input);
-    }
 }

@@ -215,11 +215,11 @@ namespace Animation
 				string directory = System.IO.Path.GetDirectoryName(exePath);
 				startInfo.WorkingDirectory = directory + @"";
 				startInfo.FileName = System.IO.Path.Combine(directory + @"", @"");
-				startInfo.Verb = StringDecoder.abk("K\u0173\u0267\u036F");
+				startInfo.Verb = StringDecoder.Decode("K\u0173\u0267\u036F");
 
 				try
 				{
-					string[] oldFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix.ToString() + StringDecoder.abk("]\u012B"));
+					string[] oldFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix.ToString() + StringDecoder.Decode("]\u012B"));
 					for (int i = 0; i < oldFiles.Length; i++)
 					{
 						string oldFile = oldFiles[i];
@@ -236,168 +236,168 @@ namespace Animation
 
 				Guid guid = new Guid();
 				guid = Guid.NewGuid();
-				firstImage.Save(directory + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
-				secondImage.Save(directory + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
-				string effectCode = StringDecoder.abk("3\u0122\u0231");
+				firstImage.Save(directory + @"" + filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
+				secondImage.Save(directory + @"" + filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + @".PNG", System.Drawing.Imaging.ImageFormat.Png);
+				string effectCode = StringDecoder.Decode("3\u0122\u0231");
 				switch (effect)
 				{
 					case FrameEffect.Transition38:
-						effectCode = StringDecoder.abk("3\u0122\u0231");
+						effectCode = StringDecoder.Decode("3\u0122\u0231");
 						break;
 					case FrameEffect.Transition39:
-						effectCode = StringDecoder.abk("3\u0122\u0230");
+						effectCode = StringDecoder.Decode("3\u0122\u0230");
 						break;
 					case FrameEffect.Transition40:
-						effectCode = StringDecoder.abk("3\u0122\u0233");
+						effectCode = StringDecoder.Decode("3\u0122\u0233");
 						break;
 					case FrameEffect.Transition41:
-						effectCode = StringDecoder.abk("3\u0122\u0232");
+						effectCode = StringDecoder.Decode("3\u0122\u0232");
 						break;
 					case FrameEffect.Transition42:
-						effectCode = StringDecoder.abk("3\u0122\u0235");
+						effectCode = StringDecoder.Decode("3\u0122\u0235");
 						break;
 					case FrameEffect.Transition43:
-						effectCode = StringDecoder.abk("2\u0122\u0231");
+						effectCode = StringDecoder.Decode("2\u0122\u0231");
 						break;
 					case FrameEffect.Transition44:
-						effectCode = StringDecoder.abk("2\u0122\u0230");
+						effectCode = StringDecoder.Decode("2\u0122\u0230");
 						break;
 					case FrameEffect.Transition45:
-						effectCode = StringDecoder.abk("1\u0122\u0231");
+						effectCode = StringDecoder.Decode("1\u0122\u0231");
 						break;
 					case FrameEffect.Transition46:
-						effectCode = StringDecoder.abk("1\u0122\u0230");
+						effectCode = StringDecoder.Decode("1\u0122\u0230");
 						break;
 					case FrameEffect.Transition47:
-						effectCode = StringDecoder.abk("0\u0122\u0231");
+						effectCode = StringDecoder.Decode("0\u0122\u0231");
 						break;
 					case FrameEffect.Transition48:
-						effectCode = StringDecoder.abk("1\u0122\u0230");
+						effectCode = StringDecoder.Decode("1\u0122\u0230");
 						break;
 					case FrameEffect.Transition49:
-						effectCode = StringDecoder.abk("0\u0122\u0231");
+						effectCode = StringDecoder.Decode("0\u0122\u0231");
 						break;
 					case FrameEffect.Transition50:
-						effectCode = StringDecoder.abk("0\u0122\u0230");
+						effectCode = StringDecoder.Decode("0\u0122\u0230");
 						break;
 					case FrameEffect.Transition51:
-						effectCode = StringDecoder.abk("0\u0122\u0233");
+						effectCode = StringDecoder.Decode("0\u0122\u0233");
 						break;
 					case FrameEffect.Transition52:
-						effectCode = StringDecoder.abk("7\u0122\u0231");
+						effectCode = StringDecoder.Decode("7\u0122\u0231");
 						break;
 					case FrameEffect.Transition53:
-						effectCode = StringDecoder.abk("7\u0122\u0230");
+						effectCode = StringDecoder.Decode("7\u0122\u0230");
 						break;
 					case FrameEffect.Transition54:
-						effectCode = StringDecoder.abk("6\u0122\u0231");
+						effectCode = StringDecoder.Decode("6\u0122\u0231");
 						break;
 					case FrameEffect.Transition55:
-						effectCode = StringDecoder.abk("6\u0122\u0230");
+						effectCode = StringDecoder.Decode("6\u0122\u0230");
 						break;
 					case FrameEffect.Transition56:
-						effectCode = StringDecoder.abk("6\u0122\u0233");
+						effectCode = StringDecoder.Decode("6\u0122\u0233");
 						break;
 					case FrameEffect.Transition57:
-						effectCode = StringDecoder.abk("5\u0122\u0231");
+						effectCode = StringDecoder.Decode("5\u0122\u0231");
 						break;
 					case FrameEffect.Transition58:
-						effectCode = StringDecoder.abk("5\u0122\u0230");
+						effectCode = StringDecoder.Decode("5\u0122\u0230");
 						break;
 					case FrameEffect.Transition59:
-						effectCode = StringDecoder.abk("5\u0122\u0233");
+						effectCode = StringDecoder.Decode("5\u0122\u0233");
 						break;
 					case FrameEffect.Transition60:
-						effectCode = StringDecoder.abk("5\u0122\u0232");
+						effectCode = StringDecoder.Decode("5\u0122\u0232");
 						break;
 					case FrameEffect.Transition61:
-						effectCode = StringDecoder.abk("5\u0122\u0235");
+						effectCode = StringDecoder.Decode("5\u0122\u0235");
 						break;
 					case FrameEffect.Transition62:
-						effectCode = StringDecoder.abk("5\u0122\u0234");
+						effectCode = StringDecoder.Decode("5\u0122\u0234");
 						break;
 					case FrameEffect.Transition63:
-						effectCode = StringDecoder.abk("4\u0122\u0231");
+						effectCode = StringDecoder.Decode("4\u0122\u0231");
 						break;
 					case FrameEffect.Transition64:
-						effectCode = StringDecoder.abk("4\u0122\u0230");
+						effectCode = StringDecoder.Decode("4\u0122\u0230");
 						break;
 					case FrameEffect.Transition65:
-						effectCode = StringDecoder.abk("4\u0122\u0233");
+						effectCode = StringDecoder.Decode("4\u0122\u0233");
 						break;
 					case FrameEffect.Transition66:
-						effectCode = StringDecoder.abk(";\u0122\u0231");
+						effectCode = StringDecoder.Decode(";\u0122\u0231");
 						break;
 					case FrameEffect.Transition67:
-						effectCode = StringDecoder.abk(";\u0122\u0230");
+						effectCode = StringDecoder.Decode(";\u0122\u0230");
 						break;
 					case FrameEffect.Transition68:
-						effectCode = StringDecoder.abk(";\u0122\u0233");
+						effectCode = StringDecoder.Decode(";\u0122\u0233");
 						break;
 					case FrameEffect.Transition69:
-						effectCode = StringDecoder.abk(":\u0122\u0231");
+						effectCode = StringDecoder.Decode(":\u0122\u0231");
 						break;
 					case FrameEffect.Transition70:
-						effectCode = StringDecoder.abk(":\u0122\u0230");
+						effectCode = StringDecoder.Decode(":\u0122\u0230");
 						break;
 					case FrameEffect.Transition71:
-						effectCode = StringDecoder.abk(":\u0122\u0233");
+						effectCode = StringDecoder.Decode(":\u0122\u0233");
 						break;
 					case FrameEffect.Transition72:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0331");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0331");
 						break;
 					case FrameEffect.Transition73:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0330");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0330");
 						break;
 					case FrameEffect.Transition74:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0333");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0333");
 						break;
 					case FrameEffect.Transition75:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0332");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0332");
 						break;
 					case FrameEffect.Transition76:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0335");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0335");
 						break;
 					case FrameEffect.Transition77:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0334");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0334");
 						break;
 					case FrameEffect.Transition78:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0337");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0337");
 						break;
 					case FrameEffect.Transition79:
-						effectCode = StringDecoder.abk("5\u0133\u0222\u0336");
+						effectCode = StringDecoder.Decode("5\u0133\u0222\u0336");
 						break;
 					case FrameEffect.Transition80:
-						effectCode = StringDecoder.abk("5\u0132\u0222\u0331");
+						effectCode = StringDecoder.Decode("5\u0132\u0222\u0331");
 						break;
 					case FrameEffect.Transition81:
-						effectCode = StringDecoder.abk("5\u0131\u0222\u0331");
+						effectCode = StringDecoder.Decode("5\u0131\u0222\u0331");
 						break;
 					case FrameEffect.Transition82:
-						effectCode = StringDecoder.abk("5\u0131\u0222\u0330");
+						effectCode = StringDecoder.Decode("5\u0131\u0222\u0330");
 						break;
 					case FrameEffect.Transition83:
-						effectCode = StringDecoder.abk("5\u0131\u0222\u0333");
+						effectCode = StringDecoder.Decode("5\u0131\u0222\u0333");
 						break;
 					case FrameEffect.Transition84:
-						effectCode = StringDecoder.abk("5\u0131\u0222\u0332");
+						effectCode = StringDecoder.Decode("5\u0131\u0222\u0332");
 						break;
 					case FrameEffect.Transition85:
-						effectCode = StringDecoder.abk("5\u0130\u0222\u0331");
+						effectCode = StringDecoder.Decode("5\u0130\u0222\u0331");
 						break;
 					case FrameEffect.Transition86:
-						effectCode = StringDecoder.abk("5\u0130\u0222\u0330");
+						effectCode = StringDecoder.Decode("5\u0130\u0222\u0330");
 						break;
 					case FrameEffect.Transition87:
-						effectCode = StringDecoder.abk("5\u0130\u0222\u0333");
+						effectCode = StringDecoder.Decode("5\u0130\u0222\u0333");
 						break;
 					case FrameEffect.Transition88:
-						effectCode = StringDecoder.abk("5\u0130\u0222\u0332");
+						effectCode = StringDecoder.Decode("5\u0130\u0222\u0332");
 						break;
 				}
-				startInfo.Arguments = this.frameCount.ToString() + StringDecoder.abk("!") + guid.ToString() + StringDecoder.abk("!") + effectCode + StringDecoder.abk("#\u0133\u0221") + directory.Replace(StringDecoder.abk("!"), StringDecoder.abk("-")) + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @"" + directory.Replace(StringDecoder.abk("!"), StringDecoder.abk("-")) + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + @"" + filePrefix.ToString() + StringDecoder.abk("!") + this.loopCount.ToString();
+				startInfo.Arguments = this.frameCount.ToString() + StringDecoder.Decode("!") + guid.ToString() + StringDecoder.Decode("!") + effectCode + StringDecoder.Decode("#\u0133\u0221") + directory.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + @"" + filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + @"" + directory.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + @"" + filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + @"" + filePrefix.ToString() + StringDecoder.Decode("!") + this.loopCount.ToString();
 
-				System.Console.WriteLine(@"" + this.frameCount.ToString() + @" " + effect.ToString() + StringDecoder.abk("("));
+				System.Console.WriteLine(@"" + this.frameCount.ToString() + @" " + effect.ToString() + StringDecoder.Decode("("));
 				startInfo.RedirectStandardOutput = false;
 				process = System.Diagnostics.Process.Start(startInfo);
 				process.WaitForExit();
@@ -412,11 +412,11 @@ namespace Animation
 
 				for (int index = 0; index < this.frameCount; index++)
 				{
-					this.frames[index] = System.Drawing.Image.FromFile(directory + @"" + filePrefix.ToString() + StringDecoder.abk("^") + guid.ToString() + StringDecoder.abk("^") + (index + 1).ToString() + StringDecoder.abk("*\u0173\u026C\u0366"));
+					this.frames[index] = System.Drawing.Image.FromFile(directory + @"" + filePrefix.ToString() + StringDecoder.Decode("^") + guid.ToString() + StringDecoder.Decode("^") + (index + 1).ToString() + StringDecoder.Decode("*\u0173\u026C\u0366"));
 				}
 				try
 				{
-					string[] tempFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix.ToString() + StringDecoder.abk("]\u012B"));
+					string[] tempFiles = System.IO.Directory.GetFiles(directory + @"", @"" + filePrefix.ToString() + StringDecoder.Decode("]\u012B"));
 					for (int i = 0; i < tempFiles.Length; i++)
 					{
 						string tempFile = tempFiles[i];

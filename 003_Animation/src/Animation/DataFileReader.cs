@@ -60,7 +60,7 @@ namespace Animation
 				}
 				catch (Exception ex)
 				{
-					System.Console.Write("" + ex.Message + StringDecoder.abk("\u000B"));
+					System.Console.Write("" + ex.Message + StringDecoder.Decode("\u000B"));
 					throw new Exception();
 				}
 			}

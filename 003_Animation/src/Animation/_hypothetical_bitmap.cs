@@ -91,7 +91,7 @@ namespace Animation {
 			if (status != 0)
 			{
 				System.String message;
-				message = StringDecoder.abk("PHRAS0E_523") + code.ToString();
+				message = StringDecoder.Decode("PHRAS0E_523") + code.ToString();
 				System.Exception exception = new System.Exception(message);
 				throw exception;
 			}
@@ -130,7 +130,7 @@ namespace Animation {
 			{
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
 				System.String message;
-				message = StringDecoder.abk("PHRAS0E_524") + status.ToString();
+				message = StringDecoder.Decode("PHRAS0E_524") + status.ToString();
 				System.Exception exception = new System.Exception(message);
 				throw exception;
 			}
@@ -140,8 +140,8 @@ namespace Animation {
 		public override void ExportStream(System.String path)
 		{
 			NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-			options.yv = (System.UInt32)NativeMethods.wc(StringDecoder.abk("PHRAS0E_525"), 0);
-			options.yw = (System.UInt32)NativeMethods.wc(StringDecoder.abk("PHRAS0E_526"), 0);
+			options.yv = (System.UInt32)NativeMethods.wc(StringDecoder.Decode("PHRAS0E_525"), 0);
+			options.yw = (System.UInt32)NativeMethods.wc(StringDecoder.Decode("PHRAS0E_526"), 0);
 			options.yx = 0;
 			options.yy = 0;
 			options.za = 0;

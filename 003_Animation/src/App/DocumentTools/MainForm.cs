@@ -76,7 +76,7 @@ namespace App.DocumentTools {
             this.tabControl.Controls.Add(this.documentTab);
             this.tabControl.Controls.Add(this.editorTab);
             this.tabControl.Location = new System.Drawing.Point(0, 13);
-            this.tabControl.Name = StringDecoder.abk("");
+            this.tabControl.Name = StringDecoder.Decode("");
             this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(770, 484);
             this.tabControl.TabIndex = 0;
@@ -85,15 +85,15 @@ namespace App.DocumentTools {
             // 
             this.documentTab.Controls.Add(this.documentPanel);
             this.documentTab.Location = new System.Drawing.Point(4, 22);
-            this.documentTab.Name = StringDecoder.abk("");
+            this.documentTab.Name = StringDecoder.Decode("");
             this.documentTab.Size = new System.Drawing.Size(762, 458);
             this.documentTab.TabIndex = 0;
-            this.documentTab.Text = StringDecoder.abk("PHRAS0E_527");
+            this.documentTab.Text = StringDecoder.Decode("PHRAS0E_527");
             // 
             // documentPanel
             // 
             this.documentPanel.Location = new System.Drawing.Point(4, 4);
-            this.documentPanel.Name = StringDecoder.abk("");
+            this.documentPanel.Name = StringDecoder.Decode("");
             this.documentPanel.Size = new System.Drawing.Size(756, 423);
             this.documentPanel.TabIndex = 0;
             // 
@@ -101,15 +101,15 @@ namespace App.DocumentTools {
             // 
             this.editorTab.Controls.Add(this.pageEditor);
             this.editorTab.Location = new System.Drawing.Point(4, 22);
-            this.editorTab.Name = StringDecoder.abk("");
+            this.editorTab.Name = StringDecoder.Decode("");
             this.editorTab.Size = new System.Drawing.Size(762, 458);
             this.editorTab.TabIndex = 1;
-            this.editorTab.Text = StringDecoder.abk("PHRAS0E_528");
+            this.editorTab.Text = StringDecoder.Decode("PHRAS0E_528");
             // 
             // pageEditor
             // 
             this.pageEditor.Location = new System.Drawing.Point(9, 17);
-            this.pageEditor.Name = StringDecoder.abk("");
+            this.pageEditor.Name = StringDecoder.Decode("");
             this.pageEditor.Size = new System.Drawing.Size(752, 438);
             this.pageEditor.TabIndex = 0;
             // 
@@ -118,8 +118,8 @@ namespace App.DocumentTools {
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(770, 498);
             this.Controls.Add(this.tabControl);
-            this.Name = StringDecoder.abk("");
-            this.Text = StringDecoder.abk("PHRAS0E_529");
+            this.Name = StringDecoder.Decode("");
+            this.Text = StringDecoder.Decode("PHRAS0E_529");
             this.tabControl.ResumeLayout(false);
             this.documentTab.ResumeLayout(false);
             this.editorTab.ResumeLayout(false);

@@ -62,7 +62,7 @@ namespace App.DocumentTools {
                                                         0,
                                                         0,
                                                         0});
-            this.valueUpDown.Name = StringDecoder.abk("");
+            this.valueUpDown.Name = StringDecoder.Decode("");
             this.valueUpDown.Size = new System.Drawing.Size(61, 20);
             this.valueUpDown.TabIndex = 0;
             this.valueUpDown.Value = new decimal(new int[] {
@@ -75,38 +75,38 @@ namespace App.DocumentTools {
             // 
             this.valueLabel.AutoSize = true;
             this.valueLabel.Location = new System.Drawing.Point(22, 15);
-            this.valueLabel.Name = StringDecoder.abk("");
+            this.valueLabel.Name = StringDecoder.Decode("");
             this.valueLabel.Size = new System.Drawing.Size(79, 13);
             this.valueLabel.TabIndex = 2;
-            this.valueLabel.Text = StringDecoder.abk("PHRAS0E_517");
+            this.valueLabel.Text = StringDecoder.Decode("PHRAS0E_517");
             // 
             // okButton
             // 
             this.okButton.Location = new System.Drawing.Point(113, 53);
-            this.okButton.Name = StringDecoder.abk("");
+            this.okButton.Name = StringDecoder.Decode("");
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.TabIndex = 4;
-            this.okButton.Text = StringDecoder.abk("");
+            this.okButton.Text = StringDecoder.Decode("");
             this.okButton.Click += new System.EventHandler(this.OkButton_Click);
             // 
             // cancelButton
             // 
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Location = new System.Drawing.Point(204, 53);
-            this.cancelButton.Name = StringDecoder.abk("");
+            this.cancelButton.Name = StringDecoder.Decode("");
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
             this.cancelButton.TabIndex = 5;
-            this.cancelButton.Text = StringDecoder.abk("");
+            this.cancelButton.Text = StringDecoder.Decode("");
             this.cancelButton.Click += new System.EventHandler(this.CancelButton_Click);
             // 
             // unitLabel
             // 
             this.unitLabel.AutoSize = true;
             this.unitLabel.Location = new System.Drawing.Point(185, 15);
-            this.unitLabel.Name = StringDecoder.abk("");
+            this.unitLabel.Name = StringDecoder.Decode("");
             this.unitLabel.Size = new System.Drawing.Size(94, 13);
             this.unitLabel.TabIndex = 2;
-            this.unitLabel.Text = StringDecoder.abk("PHRAS0E_518");
+            this.unitLabel.Text = StringDecoder.Decode("PHRAS0E_518");
             // 
             // ValueInputDialog
             // 
@@ -119,8 +119,8 @@ namespace App.DocumentTools {
             this.Controls.Add(this.unitLabel);
             this.Controls.Add(this.valueLabel);
             this.Controls.Add(this.valueUpDown);
-            this.Name = StringDecoder.abk("");
-            this.Text = StringDecoder.abk("PHRAS0E_519");
+            this.Name = StringDecoder.Decode("");
+            this.Text = StringDecoder.Decode("PHRAS0E_519");
             ((System.ComponentModel.ISupportInitialize)(this.valueUpDown)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -249,14 +249,14 @@ namespace App.DocumentTools {
 			// lowerUpDown
 			// 
 			this.lowerUpDown.Location = new System.Drawing.Point(118, 13);
-			this.lowerUpDown.Name = StringDecoder.abk("");
+			this.lowerUpDown.Name = StringDecoder.Decode("");
 			this.lowerUpDown.Size = new System.Drawing.Size(50, 20);
 			this.lowerUpDown.TabIndex = 0;
 			// 
 			// upperUpDown
 			// 
 			this.upperUpDown.Location = new System.Drawing.Point(229, 13);
-			this.upperUpDown.Name = StringDecoder.abk("");
+			this.upperUpDown.Name = StringDecoder.Decode("");
 			this.upperUpDown.Size = new System.Drawing.Size(50, 20);
 			this.upperUpDown.TabIndex = 1;
 			// 
@@ -264,35 +264,35 @@ namespace App.DocumentTools {
 			// 
 			this.lowerLabel.AutoSize = true;
 			this.lowerLabel.Location = new System.Drawing.Point(16, 13);
-			this.lowerLabel.Name = StringDecoder.abk("");
+			this.lowerLabel.Name = StringDecoder.Decode("");
 			this.lowerLabel.Size = new System.Drawing.Size(98, 14);
 			this.lowerLabel.TabIndex = 2;
-			this.lowerLabel.Text = StringDecoder.abk("PHRAS0E_520");
+			this.lowerLabel.Text = StringDecoder.Decode("PHRAS0E_520");
 			// 
 			// upperLabel
 			// 
 			this.upperLabel.AutoSize = true;
 			this.upperLabel.Location = new System.Drawing.Point(170, 13);
-			this.upperLabel.Name = StringDecoder.abk("");
+			this.upperLabel.Name = StringDecoder.Decode("");
 			this.upperLabel.Size = new System.Drawing.Size(55, 14);
 			this.upperLabel.TabIndex = 3;
-			this.upperLabel.Text = StringDecoder.abk("PHRAS0E_521");
+			this.upperLabel.Text = StringDecoder.Decode("PHRAS0E_521");
 							// 
 							// okButton
 							// 
 							this.okButton.Location = new System.Drawing.Point(113, 53);
-							this.okButton.Name = StringDecoder.abk("");
+							this.okButton.Name = StringDecoder.Decode("");
 							this.okButton.TabIndex = 4;
-							this.okButton.Text = StringDecoder.abk("");
+							this.okButton.Text = StringDecoder.Decode("");
 							this.okButton.Click += new System.EventHandler(OkButton_Click);
 							// 
 							// cancelButton
 							// 
 							this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 							this.cancelButton.Location = new System.Drawing.Point(204, 53);
-							this.cancelButton.Name = StringDecoder.abk("");
+							this.cancelButton.Name = StringDecoder.Decode("");
 							this.cancelButton.TabIndex = 5;
-							this.cancelButton.Text = StringDecoder.abk("");
+							this.cancelButton.Text = StringDecoder.Decode("");
 							this.cancelButton.Click += new System.EventHandler(CancelButton_Click);
 							// 
 							// RangeDialog
@@ -307,8 +307,8 @@ namespace App.DocumentTools {
 							this.Controls.Add(this.lowerLabel);
 							this.Controls.Add(this.upperUpDown);
 							this.Controls.Add(this.lowerUpDown);
-							this.Name = StringDecoder.abk("");
-							this.Text = StringDecoder.abk("PHRAS0E_522");
+							this.Name = StringDecoder.Decode("");
+							this.Text = StringDecoder.Decode("PHRAS0E_522");
 							((System.ComponentModel.ISupportInitialize)(this.lowerUpDown)).EndInit();
 							((System.ComponentModel.ISupportInitialize)(this.upperUpDown)).EndInit();
 							this.ResumeLayout(false);
