@@ -589,7 +589,7 @@ namespace App.Imaging
 								if (this.extras[i - 1].ToString() != StringDecoder.Decode("ʆɮʕͣцԯ"))
 								{
 									textRenderer.ApplyStyleTags(this.extras[i - 1].ToString());
-									previous = textRenderer.RenderTextImage(previous, textRenderer.Text, textRenderer.ShadowColor, textRenderer.TextColor, textRenderer.Caption, textRenderer.Style, textRenderer.Scale, textRenderer.Weight);
+									previous = textRenderer.RenderTextImage(previous, textRenderer.Text, textRenderer.ShadowColor, textRenderer.TextColor, textRenderer.FontName, textRenderer.Style, textRenderer.Position, textRenderer.FontSize);
 								}
 							}
 							if (i < this.extras.Count - 1)
@@ -597,7 +597,7 @@ namespace App.Imaging
 								if (this.extras[i + 1].ToString() != StringDecoder.Decode("ʆɮʕͣцԯ"))
 								{
 									textRenderer.ApplyStyleTags(this.extras[i + 1].ToString());
-									next = textRenderer.RenderTextImage(next, textRenderer.Text, textRenderer.ShadowColor, textRenderer.TextColor, textRenderer.Caption, textRenderer.Style, textRenderer.Scale, textRenderer.Weight);
+									next = textRenderer.RenderTextImage(next, textRenderer.Text, textRenderer.ShadowColor, textRenderer.TextColor, textRenderer.FontName, textRenderer.Style, textRenderer.Position, textRenderer.FontSize);
 								}
 							}
 						}
@@ -606,7 +606,7 @@ namespace App.Imaging
 							if (this.extras[i].ToString() != StringDecoder.Decode("ʆɮʕͣцԯ"))
 							{
 								textRenderer.ApplyStyleTags(this.extras[i].ToString());
-								image = textRenderer.RenderTextImage(image, textRenderer.Text, textRenderer.ShadowColor, textRenderer.TextColor, textRenderer.Caption, textRenderer.Style, textRenderer.Scale, textRenderer.Weight);
+								image = textRenderer.RenderTextImage(image, textRenderer.Text, textRenderer.ShadowColor, textRenderer.TextColor, textRenderer.FontName, textRenderer.Style, textRenderer.Position, textRenderer.FontSize);
 							}
 						}
 						if (addReflection)

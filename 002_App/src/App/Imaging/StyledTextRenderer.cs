@@ -9,10 +9,10 @@ namespace App.Imaging
     {
         public Color ShadowColor = Color.FromArgb(255, 0, 0, 0);
         public Color TextColor = Color.FromArgb(255, 255, 255, 255);
-        public int Weight;
-        public string Caption = StringDecoder.Decode("dŶɪͣѭ");
+        public int FontSize;
+        public string FontName = StringDecoder.Decode("dŶɪͣѭ");
         public string Text = "";
-        public double Scale = 0.5; // Высота позиции текста (от 0 до 1)
+        public double Position = 0.5; // Высота позиции текста (от 0 до 1)
         public void ApplyStyleTags(string source)
         {
             Console.WriteLine(source);
@@ -27,12 +27,12 @@ namespace App.Imaging
             string[] parts = Text.Split('|');
             if (parts.Length > 0) Text = parts[0]; else Text = StringDecoder.Decode("");
             Console.WriteLine(StringDecoder.Decode("") + Text);
-            if (parts.Length > 1) Caption = parts[1];
-            if (parts.Length > 2) Weight = Convert.ToInt32(parts[2]);
+            if (parts.Length > 1) FontName = parts[1];
+            if (parts.Length > 2) FontSize = Convert.ToInt32(parts[2]);
             if (parts.Length > 3)
             {
                 int percent = Convert.ToInt32(parts[3]);
-                Scale = percent / 100.0;
+                Position = percent / 100.0;
             }
         }
         public FontStyle Style;
