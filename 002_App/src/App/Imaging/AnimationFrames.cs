@@ -442,8 +442,8 @@ namespace App.Imaging
                 procStartInfo.UseShellExecute = true;
                 procStartInfo.CreateNoWindow = false;
 
-                string sPATH = System.Windows.Forms.Application.ExecutablePath;
-                string spath = System.IO.Path.GetDirectoryName(sPATH);
+                string executablePath = System.Windows.Forms.Application.ExecutablePath;
+                string spath = System.IO.Path.GetDirectoryName(executablePath);
 
                 procStartInfo.WorkingDirectory = spath + System.IO.Path.DirectorySeparatorChar;
                 procStartInfo.FileName = System.IO.Path.Combine(

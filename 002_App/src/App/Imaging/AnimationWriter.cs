@@ -219,11 +219,11 @@ namespace App.Imaging
                 frameRate = rate;
                 this.width = (uint)width;
                 this.height = (uint)height;
-                Bitmap b = new System.Drawing.Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                System.Drawing.Imaging.BitmapData d = b.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                stride = (uint)d.Stride;
-                b.UnlockBits(d);
-                b.Dispose();
+                Bitmap bitmap = new System.Drawing.Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                stride = (uint)bitmapData.Stride;
+                bitmap.UnlockBits(bitmapData);
+                bitmap.Dispose();
 
                 AviFileNative.AVIFileInit();
                 result = AviFileNative.AVIFileOpenW(ref file, fileName, (int)Mode.CreateWrite, 0);
@@ -249,12 +249,12 @@ namespace App.Imaging
                 Bitmap bitmap = frame.Clone(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                 bitmap.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
 
-                System.Drawing.Imaging.BitmapData d = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
                 try
                 {
 
-                    result = AviFileNative.AVIStreamWrite(compressedStream, frameCount, 1, d.Scan0, (int)(stride * height), 0, 0, 0);
+                    result = AviFileNative.AVIStreamWrite(compressedStream, frameCount, 1, bitmapData.Scan0, (int)(stride * height), 0, 0, 0);
 
                 }
                 catch (Exception)
@@ -270,7 +270,7 @@ namespace App.Imaging
                     Succeeded = false;
                 }
 
-                bitmap.UnlockBits(d);
+                bitmap.UnlockBits(bitmapData);
                 bitmap.Dispose();
                 frameCount++;
                 return;
