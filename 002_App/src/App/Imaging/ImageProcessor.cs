@@ -116,26 +116,26 @@ namespace App.Imaging {
         }
         
         private static System.Drawing.Rectangle FitRectangle(System.Drawing.Rectangle bounds) {
-            global::System.Drawing.Rectangle d = new global::System.Drawing.Rectangle(bounds.Location, bounds.Size);
+            global::System.Drawing.Rectangle rectangle = new global::System.Drawing.Rectangle(bounds.Location, bounds.Size);
             try {
-                if (((d.Height * sourceImage.Width) 
-                            > (d.Width * sourceImage.Height))) {
-                    d.Height = ((d.Width * sourceImage.Height) 
+                if (((rectangle.Height * sourceImage.Width) 
+                            > (rectangle.Width * sourceImage.Height))) {
+                    rectangle.Height = ((rectangle.Width * sourceImage.Height) 
                                 / sourceImage.Width);
-                    d.Y = (d.Y + ((bounds.Height - d.Height) 
+                    rectangle.Y = (rectangle.Y + ((bounds.Height - rectangle.Height) 
                                 / 2));
                 }
                 else {
-                    d.Width = ((d.Height * sourceImage.Width) 
+                    rectangle.Width = ((rectangle.Height * sourceImage.Width) 
                                 / sourceImage.Height);
-                    d.X = (d.X + ((bounds.Width - d.Width) 
+                    rectangle.X = (rectangle.X + ((bounds.Width - rectangle.Width) 
                                 / 2));
                 }
             }
             catch (global::System.Exception ex) {
                 throw ex;
             }
-            return d;
+            return rectangle;
         }
         
         private static global::System.Drawing.Bitmap ResizeFit(global::System.Drawing.Bitmap source, int x, int w, int h) {
@@ -146,8 +146,8 @@ namespace App.Imaging {
                 global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(res);
                 g.InterpolationMode = global::System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 sourceImage = source;
-                global::System.Drawing.Rectangle d = FitRectangle(new global::System.Drawing.Rectangle(offsetX, offsetY, w, h));
-                g.DrawImage(source, d, new global::System.Drawing.Rectangle(0, 0, source.Width, source.Height), global::System.Drawing.GraphicsUnit.Pixel);
+                global::System.Drawing.Rectangle rectangle = FitRectangle(new global::System.Drawing.Rectangle(offsetX, offsetY, w, h));
+                g.DrawImage(source, rectangle, new global::System.Drawing.Rectangle(0, 0, source.Width, source.Height), global::System.Drawing.GraphicsUnit.Pixel);
                 g.Dispose();
             }
             catch (global::System.Exception ex) {
