@@ -27,7 +27,7 @@ namespace App.Dialogs
             InitializeComponent();
         }
 
-        void OnClick(object sender, EventArgs e)
+        void okButton_Click(object sender, EventArgs e)
         {
             this.rate = (double)this.rateUpDown.Value;
             DialogResult = DialogResult.OK;
@@ -98,7 +98,7 @@ namespace App.Dialogs
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.TabIndex = 4;
             this.okButton.Text = StringDecoder.Decode("MŊ");
-            this.okButton.Click += new System.EventHandler(this.OnClick);
+            this.okButton.Click += new System.EventHandler(this.okButton_Click);
             //
             // cancelButton
             //
