@@ -1,18 +1,14 @@
 // Stand-in for the engine's lost frame generator of the 28 "Motion" transitions (002 FrameGenerator,
 // 003 FrameMixer): every effect is made as a cross-fade from the first picture to the second.
-namespace d.e
+namespace App.Imaging
 {
     using System.Drawing;
     using System.Drawing.Imaging;
-    using App.Imaging;
 
     public class FrameGenerator
     {
         public Image AnimatedImage;
         public Image AnimatedFadeImage;
-
-        public Image acq { set { AnimatedImage = value; } }
-        public Image acr { set { AnimatedFadeImage = value; } }
 
         public Image[] GenerateAllFrames(int count, Selector effect, Image first, Image second)
         {
@@ -33,7 +29,5 @@ namespace d.e
             }
             return frames;
         }
-
-        public Image[] ih(int count, Selector effect, Image first, Image second) { return GenerateAllFrames(count, effect, first, second); }
     }
 }

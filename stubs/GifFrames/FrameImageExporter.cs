@@ -1,5 +1,5 @@
 // Stand-in for the engine's lost animated-GIF reader: System.Drawing decodes the frames.
-namespace d.e
+namespace App.Imaging
 {
     using System.Drawing;
     using System.Drawing.Imaging;
@@ -8,11 +8,11 @@ namespace d.e
     {
         private Image image;
 
-        public void ug(string fileName) { image = Image.FromFile(fileName); }
+        public void Open(string fileName) { image = Image.FromFile(fileName); }
 
-        public int tz() { return image.GetFrameCount(FrameDimension.Time); }
+        public int GetFrameCount() { return image.GetFrameCount(FrameDimension.Time); }
 
-        public Image ue(int index)
+        public Image GetFrame(int index)
         {
             image.SelectActiveFrame(FrameDimension.Time, index);
             return new Bitmap(image);

@@ -3,4 +3,4 @@ global using FrameEffect = App.Imaging.Selector;
 global using AviStreamInfo = App.Imaging.GlyphWidthTable;
 global using AviStreamFormat = App.Imaging.DibHeader;
 global using AviCompressOptions = Animation.ConversionOptions.AviCompressOptions;
-global using FrameMixer = d.e.FrameGenerator;
+global using FrameMixer = App.Imaging.FrameGenerator;

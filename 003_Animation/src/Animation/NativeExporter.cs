@@ -88,7 +88,7 @@ namespace Animation {
 			System.Int32 code = NativeMethods.AVIStreamInfo(source, ref header, System.Runtime.InteropServices.Marshal.SizeOf(header));
 			if (code != 0)
 			{
-				throw new System.Exception(StringDecoder.abk("PHRAS0E_523") + code.ToString());
+				throw new System.Exception(StringDecoder.Decode("PHRAS0E_523") + code.ToString());
 			}
 			return header;
 		}
@@ -123,7 +123,7 @@ namespace Animation {
 			if (status != 0)
 			{
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
-				throw new System.Exception(StringDecoder.abk("PHRAS0E_524") + status.ToString());
+				throw new System.Exception(StringDecoder.Decode("PHRAS0E_524") + status.ToString());
 			}
 			return buffer;
 		}
@@ -131,8 +131,8 @@ namespace Animation {
 		public override void ExportStream(System.String path)
 		{
 			NativeMethods.ExportParams options = new NativeMethods.ExportParams();
-			options.FourCCType = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_525"), 0);
-			options.FourCCHandler = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.abk("PHRAS0E_526"), 0);
+			options.FourCCType = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.Decode("PHRAS0E_525"), 0);
+			options.FourCCHandler = (System.UInt32)NativeMethods.mmioStringToFOURCCA(StringDecoder.Decode("PHRAS0E_526"), 0);
 			options.KeyFrameInterval = 0;
 			options.Quality = 0;
 			options.Flags = 0;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
-using d.e;
 namespace App.Imaging
 {
     class AnimationFrames
@@ -11,11 +10,11 @@ namespace App.Imaging
         private Bitmap imageB;
         private Image[] frames;
         private int TotalFrames;
-        private string OutputPath;
+        private string filePrefix;
         private int renderMode = 1;
-        public AnimationFrames(string OutputPath)
+        public AnimationFrames(string prefix)
         {
-            this.OutputPath = OutputPath;
+            this.filePrefix = prefix;
         }
         public Image ImageA
         {
@@ -44,13 +43,13 @@ namespace App.Imaging
                 return (Image)imageA.Clone();
             }
 
-            return (Image)frames[frame];
+            return frames[frame];
         }
         public bool BlendFrames()
         {
 
             // Create the blank bitmap
-            Bitmap b = new Bitmap((Image)imageA);
+            Bitmap b = new Bitmap(imageA);
 
             // Lock the bit depths so it doesn't miss any here.
 
@@ -149,7 +148,7 @@ namespace App.Imaging
 
         }
 
-        bool IciqLeft(bool output)
+        bool SlideVertical(bool upward)
         {
             Bitmap buffer = new Bitmap(
                                     imageA.Width,
@@ -166,7 +165,7 @@ namespace App.Imaging
 
             for (float count = 0; count < ((float)this.MaxFrames - 1); count++)
             {
-                if (output)
+                if (upward)
                 {
                     // Draw image a as a constant.
                     surface.DrawImage(imageA, new Rectangle(0, 0, imageA.Width, imageA.Height),
@@ -229,7 +228,7 @@ namespace App.Imaging
 
         }
 
-        bool IciqHorizontal(bool output)
+        bool SlideHorizontal(bool leftward)
         {
             Bitmap buffer = new Bitmap(
                                     imageA.Width,
@@ -243,11 +242,11 @@ namespace App.Imaging
             surface.Clear(System.Drawing.Color.Transparent);
 
             // Now draw images accordingly
-            for (int count = 0; count < ((int)this.MaxFrames - 1); count++)
+            for (int count = 0; count < this.MaxFrames - 1; count++)
             {
 
 
-                if (output)
+                if (leftward)
                 {
                     // Draw image a as a constant.
                     surface.DrawImage(imageA, new Rectangle(0, 0, imageA.Width, imageA.Height),
@@ -290,7 +289,7 @@ namespace App.Imaging
                                    );
                 }
 
-                frames[(int)count] = (Image)buffer.Clone();
+                frames[count] = (Image)buffer.Clone();
 
             }
 
@@ -307,7 +306,7 @@ namespace App.Imaging
             return true;
         }
 
-        bool IciqAngle(Selector side)
+        bool SlideDiagonal(Selector side)
         {
             Bitmap buffer = new Bitmap(
                                     imageA.Width,
@@ -322,7 +321,7 @@ namespace App.Imaging
 
             // Now draw images accordingly
 
-            for (int i = 0; i < (int)this.MaxFrames - 1; i++)
+            for (int i = 0; i < this.MaxFrames - 1; i++)
             {
                 surface.DrawImage(imageA, new Rectangle(0, 0, imageA.Width, imageA.Height),
                            0, 0,
@@ -400,7 +399,7 @@ namespace App.Imaging
                 }
 
 
-                frames[(int)i] = (Image)buffer.Clone();
+                frames[i] = (Image)buffer.Clone();
 
             }
 
@@ -443,8 +442,8 @@ namespace App.Imaging
                 procStartInfo.UseShellExecute = true;
                 procStartInfo.CreateNoWindow = false;
 
-                string sPATH = System.Windows.Forms.Application.ExecutablePath;
-                string spath = System.IO.Path.GetDirectoryName(sPATH);
+                string executablePath = System.Windows.Forms.Application.ExecutablePath;
+                string spath = System.IO.Path.GetDirectoryName(executablePath);
 
                 procStartInfo.WorkingDirectory = spath + System.IO.Path.DirectorySeparatorChar;
                 procStartInfo.FileName = System.IO.Path.Combine(
@@ -457,7 +456,7 @@ namespace App.Imaging
                 {
                     // To avoid memory issues, delete all IPMC Files.
                     string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
-                        this.OutputPath.ToString() + StringDecoder.Decode("]ī"));
+                        this.filePrefix + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {
                         System.IO.File.Delete(file);
@@ -474,12 +473,11 @@ namespace App.Imaging
 
 
                 // First create a new unique id.
-                Guid guid = new Guid();
-                guid = Guid.NewGuid();
+                Guid guid = Guid.NewGuid();
 
                 // First save both files as PNG (to keep transparency).
-                ImageA.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
-                imageB.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
+                ImageA.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png", System.Drawing.Imaging.ImageFormat.Png);
+                imageB.Save(spath + System.IO.Path.DirectorySeparatorChar + "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png", System.Drawing.Imaging.ImageFormat.Png);
 
                 string transition = StringDecoder.Decode("3Ģȱ");
 
@@ -545,10 +543,10 @@ namespace App.Imaging
 
                 procStartInfo.Arguments = this.TotalFrames + StringDecoder.Decode("!") + guid.ToString() + StringDecoder.Decode("!") + transition + StringDecoder.Decode("#ĳȡ") +
                                                     spath.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + "\\" +
-                                                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png" + "\" \"" +
+                                                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_4.png" + "\" \"" +
                                                     spath.Replace(StringDecoder.Decode("!"), StringDecoder.Decode("-")) + "\\" +
-                                                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png" + "\" \"" +
-                                                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("!") + this.renderMode;
+                                                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() + ".resz_5.png" + "\" \"" +
+                                                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("!") + this.renderMode;
 
 
                 Console.WriteLine("arguments " + this.TotalFrames + " " + Method + StringDecoder.Decode("("));
@@ -576,7 +574,7 @@ namespace App.Imaging
                 for (int i = 0; i <= this.MaxFrames - 1; i++)
                 {
                     frames[i] = Image.FromFile(spath + System.IO.Path.DirectorySeparatorChar +
-                    "fennenix.media_converter.tmp." + this.OutputPath.ToString() + StringDecoder.Decode("^") + guid.ToString() +
+                    "fennenix.media_converter.tmp." + this.filePrefix + StringDecoder.Decode("^") + guid.ToString() +
                     StringDecoder.Decode("^") + (i + 1).ToString() + StringDecoder.Decode("*ųɬͦ"));
                 }
 
@@ -585,7 +583,7 @@ namespace App.Imaging
                 {
                     // Now delete all IPMC Files.
                     string[] IPMCFiles = System.IO.Directory.GetFiles(spath + System.IO.Path.DirectorySeparatorChar, "fennenix.media_converter.tmp." +
-                        this.OutputPath.ToString() + StringDecoder.Decode("]ī"));
+                        this.filePrefix + StringDecoder.Decode("]ī"));
                     foreach (string file in IPMCFiles)
                     {
                         System.IO.File.Delete(file);
@@ -616,11 +614,11 @@ namespace App.Imaging
 
             Graphics surface = System.Drawing.Graphics.FromImage(buffer);
 
-            FrameGenerator SimpleGifAnim = new FrameGenerator();
+            FrameGenerator generator = new FrameGenerator();
 
-            SimpleGifAnim.AnimatedImage = imageB;
-            SimpleGifAnim.AnimatedFadeImage = imageA;
-            frames = SimpleGifAnim.GenerateAllFrames(this.MaxFrames, Method, imageA, imageB);
+            generator.AnimatedImage = imageB;
+            generator.AnimatedFadeImage = imageA;
+            frames = generator.GenerateAllFrames(this.MaxFrames, Method, imageA, imageB);
 
 
 
@@ -631,15 +629,15 @@ namespace App.Imaging
         {
             switch (side)
             {
-                case Selector.Left: IciqLeft(false); break;
-                case Selector.Right: IciqLeft(true); break;
-                case Selector.Bottom: IciqHorizontal(false); break;
-                case Selector.Top: IciqHorizontal(true); break;
+                case Selector.Left: SlideVertical(false); break;
+                case Selector.Right: SlideVertical(true); break;
+                case Selector.Bottom: SlideHorizontal(false); break;
+                case Selector.Top: SlideHorizontal(true); break;
 
-                case Selector.AngleRight: IciqAngle(side); break;
-                case Selector.AngleLeft: IciqAngle(side); break;
-                case Selector.AngleTop: IciqAngle(side); break;
-                case Selector.AngleBottom: IciqAngle(side); break;
+                case Selector.AngleRight: SlideDiagonal(side); break;
+                case Selector.AngleLeft: SlideDiagonal(side); break;
+                case Selector.AngleTop: SlideDiagonal(side); break;
+                case Selector.AngleBottom: SlideDiagonal(side); break;
             }
 
             return true;

@@ -1,247 +1,7 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using App.Imaging;
-
-namespace App.Dialogs
-{
-    internal class RateDialog : Form
-    {
-        double rate = 0.0f;
-        System.ComponentModel.IContainer components = null;
-        System.Windows.Forms.NumericUpDown rateUpDown;
-        System.Windows.Forms.Label rateLabel;
-        System.Windows.Forms.Button okButton;
-        System.Windows.Forms.Button cancelButton;
-        System.Windows.Forms.Label unitLabel;
-
-        public double Rate
-        {
-            get { return rate; }
-        }
-
-        public RateDialog()
-        {
-            InitializeComponent();
-        }
-
-        void OnClick(object sender, EventArgs e)
-        {
-            this.rate = (double)this.rateUpDown.Value;
-            DialogResult = DialogResult.OK;
-            Close();
-        }
-
-        void cancelButton_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null)
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        void InitializeComponent()
-        {
-            this.rateUpDown = new System.Windows.Forms.NumericUpDown();
-            this.rateLabel = new System.Windows.Forms.Label();
-            this.okButton = new System.Windows.Forms.Button();
-            this.cancelButton = new System.Windows.Forms.Button();
-            this.unitLabel = new System.Windows.Forms.Label();
-            this.rateUpDown.BeginInit();
-            this.SuspendLayout();
-            //
-            // rateUpDown
-            //
-            this.rateUpDown.DecimalPlaces = 2;
-            this.rateUpDown.Location = new System.Drawing.Point(118, 13);
-            this.rateUpDown.Maximum = new decimal(new int[] {
-            500,
-            0,
-            0,
-            0});
-            this.rateUpDown.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            this.rateUpDown.Name = StringDecoder.Decode("");
-            this.rateUpDown.Size = new System.Drawing.Size(61, 20);
-            this.rateUpDown.TabIndex = 0;
-            this.rateUpDown.Value = new decimal(new int[] {
-            25,
-            0,
-            0,
-            0});
-            //
-            // rateLabel
-            //
-            this.rateLabel.AutoSize = true;
-            this.rateLabel.Location = new System.Drawing.Point(22, 15);
-            this.rateLabel.Name = StringDecoder.Decode("");
-            this.rateLabel.Size = new System.Drawing.Size(79, 13);
-            this.rateLabel.TabIndex = 2;
-            this.rateLabel.Text = StringDecoder.Decode("");
-            //
-            // okButton
-            //
-            this.okButton.Location = new System.Drawing.Point(113, 53);
-            this.okButton.Name = StringDecoder.Decode("gŰɭ͍ъ");
-            this.okButton.Size = new System.Drawing.Size(75, 23);
-            this.okButton.TabIndex = 4;
-            this.okButton.Text = StringDecoder.Decode("MŊ");
-            this.okButton.Click += new System.EventHandler(this.OnClick);
-            //
-            // cancelButton
-            //
-            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cancelButton.Location = new System.Drawing.Point(204, 53);
-            this.cancelButton.Name = StringDecoder.Decode("");
-            this.cancelButton.Size = new System.Drawing.Size(75, 23);
-            this.cancelButton.TabIndex = 5;
-            this.cancelButton.Text = StringDecoder.Decode("");
-            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
-            //
-            // unitLabel
-            //
-            this.unitLabel.AutoSize = true;
-            this.unitLabel.Location = new System.Drawing.Point(185, 15);
-            this.unitLabel.Name = StringDecoder.Decode("");
-            this.unitLabel.Size = new System.Drawing.Size(94, 13);
-            this.unitLabel.TabIndex = 2;
-            this.unitLabel.Text = StringDecoder.Decode("");
-            //
-            // RateDialog
-            //
-            this.AcceptButton = this.okButton;
-            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(294, 94);
-            this.Controls.Add(this.cancelButton);
-            this.Controls.Add(this.okButton);
-            this.Controls.Add(this.unitLabel);
-            this.Controls.Add(this.rateLabel);
-            this.Controls.Add(this.rateUpDown);
-            this.Name = StringDecoder.Decode("");
-            this.Text = StringDecoder.Decode("");
-            this.rateUpDown.EndInit();
-            this.ResumeLayout(false);
-            this.PerformLayout();
-
-        }
-    }
-
-    internal class MainForm : Form
-    {
-        System.ComponentModel.IContainer components = null;
-        System.Windows.Forms.TabControl settingsTabControl;
-        System.Windows.Forms.TabPage displaySettingsTabPage;
-        System.Windows.Forms.TabPage settingsTabPage;
-        App.DocumentTools.PageEditor settingsControl;
-        App.DocumentTools.DocumentPanel displaySettingsControl;
-
-        [STAThread]
-        public static void Main()
-        {
-            Application.Run(new MainForm());
-        }
-
-        public MainForm()
-        {
-            InitializeComponent();
-        }
-
-        private void OnLoad(object sender, EventArgs e)
-        {
-
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null)
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        void InitializeComponent()
-        {
-            this.settingsTabControl = new System.Windows.Forms.TabControl();
-            this.displaySettingsTabPage = new System.Windows.Forms.TabPage();
-            this.settingsTabPage = new System.Windows.Forms.TabPage();
-            this.displaySettingsControl = new App.DocumentTools.DocumentPanel();
-            this.settingsControl = new App.DocumentTools.PageEditor();
-            this.settingsTabControl.SuspendLayout();
-            this.displaySettingsTabPage.SuspendLayout();
-            this.settingsTabPage.SuspendLayout();
-            this.SuspendLayout();
-            //
-            // settingsTabControl
-            //
-            this.settingsTabControl.Controls.Add(this.displaySettingsTabPage);
-            this.settingsTabControl.Controls.Add(this.settingsTabPage);
-            this.settingsTabControl.Location = new System.Drawing.Point(0, 13);
-            this.settingsTabControl.Name = StringDecoder.Decode("");
-            this.settingsTabControl.SelectedIndex = 0;
-            this.settingsTabControl.Size = new System.Drawing.Size(770, 484);
-            this.settingsTabControl.TabIndex = 0;
-            //
-            // displaySettingsTabPage
-            //
-            this.displaySettingsTabPage.Controls.Add(this.displaySettingsControl);
-            this.displaySettingsTabPage.Location = new System.Drawing.Point(4, 22);
-            this.displaySettingsTabPage.Name = StringDecoder.Decode("");
-            this.displaySettingsTabPage.Size = new System.Drawing.Size(762, 458);
-            this.displaySettingsTabPage.TabIndex = 0;
-            this.displaySettingsTabPage.Text = StringDecoder.Decode("");
-            //
-            // settingsTabPage
-            //
-            this.settingsTabPage.Controls.Add(this.settingsControl);
-            this.settingsTabPage.Location = new System.Drawing.Point(4, 22);
-            this.settingsTabPage.Name = StringDecoder.Decode("");
-            this.settingsTabPage.Size = new System.Drawing.Size(762, 458);
-            this.settingsTabPage.TabIndex = 1;
-            this.settingsTabPage.Text = StringDecoder.Decode("Aŧɫ͵");
-            //
-            // DisplaySettingsControl
-            //
-            this.displaySettingsControl.Location = new System.Drawing.Point(4, 4);
-            this.displaySettingsControl.Name = StringDecoder.Decode("");
-            this.displaySettingsControl.Size = new System.Drawing.Size(756, 423);
-            this.displaySettingsControl.TabIndex = 0;
-            this.displaySettingsControl.Load += new System.EventHandler(this.OnLoad);
-            //
-            // SettingsControl
-            //
-            this.settingsControl.Location = new System.Drawing.Point(9, 17);
-            this.settingsControl.Name = StringDecoder.Decode("");
-            this.settingsControl.Size = new System.Drawing.Size(752, 438);
-            this.settingsControl.TabIndex = 0;
-            //
-            // MainForm
-            //
-            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(770, 498);
-            this.Controls.Add(this.settingsTabControl);
-            this.Name = StringDecoder.Decode("");
-            this.Text = StringDecoder.Decode("");
-            this.settingsTabControl.ResumeLayout(false);
-            this.displaySettingsTabPage.ResumeLayout(false);
-            this.settingsTabPage.ResumeLayout(false);
-            this.ResumeLayout(false);
-        }
-    }
-}
 
 namespace App.Imaging
 {
@@ -459,14 +219,14 @@ namespace App.Imaging
                 frameRate = rate;
                 this.width = (uint)width;
                 this.height = (uint)height;
-                Bitmap b = new System.Drawing.Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                System.Drawing.Imaging.BitmapData d = b.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                stride = (uint)d.Stride;
-                b.UnlockBits(d);
-                b.Dispose();
+                Bitmap bitmap = new System.Drawing.Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                stride = (uint)bitmapData.Stride;
+                bitmap.UnlockBits(bitmapData);
+                bitmap.Dispose();
 
                 AviFileNative.AVIFileInit();
-                result = AviFileNative.AVIFileOpenW(ref file, fileName, 4097, 0);
+                result = AviFileNative.AVIFileOpenW(ref file, fileName, (int)Mode.CreateWrite, 0);
                 if (result != 0)
                 {
                     System.Console.WriteLine(StringDecoder.Decode("Ǽ̣ȏͿ̜˶ͩˊȷ͇Ⱥfɟ̬ͨŞŕˉșψq̗̦ȑͩ¿ǣɨ͕ϯȨ̮ǂ̌Ż͟Ƨɻ̢ͯ ŝͤ¸Ζǋ̩Ϟˈ͎̊ʝŜ̢̡ɲˏ̪ҳǼ̧͎̜Ұ̡ĢųɪˊϿrכ͢ȚϡŤǱ͇ūȮϹ̼Ƅ̣ɺ͔͆̉Ҵǽ̧̙͌ҭ̠ķɮͿ͍Ǻ́Ϙ̾ʔɔ͙Ʋͷ͜„ǭ̓σ̓Ǜŗ͜ͱʡŝȵ̔ƨʹĨύȼʇ̣͙̓ȩʑ̤̣Ν̱͖̿̌α̝ʏ̈́̉ˠͩȮ̅Ȼ͔ǵ͗С̄̍ŜϲĮΗʨΗ͠ò͟ũ͛Κ˫͠… ¨έä͎δ̧χʧ̧𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌Ρʢ͊ͣ˘̞̙ʊ͆̑ȓ͆ˬґĢ̈́͢ͱ̱̚͏̛ΟąσʸË˞ˉ͘˳ǔ˵̇ĲϹ͗̀𜎌𜎌𜎌𜎌𜎌𜎌Όͳ̙̞ͥμ̮̓Ŝżں¨ˁͱƽ̙͌ŘψƮ́τ̳ɉ͒ǈ˨Ĉ͓˓̿Ʉˣüͯ̚åƴĜϜ̵̰͐ͫɓ̟ǯ̪İẋ̩̯̜ͣˎῑ̱͌ĪʊďǉϽς̱ͪ̒Ϛ͚ŨϧϺ͎Ϻ͑ŭϲ҈𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌ŀɽԀ́Ͽ˙ͣ˔ųŜͰšˡŲ͑̿Ŧʙ̞̍ҮȌڭԁϢ̿Ȕ̊ԅŜ̩Ƞ¦҉ϰ͉ĚɦģƂ̐ӔͶ́ͼ́ˮ̊¹ɼĬҕ̈́̏­ͥ̓ɮ͜Ü̳ͺȔҥ҉Ħ˺ͧϫ̖ƬãŇȳ̆𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌ː԰˧˘ŖɀӓԂɔĚȾ̽ΗĖԐϸƷ͵ɽ̊ŔѾʂĚўϽʈ̃̍Ȯ֊ʡ¼̬̩ԀӊҲΤӧɯðٷی͋Ǡʜʁ̨γ˾͉ʫ˾â̌Ύр˙ȓͳ̂Ν̓ȵ`ʫ̈ͮ̓Ñӑ̎â˝ٹʤ™ˈ̘ʙٜ̼ʎ̩̻أˠ̴˫̏ˌ̈ЩʺμЭ𜎌𜎌𜎌𜎌𜎌𜎌𜎌𜎌˨ʹƀŒбʸȅ̊𜎌𜎌𜎌𜎌𜎌𜎌դłν͛°̧ƥŏֳӽıӰɝ˧ͣӍ՞ŝɱ̄̾͢ǲ𜎌𜎌𜎌𜎌𜎌𜎌ʵʭɰȢʹͽ̏̽ʢ̀̃ĿֶǷƁέÛĒÏˊɐԤĞˇÁȇÓ̢҉̋Ц˪ԀΟ̧͚ĆιƾҔƸڵ͕̂ȢǠց˒ͥͱ̨Ĝ˖ǄɌֶˊͱҢʟͅâ˜ӼŸ̋ίړδͯϦЌۮͶϲ̔ϸԒ̫̓ͼ՜ͣ˨Υђ̗̱ͱʒɨȁ๚𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖̳̀΍Ѡ̩̩Ĺ˜Ŕ˩νδ̺Խ˩̶͓҄Ȭͨ̒ɝʚ̐จ𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖̝ɥƆӰթӑɷщ˝ҶǤԤʇݭäӲӛӋʷϚ۸Ұ̓˚̢ҵúȯ۲̼ࠖࠬ䐎𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖𤎖ࡌ𜎌𜎌𜎌𜎌𜎌𜎌𜎌"));
@@ -489,12 +249,12 @@ namespace App.Imaging
                 Bitmap bitmap = frame.Clone(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                 bitmap.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
 
-                System.Drawing.Imaging.BitmapData d = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
                 try
                 {
 
-                    result = AviFileNative.AVIStreamWrite(compressedStream, frameCount, 1, d.Scan0, (int)(stride * height), 0, 0, 0);
+                    result = AviFileNative.AVIStreamWrite(compressedStream, frameCount, 1, bitmapData.Scan0, (int)(stride * height), 0, 0, 0);
 
                 }
                 catch (Exception)
@@ -510,7 +270,7 @@ namespace App.Imaging
                     Succeeded = false;
                 }
 
-                bitmap.UnlockBits(d);
+                bitmap.UnlockBits(bitmapData);
                 bitmap.Dispose();
                 frameCount++;
                 return;
@@ -547,14 +307,14 @@ namespace App.Imaging
             if (Succeeded)
             {
                 GlyphWidthTable streamInfo = default(GlyphWidthTable);
-                streamInfo.Item01 = streamType;
-                streamInfo.Item02 = codecHandler;
-                streamInfo.Item07 = 1u;
-                streamInfo.Item08 = frameRate;
-                streamInfo.Item12 = height * stride;
-                streamInfo.Item13 = uint.MaxValue;
-                streamInfo.Item18 = height;
-                streamInfo.Item17 = width;
+                streamInfo.FourCCType = streamType;
+                streamInfo.FourCCHandler = codecHandler;
+                streamInfo.Scale = 1u;
+                streamInfo.Rate = frameRate;
+                streamInfo.SuggestedBufferSize = height * stride;
+                streamInfo.Quality = uint.MaxValue;
+                streamInfo.FrameBottom = height;
+                streamInfo.FrameRight = width;
 
                 try
                 {
@@ -580,10 +340,10 @@ namespace App.Imaging
                 try
                 {
                     NativeMemoryInfo options = default(NativeMemoryInfo);
-                    options.Value01 = streamType;
-                    options.Value02 = codecHandler;
-                    options.Value07 = new System.IntPtr(0);
-                    options.Value09 = new System.IntPtr(0);
+                    options.FourCCType = streamType;
+                    options.FourCCHandler = codecHandler;
+                    options.FormatPointer = new System.IntPtr(0);
+                    options.ParametersPointer = new System.IntPtr(0);
                     result = AviFileNative.AVIMakeCompressedStream(out compressedStream, stream, ref options, 0);
                     if (result != 0) Succeeded = false;
                     DibHeader header = default(DibHeader);
