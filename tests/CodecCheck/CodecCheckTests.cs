@@ -9,6 +9,13 @@ namespace Tests.CodecCheck
 {
     public class CodecCheckTests
     {
+        // Mono's Process.Responding is always false, so CodecCheck ends at its first tick and
+        // leaves make2any writing: wait up to 30 s for the file it writes.
+        private static void WaitForFile(string path)
+        {
+            for (int i = 0; i < 300 && !(File.Exists(path) && new FileInfo(path).Length > 0); i++) System.Threading.Thread.Sleep(100);
+        }
+
         [Fact]
         public void StartWithoutArgumentsIsRefused()
         {
@@ -36,7 +43,7 @@ namespace Tests.CodecCheck
             {
                 Assert.True(codecCheck.WaitForExit(30000));
             }
-            for (int i = 0; i < 300 && !(File.Exists(output) && new FileInfo(output).Length > 0); i++) System.Threading.Thread.Sleep(100);
+            WaitForFile(output);
             Assert.Equal("True", File.ReadAllText(output));
         }
 
@@ -56,11 +63,9 @@ namespace Tests.CodecCheck
                 {
                     Assert.True(codecCheck.WaitForExit(30000));
                 }
-                // Mono's Process.Responding is always false, so CodecCheck ends at its first tick
-                // and leaves make2any writing: wait for the AVI.
-                FileInfo avi = new FileInfo(Path.Combine(dir, "my clip.avi"));
-                for (int i = 0; i < 300 && !(avi.Exists && avi.Length > 0); i++) { System.Threading.Thread.Sleep(100); avi.Refresh(); }
-                Assert.True(avi.Exists && avi.Length > 0);
+                string avi = Path.Combine(dir, "my clip.avi");
+                WaitForFile(avi);
+                Assert.True(File.Exists(avi) && new FileInfo(avi).Length > 0);
             }
             finally
             {
